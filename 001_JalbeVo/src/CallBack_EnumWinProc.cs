@@ -1,0 +1,1 @@
+public delegate int CallBack_EnumWinProc(int hWnd,int lParam);

@@ -1,0 +1,1 @@
+public delegate int CallBack_WinProc(int uMsg, int wParam, int lParam);

@@ -1,0 +1,6 @@
+namespace NorteRel.Classes
+{
+    class ThreadCls
+    {
+    }
+}
