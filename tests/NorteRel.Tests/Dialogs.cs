@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace NorteRel.Tests
+{
+    /// <summary>
+    /// Answers the message boxes that a job opens, as a user would: a timer finds each open
+    /// message box, records its text and closes it with the next answer (OK when none is left).
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        public readonly List<string> Texts = new List<string>();
+        readonly Queue<DialogResult> answers;
+        readonly Timer timer = new Timer { Interval = 100 };
+
+        public Dialogs(params DialogResult[] answers)
+        {
+            this.answers = new Queue<DialogResult>(answers);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
+                {
+                    Texts.Add((string)MessageText.GetValue(box));
+                    box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Raises the Click of a control the code handles, a PictureBox included.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
