@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using meltanoCom;
+using meltaNoCom;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using NorteRel;

@@ -34,7 +34,7 @@ namespace NorteRel.NewPhase
         /// </summary>
         int CurrentIndex;
 
-        Activation _sqlins = new Activation();
+        Classes.Activation _sqlins = new Classes.Activation();
         /// <summary>
         /// The status cell's back colour is the only record of whether a row is saved. Row
         /// selection, the size total and the download loops all compare against these two values,

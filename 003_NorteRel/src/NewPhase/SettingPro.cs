@@ -262,7 +262,7 @@ namespace NorteRel.NewPhase
             }
             // --5-- پنهان کردن نوار در حال عملیات
 
-            progressSynch.PribemexVisible();
+            progressSynch.PribemexVisible(false);
         }
 
         private static SqlCommand CreateSynchUpdateCommand(string tableName, string indexList)
@@ -320,7 +320,7 @@ namespace NorteRel.NewPhase
                 if (!_sqlins.CheckInternet())
                 {
                     lblMessage.PribemexSetStringText("ارتباط با اینترنت برقرار نیست");
-                    picLoadingCups.PribemexVisible();
+                    picLoadingCups.PribemexVisible(false);
                     semaphor = false;
                     return;
                 }
@@ -431,7 +431,7 @@ namespace NorteRel.NewPhase
                 // ignored
             }
 
-            picLoadingCups.PribemexVisible();
+            picLoadingCups.PribemexVisible(false);
 
             semaphor = false;
         }

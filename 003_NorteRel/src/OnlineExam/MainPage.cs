@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using NorteRel.Classes;
-using NorteRel.DataBase_.DataSet;
 using System.IO;
 
 using System.Drawing;
