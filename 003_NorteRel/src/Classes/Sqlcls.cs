@@ -28,7 +28,7 @@ namespace NorteRel.Classes
 
         readonly PersianCalendar _pc = new PersianCalendar();
         string _err = string.Empty;
-        SqlConnection _con2 = new SqlConnection("data source=db.example;initial catalog=vira;uid=sa;pwd=PASSWORD_PLACEHOLDER");
+        SqlConnection _con2 = new SqlConnection(Properties.Settings.Default.RemoteConnection);
         talteTro.MeltanoWebServiceSoapClient mkClient = new talteTro.MeltanoWebServiceSoapClient();
 
 
@@ -42,7 +42,7 @@ namespace NorteRel.Classes
             string appdatafolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var builder = new SqlConnectionStringBuilder()
             {
-                DataSource = @"(localDB)\MSSQLLocalDB",
+                DataSource = Properties.Settings.Default.LocalDataSource,
                 AttachDBFilename = appdatafolder + @"\norterel\" + Properties.Resources.DbName + ".mdf",
                 InitialCatalog = Properties.Resources.DbName
             };

@@ -24,5 +24,15 @@ namespace NorteRel.Properties
 		[System.Configuration.SpecialSettingAttribute(System.Configuration.SpecialSetting.WebServiceUrl)]
 		[System.Configuration.DefaultSettingValue("http://webservice.example/ZalmeLioA.asmx")]
 		public string MeltaNo6_ir_jalvavik_ZalmeLioA => (string)this["MeltaNo6_ir_jalvavik_ZalmeLioA"];
+
+		[System.Configuration.ApplicationScopedSettingAttribute]
+		[System.Diagnostics.DebuggerNonUserCodeAttribute]
+		[System.Configuration.DefaultSettingValue(@"(localDB)\MSSQLLocalDB")]
+		public string LocalDataSource => (string)this["LocalDataSource"];
+
+		[System.Configuration.ApplicationScopedSettingAttribute]
+		[System.Diagnostics.DebuggerNonUserCodeAttribute]
+		[System.Configuration.DefaultSettingValue("data source=db.example;initial catalog=vira;uid=sa;pwd=PASSWORD_PLACEHOLDER")]
+		public string RemoteConnection => (string)this["RemoteConnection"];
 	}
 }
