@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts the stand-ins in the background and waits until they answer:
-#   the SQL Server stand-in on 127.0.0.1:14330.
+#   the SQL Server stand-in on 127.0.0.1:14330,
+#   the web stand-in (the programs' HTTP proxy) on 127.0.0.1:8090.
 # Their data (remote catalogs, files) live in the folder given as $1 (default stubs/data).
 # A stand-in started earlier from this checkout is stopped first. Needs a build
 # (dotnet build NorteRel.slnx).
@@ -26,3 +27,4 @@ start() { # name port command...
 }
 
 start sqlserver 14330 dotnet "$here/SqlServer/bin/Debug/net10.0/SqlServer.dll" serve 14330 "$data"
+start webserver 8090 dotnet "$here/WebServer/bin/Debug/net10.0/WebServer.dll" 8090 "$data"

@@ -177,7 +177,8 @@ CREATE TABLE Online_exam_Result (
     noanswer int DEFAULT 0,
     nomrekham float DEFAULT 0,
     taraz int DEFAULT 0,
-    TarazKol int DEFAULT 0
+    TarazKol int DEFAULT 0,
+    PRIMARY KEY (id_exam, id_student, idBook)
 );
 
 CREATE TABLE OnlineExam_Cups (
