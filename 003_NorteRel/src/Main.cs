@@ -54,6 +54,7 @@ namespace NorteRel
 
         private void Main_Load(object sender, EventArgs e)
         {
+            var pop = new PublicOverProject();
             var form = new Activation();
             form.ShowDialog();
 

@@ -49,6 +49,7 @@ static class Program
     public static void CreateDatabase(string file, string script)
     {
         string temporary = file + ".new";
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(temporary)));
         File.Delete(temporary);
         using (var db = Open(temporary))
         {

@@ -4,7 +4,11 @@
  * config. It hooks nothing and renames no buttons: each call returns what lets its caller go
  * on, so message boxes show with Mono's own captions.
  * Loaded with LD_PRELOAD it also wraps fopen: a path holding '\' that is not found is tried
- * again with '/', since GDI+ (Image.FromFile) opens files outside MONO_IOMAP. */
+ * again with '/', since GDI+ (Image.FromFile) opens files outside MONO_IOMAP. It also makes
+ * fonts added to a GDI+ private font collection usable, as they are under Windows: libgdiplus
+ * gives each collection a Pango font map bound to the collection's fontconfig set before any
+ * font is added, and Pango reads that set only once, so the font map is told when a font is
+ * added (PrivateFontCollection.AddMemoryFont, used for the program's font). */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
@@ -58,4 +62,27 @@ FILE *fopen64(const char *path, const char *mode)
     static FILE *(*real)(const char *, const char *);
     if (!real) real = dlsym(RTLD_NEXT, "fopen64");
     return open_mapped(real, path, mode);
+}
+
+/* Pango font maps bound to a fontconfig set, so that adding a font refreshes its map. */
+static struct { void *config, *map; } font_maps[64];
+
+void pango_fc_font_map_set_config(void *map, void *config)
+{
+    static void (*real)(void *, void *);
+    if (!real) real = dlsym(RTLD_NEXT, "pango_fc_font_map_set_config");
+    real(map, config);
+    for (int i = 0; i < 64; i++)
+        if (!font_maps[i].map || font_maps[i].map == map) { font_maps[i].config = config; font_maps[i].map = map; break; }
+}
+
+int FcConfigAppFontAddFile(void *config, const unsigned char *file)
+{
+    static int (*real)(void *, const unsigned char *);
+    if (!real) real = dlsym(RTLD_NEXT, "FcConfigAppFontAddFile");
+    int added = real(config, file);
+    void (*changed)(void *) = dlsym(RTLD_DEFAULT, "pango_fc_font_map_config_changed");
+    for (int i = 0; added && changed && i < 64; i++)
+        if (font_maps[i].map && font_maps[i].config == config) changed(font_maps[i].map);
+    return added;
 }
