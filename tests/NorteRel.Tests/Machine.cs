@@ -1,6 +1,11 @@
 using System;
 using System.Diagnostics;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using NorteRel.Classes;
 using Xunit;
 
 namespace NorteRel.Tests
@@ -13,6 +18,9 @@ namespace NorteRel.Tests
         {
             get
             {
+                // A job started from a temporary install folder is told where the checkout is.
+                var root = Environment.GetEnvironmentVariable("NORTEREL_CHECKOUT");
+                if (root != null) return root;
                 var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(folder.FullName, "NorteRel.slnx"))) folder = folder.Parent;
                 return folder.FullName;
@@ -43,6 +51,46 @@ namespace NorteRel.Tests
             string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "norterel", "norterel3.mdf");
             MakeDatabase(file);
             return file;
+        }
+    
+        /// <summary>Setup's traces in the install folder (Application.StartupPath) and in HOME:
+        /// the three-byte-swapped grade "3" and the Templates folder.</summary>
+        public static void Install()
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "initial.mor"), "   3  ");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Templates));
+            MakeLocalDatabase();
+        }
+
+        /// <summary>The licence value that setup writes after a successful activation, in this
+        /// test's own HOME (the check in the Activation form stays as it is).</summary>
+        public static void Activate()
+        {
+            var activation = new Classes.Activation();
+            Registry.SetValue(activation.RegisteryPath + "3", "registered3", System.Text.Encoding.ASCII.GetString(activation.GetCpuId(0)));
+        }
+
+        public static string Execute(string sql, string source = "local", params (string name, object value)[] parameters)
+        {
+            var command = new SqlCommand(sql);
+            foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
+            return new Sqlcls().Executecommand(command, source);
+        }
+
+        public static DataTable Query(string sql, string source = "local", params (string name, object value)[] parameters)
+        {
+            var command = new SqlCommand(sql);
+            foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
+            return new Sqlcls().Loadd(command, "t", source).Tables[0];
+        }
+
+        /// <summary>A registered local user of type 's' (student), 'm' or 't' (teacher); returns its id.</summary>
+        public static string AddUser(char type = 's', string name = "سارا")
+        {
+            string id = new Sqlcls().Getnewid();
+            Assert.Equal("True", Execute("INSERT INTO users (id, codemeli, name, lname, paye, type, isRegistered) VALUES (@id, '0012345678', @name, N'رضایی', '3', @type, 1)",
+                "local", ("id", id), ("name", name), ("type", type.ToString())));
+            return id;
         }
     }
 }
