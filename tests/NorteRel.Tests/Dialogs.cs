@@ -15,6 +15,8 @@ namespace NorteRel.Tests
         static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
         public readonly List<string> Texts = new List<string>();
+        /// <summary>Every message answered in this process, for failure reports.</summary>
+        public static readonly List<string> All = new List<string>();
         readonly Queue<DialogResult> answers;
         readonly Timer timer = new Timer { Interval = 100 };
 
@@ -26,6 +28,7 @@ namespace NorteRel.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
                 {
                     Texts.Add((string)MessageText.GetValue(box));
+                    All.Add(Texts[Texts.Count - 1]);
                     box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
                 }
             };

@@ -80,6 +80,7 @@ namespace NorteRel.Tests
         {
             Console.Error.WriteLine("step \"" + step + "\" failed: " + error);
             Console.Error.WriteLine("open windows: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
+            Console.Error.WriteLine("messages shown: " + string.Join(" | ", Dialogs.All));
             Console.Error.Flush();
             Environment.Exit(1);
         }

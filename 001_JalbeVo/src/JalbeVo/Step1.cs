@@ -136,7 +136,7 @@ namespace JalbeVo
                     }
                 }
                 var connstr = new SqlConnectionStringBuilder();
-                connstr.DataSource = @"(localDB)\MSSQLLocalDB";
+                connstr.DataSource = Settings.Default.LocalDataSource;
                 connstr.AttachDBFilename = dbFolder + "\\norterel" + paye + ".mdf";
                 connstr.InitialCatalog = "norterel" + paye;
                 evraniaCon = new SqlConnection(connstr.ConnectionString);

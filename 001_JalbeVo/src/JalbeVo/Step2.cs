@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using JalbeVo.Classes;
-using JalbeVo.MeltaNo;
+using NorteRel.ir.jalvavik;
 using JalbeVo.Properties;
 
 namespace JalbeVo

@@ -26,7 +26,7 @@ namespace JalbeVo.Classes
         #region Variables
         public static int paye;
         protected SqlConnection _con;
-        SqlConnection _con2 = new SqlConnection(@"data source=db.example;initial catalog=appdb;uid=<user>;pwd=<password>" );
+        SqlConnection _con2 = new SqlConnection(Properties.Settings.Default.RemoteConnection);
         string _err = string.Empty;
         public static string RegisteryPath;
         public static string bookName;
@@ -43,7 +43,7 @@ namespace JalbeVo.Classes
             var appWorkFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             SqlConnectionStringBuilder mysqlConnectionStringBulder = new SqlConnectionStringBuilder
             {
-                DataSource = @"(localDB)\MSSQLLocalDB",
+                DataSource = Properties.Settings.Default.LocalDataSource,
                 AttachDBFilename = appWorkFolder + @"\norterel\" + Properties.Resources.DbName + ".mdf",
                 InitialCatalog = Properties.Resources.DbName
             };
