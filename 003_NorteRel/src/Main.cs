@@ -252,7 +252,7 @@ namespace NorteRel
             foreach (var part in (ids ?? string.Empty).Split(','))
             {
                 long value;
-                if (long.TryParse(part.Trim(), out value))
+                if (long.TryParse(part.Trim().Trim('\''), out value))
                     list.Add(value.ToString());
             }
             return string.Join(",", list);

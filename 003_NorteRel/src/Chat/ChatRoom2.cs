@@ -430,9 +430,9 @@ namespace NorteRel.Chat
             dataToServer[4] = _imageProfileName;
             string res = _mkService.SaveMessage(dataToServer, _sqlins.GetNewVerifyCode());
 
-            // A 17-character result starting with "139" is taken as the new message id. Any other
+            // A 17-character result starting with "1" (a Persian year) is taken as the new message id. Any other
             // result is shown in the title as error text.
-            if (res.Length == 17 && res.StartsWith("139"))
+            if (res.Length == 17 && res.StartsWith("1"))
             {
                 // The id's first 8 characters give the date and the next 4 the time. For example,
                 // "13950102" and "1530" become "1395/01/02" and "15:30".

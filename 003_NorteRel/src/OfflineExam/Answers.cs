@@ -394,7 +394,7 @@ namespace NorteRel.OfflineExam
                     // height, plus spacing. The answer image height is added separately below.
                     pnlWrap.Height = lblQuestion.Height + lblAnsweressay.Height + 60;
 // ReSharper disable once StringStartsWithIsCultureSpecific
-                    if (_ds.Tables[0].Rows[i]["id_answer"].ToString().StartsWith("139"))
+                    if (_ds.Tables[0].Rows[i]["id_answer"].ToString().StartsWith("1"))
                     {
                         Image imgQuestion2 = _sqlIns.GetImageFromDir("Question", _ds.Tables[0].Rows[i]["id_answer"]+".jpg");
                         PictureBox picquestionBox = new PictureBox
