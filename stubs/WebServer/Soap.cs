@@ -119,6 +119,17 @@ class Soap
             case "SetTransact":
                 return SetTransact(db, Text(call, "action"), Text(call, "table"), Text(call, "key"), Text(call, "value"),
                     Text(call, "versian"), Text(call, "sender"), Text(call, "classing"), Text(call, "paye"));
+            case "SetNotification":
+            {
+                var (date, time, _) = PersianNow();
+                Insert(db, "notification", new Dictionary<string, object>
+                {
+                    ["title"] = Text(call, "title"), ["context"] = Text(call, "context"), ["sender"] = Text(call, "sender"),
+                    ["classing"] = Text(call, "classing"), ["type"] = Text(call, "type"), ["hasImage"] = Text(call, "hasImage"),
+                    ["paye"] = Text(call, "paye"), ["datee"] = date, ["timee"] = time.Substring(0, 5)
+                });
+                return "True";
+            }
             case "SaveMessage":
             {
                 var data = Strings(call, "data");
