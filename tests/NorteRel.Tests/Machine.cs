@@ -60,6 +60,8 @@ namespace NorteRel.Tests
             File.WriteAllText(Path.Combine(Application.StartupPath, "initial.mor"), "   3  ");
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Templates));
             MakeLocalDatabase();
+            // The program's font, which Main loads before any other window.
+            new PublicOverProject();
         }
 
         /// <summary>The licence value that setup writes after a successful activation, in this
