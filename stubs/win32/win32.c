@@ -4,7 +4,8 @@
  * config. It hooks nothing and renames no buttons: each call returns what lets its caller go
  * on, so message boxes show with Mono's own captions.
  * Loaded with LD_PRELOAD it also wraps fopen: a path holding '\' that is not found is tried
- * again with '/', since GDI+ (Image.FromFile) opens files outside MONO_IOMAP. It also makes
+ * again with '/' (and a file to write goes to the slashed path when its folder exists), since
+ * GDI+ (Image.FromFile, Image.Save) opens files outside MONO_IOMAP. It also makes
  * fonts added to a GDI+ private font collection usable, as they are under Windows: libgdiplus
  * gives each collection a Pango font map bound to the collection's fontconfig set before any
  * font is added, and Pango reads that set only once, so the font map is told when a font is
@@ -40,12 +41,16 @@ int CreateScalableFontResource(unsigned int hidden, const char *resource, const 
 
 static FILE *open_mapped(FILE *(*real)(const char *, const char *), const char *path, const char *mode)
 {
-    FILE *f = real(path, mode);
-    if (f || errno != ENOENT || !strchr(path, '\\')) return f;
+    if (!strchr(path, '\\')) return real(path, mode);
     char *slashed = strdup(path);
-    if (!slashed) return NULL;
+    if (!slashed) return real(path, mode);
     for (char *c = slashed; *c; c++) if (*c == '\\') *c = '/';
-    f = real(slashed, mode);
+    /* A file to write goes where the slashed path's folder is, if that folder exists. */
+    char *folder = strdup(slashed), *last = folder ? strrchr(folder, '/') : NULL;
+    int write_there = mode[0] != 'r' && last && (*last = 0, access(*folder ? folder : "/", F_OK) == 0);
+    free(folder);
+    FILE *f = write_there ? real(slashed, mode) : real(path, mode);
+    if (!f && !write_there && errno == ENOENT) f = real(slashed, mode);
     free(slashed);
     return f;
 }

@@ -87,11 +87,19 @@ namespace NorteRel.Tests
         }
 
         /// <summary>A registered local user of type 's' (student), 'm' or 't' (teacher); returns its id.</summary>
-        public static string AddUser(char type = 's', string name = "سارا")
+        public static string AddUser(char type = 's', string name = "سارا", string id = null)
         {
-            string id = new Sqlcls().Getnewid();
+            id = id ?? new Sqlcls().Getnewid();
             Assert.Equal("True", Execute("INSERT INTO users (id, codemeli, name, lname, paye, type, isRegistered) VALUES (@id, '0012345678', @name, N'رضایی', '3', @type, 1)",
                 "local", ("id", id), ("name", name), ("type", type.ToString())));
+            return id;
+        }
+
+        /// <summary>A user known to the server.</summary>
+        public static string AddServerUser(string name, string id = null)
+        {
+            id = id ?? "u" + new Sqlcls().Getnewid();
+            Assert.Equal("True", Execute("INSERT INTO users (id, codemeli, name, lname, paye, type) VALUES (@id, '0012345678', @name, N'کاربر', '3', 's')", "web2", ("id", id), ("name", name)));
             return id;
         }
     }
