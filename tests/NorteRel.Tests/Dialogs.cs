@@ -29,6 +29,8 @@ namespace NorteRel.Tests
                 {
                     Texts.Add((string)MessageText.GetValue(box));
                     All.Add(Texts[Texts.Count - 1]);
+                    Console.WriteLine("message: " + Texts[Texts.Count - 1]);
+                    Console.Out.Flush();
                     box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
                 }
             };
