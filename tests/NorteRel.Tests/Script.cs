@@ -82,7 +82,7 @@ namespace NorteRel.Tests
             Console.Error.WriteLine("open windows: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
             Console.Error.WriteLine("messages shown: " + string.Join(" | ", Dialogs.All));
             Console.Error.Flush();
-            Environment.Exit(1);
+            _exit(1);
         }
 
         /// <summary>Pumps messages until every step ran.</summary>
@@ -94,6 +94,9 @@ namespace NorteRel.Tests
                 Thread.Sleep(20);
             }
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern void _exit(int status);
 
         public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
     }

@@ -30,16 +30,19 @@ namespace NorteRel.Tests
             Machine.Execute("INSERT INTO contactus (id_contact, subject, studentId, status, answer, clientupdate) VALUES (@id, N'سوال', @me, 'o', N'پاسخ', '0')", "web2", ("id", marker), ("me", me));
             Machine.Execute("INSERT INTO transact (action, tablee, keyy, valuee, verifyCode, sender, paye) VALUES ('ins', 'book', '', @value, '123456086', 'another', '3')", "web2",
                 ("value", "(id_book, name) VALUES ('" + marker + "', N'کتاب')"));
-            Machine.Execute("INSERT INTO notification (title, context, type, hasImage, paye) VALUES (N'خبر', N'متن خبر', '0', '0', '3')", "web2");
-            Machine.Execute("INSERT INTO notification (title, context, type, hasImage, paye) VALUES (N'فوری', @context, '2', '0', '3')", "web2", ("context", marker));
+            // The notifications go to a class of this user only, so that no other client gets them.
+            Machine.Execute("INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@class, @me)", "local", ("class", marker), ("me", me));
+            Machine.Execute("INSERT INTO notification (title, context, type, hasImage, paye, classing) VALUES (N'خبر', N'متن خبر', '0', '0', '3', @class)", "web2", ("class", marker));
+            Machine.Execute("INSERT INTO notification (title, context, type, hasImage, paye, classing) VALUES (N'فوری', @context, '2', '0', '3', @class)", "web2", ("context", marker), ("class", marker));
             Machine.Execute("INSERT INTO OnlineExam_Question (id_question, id_exam, studentAnswer, result) VALUES ('q1', 'e1', 2, 1)", "local");
             new Dialogs();
             var main = new Main();
             var script = new Script()
+                .Then("the urgent notification", () => Application.OpenForms.OfType<NotificationUrgent>().Any(), () =>
+                    Click(Field<PictureBox>(Application.OpenForms.OfType<NotificationUrgent>().First(), "pictureBox1")))
                 .Then("the work done", () => Machine.Query("SELECT iSsynch FROM OnlineExam_Question").Rows[0][0].Equals(true), () =>
                 {
-                    foreach (var urgent in Application.OpenForms.OfType<NotificationUrgent>().ToList())
-                        Click(Field<PictureBox>(urgent, "pictureBox1"));
+                    Assert.Equal("R", Machine.Query("SELECT status FROM Notification WHERE context=@c", "local", ("c", marker)).Rows[0][0].ToString().Trim());
                     Assert.Equal(true, Machine.Query("SELECT isRegistered FROM users").Rows[0][0]);
                     Assert.Equal(1, Machine.Query("SELECT * FROM users WHERE id=@id", "web2", ("id", me)).Rows.Count);
                     Assert.Equal(marker.Substring(0, 12), Machine.Query("SELECT softwareVersian FROM setting").Rows[0][0]);
