@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace NorteRel
 {
     /// <summary>
-    /// A dark, semi-transparent full-screen backdrop shown behind the window opened right after
-    /// it (Main shows it, then Lessons). It closes itself once no window opened after it is left;
+    /// A dark, semi-transparent full-screen backdrop shown behind the window opened with it (Main
+    /// shows it, then Lessons). It closes itself once no window but the main one is left open;
     /// with closeOnClick a click on the backdrop closes it too.
     /// </summary>
     public class FormTransparent : Form
@@ -16,7 +16,6 @@ namespace NorteRel
         private readonly bool _closeOnClick;
         private IContainer components;
         private Timer timerWatch;
-        private bool _coveredOnce;
 
         public FormTransparent(bool closeOnClick)
         {
@@ -24,13 +23,12 @@ namespace NorteRel
             InitializeComponent();
         }
 
-        /// <summary>The backdrop stays while any form opened after it is still open.</summary>
+        /// <summary>The backdrop stays while a window other than the main one is open above it.</summary>
         private void timerWatch_Tick(object sender, EventArgs e)
         {
-            var forms = Application.OpenForms.Cast<Form>().ToList();
-            bool covered = forms.IndexOf(this) < forms.Count - 1;
-            if (covered) _coveredOnce = true;
-            else if (_coveredOnce) Close();
+            var main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (!Application.OpenForms.Cast<Form>().Any(f => f != this && f != main && f.Visible && !(f is FormTransparent)))
+                Close();
         }
 
         private void FormTransparent_Click(object sender, EventArgs e)
@@ -48,7 +46,9 @@ namespace NorteRel
         private void InitializeComponent()
         {
             components = new Container();
-            timerWatch = new Timer(components) { Interval = 200, Enabled = true };
+            // The watch starts once the backdrop shows, after its caller has shown the window in
+            // front of it.
+            timerWatch = new Timer(components) { Interval = 200 };
             timerWatch.Tick += timerWatch_Tick;
             SuspendLayout();
             BackColor = Color.Black;
@@ -60,6 +60,7 @@ namespace NorteRel
             Bounds = Screen.PrimaryScreen.Bounds;
             WindowState = FormWindowState.Maximized;
             Click += FormTransparent_Click;
+            Shown += (sender, e) => timerWatch.Start();
             ResumeLayout(false);
         }
     }

@@ -71,7 +71,9 @@ namespace NorteRel
         {
             lblTitle.Text = item["name"].ToString();
             var address = item["address"].ToString().Replace('/', '\\');
-            var path = _sqlins.GetSwfFromDir("\\lessons", address, item["extension"].ToString().TrimStart('.'));
+            // A training item's extension names its kind; its file is a swf.
+            var extension = item["extension"].ToString() == "train" ? "swf" : item["extension"].ToString().TrimStart('.');
+            var path = _sqlins.GetSwfFromDir("\\lessons", address, extension);
             if (path.Length == 0)
             {
                 if (_sqlins.MSG("فایل این آموزش روی سیستم شما نیست. آیا مایل به دریافت آن هستید؟", 1) != DialogResult.Yes)
@@ -79,11 +81,10 @@ namespace NorteRel
                 var download = new ShowContentDownload(item["id_amoozesh"].ToString(), "lesson");
                 download.ShowDialog();
                 if (download.result != "done") return;
-                path = _sqlins.GetSwfFromDir("\\lessons", address, item["extension"].ToString().TrimStart('.'));
+                path = _sqlins.GetSwfFromDir("\\lessons", address, extension);
             }
             PlayingFile = path;
-            var extension = Path.GetExtension(path).ToLower();
-            if (extension == ".jpg" || extension == ".png")
+            if (Path.GetExtension(path).ToLower() == ".jpg" || Path.GetExtension(path).ToLower() == ".png")
             {
                 moviePlayer.Hide();
                 picContent.Image = Image.FromFile(path);

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AxWMPLib;
+using DevComponents.DotNetBar;
+using NorteRel.Classes;
+using Xunit;
+using static NorteRel.Tests.Dialogs;
+
+namespace NorteRel.Tests
+{
+    /// <summary>The teaching menu, a lesson's items and the content viewer.</summary>
+    public class TeachingTests
+    {
+        static void Run(string job) => Isolated.Run<TeachingTests>(job, Isolated.NewFolder("install"));
+
+        [Fact]
+        public void A_subject_lists_its_lessons_a_lesson_opens_and_its_search_filters() => Run(nameof(LessonsJob));
+
+        [Fact]
+        public void Content_is_decoded_for_the_player_and_a_missing_file_is_downloaded() => Run(nameof(ContentJob));
+
+        /// <summary>An unlocked maths book with one lesson of two items, and a locked science book.</summary>
+        static void Books()
+        {
+            Assert.Equal("True", Machine.Execute(
+                "INSERT INTO book (id_book, name, nameEnglish, paye, NeedLicense) VALUES ('b1', N'ریاضی', 'riyazi', '3', 'False');" +
+                "INSERT INTO book (id_book, name, nameEnglish, paye, NeedLicense) VALUES ('b2', N'علوم', 'olom', '3', 'True');" +
+                "INSERT INTO Book_Lesson (id_lesson, id_book, name, indexx) VALUES ('l1', 'b1', N'فصل اول', 1);" +
+                "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش یک');" +
+                "INSERT INTO Teach_laboratuar (id_Amoozesh, id_part, type, name, description, extension, indexx, address) VALUES ('a1', 'p1', '1', N'کسرها', N'آموزش کسر', 'mp4', 1, 'a1.mp4');" +
+                "INSERT INTO Teach_laboratuar (id_Amoozesh, id_part, type, name, description, extension, indexx, address) VALUES ('a2', 'p1', '1', N'اعشار', N'آموزش اعشار', 'mp4', 2, 'a2.mp4')"));
+        }
+
+        public static void LessonsJob()
+        {
+            Machine.Install();
+            Machine.Activate();
+            Machine.AddUser();
+            Books();
+            new Dialogs();
+            var main = new Main();
+            Lessons lessons = null;
+            var script = new Script()
+                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                {
+                    Click(Field<Button>(main, "btnAmoozeshOloom"));
+                    Assert.Equal(" این کتاب برای شما فعال نشده است", Dialogs.All.Last());
+                    Click(Field<Button>(main, "btnAmoozeshRiyazi"));
+                    var list = Field<Panel>(main, "pnlMainItems").Controls.OfType<Panel>().Single(p => p.AccessibleDescription == "hidable");
+                    var lesson = list.Controls.OfType<Button>().First();
+                    Assert.Equal("فصل اول", lesson.Text);
+                    Click(lesson);
+                })
+                .Then("the lesson", () => (lessons = Script.Open<Lessons>()) != null, () =>
+                {
+                    Assert.Contains(Application.OpenForms.OfType<FormTransparent>(), f => f.Visible);
+                    var items = Field<Panel>(lessons, "panel1").Controls.OfType<LabelX>().Select(l => l.Text).ToList();
+                    Assert.Equal(new[] { "کسرها", "اعشار" }, items);
+                    Field<TextBox>(lessons, "txtSearch").Text = "اعشار";
+                    Click(Field<PictureBox>(lessons, "pictureBox8"));
+                    Assert.Equal(new[] { "اعشار" }, Field<Panel>(lessons, "panel1").Controls.OfType<LabelX>().Select(l => l.Text).ToList());
+                    lessons.Close();
+                })
+                .Then("the backdrop gone with the lesson", () => !Application.OpenForms.OfType<FormTransparent>().Any(), () => { })
+                .Start();
+            main.Show();
+            script.Wait();
+        }
+
+        public static void ContentJob()
+        {
+            Machine.Install();
+            Machine.AddUser();
+            Books();
+            // a1 lies in the install folder as the three-byte-swapped .mor; a2 only on the content host.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "lessons"));
+            File.WriteAllText(Path.Combine(Application.StartupPath, "lessons", "a1.mor"), "XYZvideo-oneABC");
+            string hosted = Path.Combine(Machine.Root, "stubs/data/files/www.content.example/lessons/a2.mp4");
+            Directory.CreateDirectory(Path.GetDirectoryName(hosted));
+            File.WriteAllText(hosted, "video-two");
+            new Dialogs(DialogResult.Yes);
+            ShowContent content = null;
+            var script = new Script()
+                .Then("the content viewer", () => (content = Script.Open<ShowContent>()) != null, () =>
+                {
+                    var played = Field<AxWindowsMediaPlayer>(content, "moviePlayer").URL;
+                    Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Templates), "a1.mp4"), played.Replace('\\', '/'));
+                    Assert.Equal("ABCvideo-oneXYZ", File.ReadAllText(played.Replace('\\', '/')));
+                    content.Close();
+                    new ShowContent("a2").Show();
+                })
+                .Then("the download of the missing file", () => File.Exists(Path.Combine(Application.StartupPath, "lessons", "a2.mp4")), () => { })
+                .Then("the downloaded file played", () => Application.OpenForms.OfType<ShowContent>().Any(f => f.Visible && Field<AxWindowsMediaPlayer>(f, "moviePlayer").URL.EndsWith("a2.mp4")), () =>
+                    Assert.Equal("video-two", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", "a2.mp4"))))
+                .Start();
+            new ShowContent("a1").Show();
+            script.Wait();
+        }
+    }
+}
