@@ -131,7 +131,8 @@ CREATE TABLE OnlineExam_Question (
     studentAnswer int,
     result int,
     lastTimeModify nvarchar(8),
-    iSsynch bit DEFAULT 0
+    iSsynch bit DEFAULT 0,
+    UNIQUE (id_question, id_exam)
 );
 
 CREATE TABLE OfflineExam (

@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NorteRel.Classes;
+using NorteRel.Teaching;
+using Xunit;
+using static NorteRel.Tests.Dialogs;
+
+namespace NorteRel.Tests
+{
+    /// <summary>The teacher menu: its guard, classes, class exams and their questions.</summary>
+    public class TeacherTests
+    {
+        static void Run(string job) => Isolated.Run<TeacherTests>(job, Isolated.NewFolder("install"));
+
+        [Fact]
+        public void A_student_is_kept_out_of_the_teacher_menu() => Run(nameof(StudentGuardJob));
+
+        [Fact]
+        public void A_teacher_makes_a_class_of_two_an_exam_for_it_and_adds_a_question_once() => Run(nameof(ClassExamJob));
+
+        static Main MainMenu(char type)
+        {
+            Machine.Install();
+            Machine.Activate();
+            Student.StudentId = Machine.AddUser(type);
+            return new Main();
+        }
+
+        public static void StudentGuardJob()
+        {
+            var main = MainMenu('s');
+            new Dialogs();
+            var script = new Script()
+                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                {
+                    foreach (var item in new[] { "btnTeacherCreateClass", "btnTeacherCreateExam", "btnTeacherChatroom", "btnTeacherHelp" })
+                    {
+                        int before = Dialogs.All.Count;
+                        Click(Field<Button>(main, item));
+                        Assert.Equal(" این قسمت مخصوص معلم است", Dialogs.All.Skip(before).Single());
+                    }
+                    Assert.False(Application.OpenForms.OfType<Classing>().Any());
+                })
+                .Start();
+            main.Show();
+            script.Wait();
+        }
+
+        public static void ClassExamJob()
+        {
+            var main = MainMenu('t');
+            var first = Machine.AddServerUser("دانش آموز یک");
+            var second = Machine.AddServerUser("دانش آموز دو");
+            Assert.Equal("True", Machine.Execute("INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q1', 'p1', N'دو و دو؟', '4')"));
+            new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+            string idClass = null, idExam = null;
+            var script = new Script()
+                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                    Click(Field<Button>(main, "btnTeacherCreateClass")))
+                .Then("the class form", () => Script.Open<Classing>() != null, () =>
+                {
+                    var classing = Script.Open<Classing>();
+                    Field<TextBox>(classing, "txtClassName").Text = "کلاس هفتم";
+                    Click(Field<Button>(classing, "btnCreateClass"));
+                    foreach (var student in new[] { first, second })
+                    {
+                        Field<TextBox>(classing, "txtStudentCode").Text = student;
+                        Click(Field<Button>(classing, "btnAddStudent"));
+                    }
+                    idClass = Field<ComboBox>(classing, "cmbClass").SelectedValue.ToString();
+                    Assert.Equal(2, Machine.Query("SELECT * FROM Teacher_Class_Student WHERE id_class=@c", "local", ("c", idClass)).Rows.Count);
+                    Assert.Equal(2, Machine.Query("SELECT * FROM Teacher_Class_Student WHERE id_class=@c", "web2", ("c", idClass)).Rows.Count);
+                    Assert.Equal(1, Machine.Query("SELECT * FROM transact WHERE tablee='Teacher_class' AND classing=@c", "web2", ("c", idClass)).Rows.Count);
+                    classing.Close();
+                    Click(Field<Button>(main, "btnTeacherCreateExam"));
+                })
+                .Then("the exam form", () => Script.Open<Exam>() != null, () =>
+                {
+                    var exam = Script.Open<Exam>();
+                    Field<TextBox>(exam, "txtName").Text = "آزمون کلاسی";
+                    Click(Field<Button>(exam, "btnCreate"));
+                    var row = Machine.Query("SELECT * FROM Online_exam WHERE type=@c", "local", ("c", idClass)).Rows[0];
+                    idExam = row["id_online_Exam"].ToString();
+                    Assert.Equal(new Sqlcls().RepairString("آزمون کلاسی"), row["name"]);
+                    Assert.Equal(1, Machine.Query("SELECT * FROM Online_exam WHERE id_online_Exam=@e", "web2", ("e", idExam)).Rows.Count);
+                    exam.Close();
+                    new QuestionDetail("q1", idExam).Show();
+                })
+                .Then("the question", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
+                .Then("the question added", () => Dialogs.All.Contains(" این سوال به آزمون افزوده شد"), () =>
+                {
+                    Assert.Equal(1, Machine.Query("SELECT * FROM OnlineExam_Question WHERE id_exam=@e", "local", ("e", idExam)).Rows.Count);
+                    new QuestionDetail("q1", idExam).Show();
+                })
+                .Then("the question again", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
+                .Then("the question refused", () => Dialogs.All.Contains(" این سوال قبلاً به آزمون اضافه شده است"), () => { })
+                .Start();
+            main.Show();
+            script.Wait();
+        }
+    }
+}
