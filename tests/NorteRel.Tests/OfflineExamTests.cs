@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NorteRel.Classes;
+using NorteRel.OfflineExam;
+using Xunit;
+using static NorteRel.Tests.Dialogs;
+
+namespace NorteRel.Tests
+{
+    /// <summary>The offline exams: builder, taking the exam and the report. (The book's exam
+    /// history, which opens the builder, does not load under Mono: its grid gets its columns
+    /// only after the code reads them.)</summary>
+    public class OfflineExamTests
+    {
+        [Fact]
+        public void An_offline_exam_is_built_taken_counted_and_reported() =>
+            Isolated.Run<OfflineExamTests>(nameof(OfflineExamJob), Isolated.NewFolder("install"));
+
+        public static void OfflineExamJob()
+        {
+            Machine.Install();
+            Machine.Activate();
+            Machine.AddUser();
+            Assert.Equal("True", Machine.Execute(
+                "INSERT INTO book (id_book, name, nameEnglish, paye, NeedLicense, inExam) VALUES ('b1', N'ریاضی', 'riyazi', '3', 0, 1);" +
+                "INSERT INTO Book_Lesson (id_lesson, id_book, name, indexx) VALUES ('l1', 'b1', N'فصل اول', 1);" +
+                "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش یک');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q1', 'p1', N'یک و یک؟', '2');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q2', 'p1', N'دو و دو؟', '4')"));
+            new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes);
+            Student.Paye = "3";
+            OfflineExamPage page = null;
+            var script = new Script()
+                .Then("the exam builder", () => Script.Open<ExamGird>() != null, () =>
+                {
+                    var builder = Script.Open<ExamGird>();
+                    Field<CheckedListBox>(builder, "lstLessons").SetItemChecked(0, true);
+                    Field<NumericUpDown>(builder, "numCount").Value = 0;
+                    Click(Field<Button>(builder, "btnCreate"));
+                    Field<NumericUpDown>(builder, "numCount").Value = 3;
+                    Click(Field<Button>(builder, "btnCreate"));
+                    Assert.Equal(2, Dialogs.All.Count(m => m.StartsWith("تعداد سوال باید بین")));
+                    Field<NumericUpDown>(builder, "numCount").Value = 2;
+                    Click(Field<Button>(builder, "btnCreate"));
+                })
+                .Then("the exam page", () => (page = Script.Open<OfflineExamPage>()) != null, () =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var question = Field<Label>(page, "lblQuestion").Text;
+                        // The right answer to the first question shown, a wrong one to the second.
+                        var right = question.Contains("یک") ? 2 : 4;
+                        Field<RadioButton[]>(page, "rdoOptions")[(i == 0 ? right : right == 2 ? 3 : 1) - 1].Checked = true;
+                        Click(Field<Button>(page, i == 0 ? "btnNext" : "btnFinish"));
+                    }
+                    var exam = Machine.Query("SELECT * FROM OfflineExam").Rows[0];
+                    Assert.Equal(2, exam["Question_Count"]);
+                    Assert.Equal(1, exam["Correct"]);
+                    Assert.Equal(1, exam["inCorrect"]);
+                    Assert.Contains("درست: 1", Field<Label>(page, "lblSummary").Text);
+                    Assert.Equal(2, Machine.Query("SELECT * FROM student_answer WHERE studentAnswer IS NOT NULL").Rows.Count);
+                    page.Close();
+                })
+                .Then("the report", () => Script.Open<OfflineExamPage>() == null && Script.Open<ExamGird>() == null, () =>
+                {
+                    var report = new Report();
+                    report.Show();
+                    var row = ((System.Data.DataTable)Field<DataGridView>(report, "dataGridView1").DataSource).Rows[0];
+                    Assert.Equal(2, row[2]);
+                    Assert.Equal(1, row[3]);
+                    Assert.Equal(1, row[4]);
+                    report.Close();
+                })
+                .Start();
+            // As the book's exam history opens it (OfflineExamHistory.btnNewExam_Click).
+            new ExamGird("b1").Show();
+            script.Wait();
+        }
+    }
+}
