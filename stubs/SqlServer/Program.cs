@@ -42,6 +42,13 @@ static class Program
     {
         var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, DefaultTimeout = 30, Pooling = false }.ToString());
         connection.Open();
+        // Readers and a writer of other connections (the web stand-in shares the remote
+        // database) do not wait for each other.
+        using (var wal = connection.CreateCommand())
+        {
+            wal.CommandText = "PRAGMA journal_mode=WAL";
+            wal.ExecuteNonQuery();
+        }
         return connection;
     }
 

@@ -21,7 +21,6 @@ class Soap
 
     readonly string _database;
     readonly string _files;
-    readonly object _lock = new object();
     readonly PersianCalendar _persian = new PersianCalendar();
 
     public Soap(string data, string files)
@@ -38,13 +37,10 @@ class Soap
         string operation = action.Length > 0 ? action.Substring(action.LastIndexOf('/') + 1) : call.Name.LocalName;
         try
         {
-            lock (_lock)
-            {
-                object result = Invoke(operation, call);
-                var response = new XElement(Tempuri + operation + "Response");
-                if (result != null) response.Add(Result(operation + "Result", result));
-                return (200, new XElement(Envelope + "Envelope", new XElement(Envelope + "Body", response)).ToString(SaveOptions.DisableFormatting));
-            }
+            object result = Invoke(operation, call);
+            var response = new XElement(Tempuri + operation + "Response");
+            if (result != null) response.Add(Result(operation + "Result", result));
+            return (200, new XElement(Envelope + "Envelope", new XElement(Envelope + "Body", response)).ToString(SaveOptions.DisableFormatting));
         }
         catch (Exception error) when (error is not OutOfMemoryException)
         {
@@ -187,7 +183,8 @@ class Soap
 
     string OpenDatabase()
     {
-        if (!File.Exists(_database)) SqlServerStandIn.Program.CreateDatabase(_database, Path.Combine(AppContext.BaseDirectory, "remote.sql"));
+        lock (_files)
+            if (!File.Exists(_database)) SqlServerStandIn.Program.CreateDatabase(_database, Path.Combine(AppContext.BaseDirectory, "remote.sql"));
         return _database;
     }
 

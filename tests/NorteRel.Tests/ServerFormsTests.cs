@@ -37,12 +37,16 @@ namespace NorteRel.Tests
                     Field<TextBox>(contact, "txtBody").Text = "متن پرسش";
                     Click(Field<Button>(contact, "btnSend"));
                 })
-                .Then("the message on the server", () => Machine.Query("SELECT * FROM contactus WHERE studentId=@me AND status='W'", "web2", ("me", Student.StudentId)).Rows.Count == 1, () =>
+                // The form lists the messages under review once the message is sent; the next
+                // search waits for that list, since both share the form's connection.
+                .Then("the message on the server, listed", () => Machine.Query("SELECT * FROM contactus WHERE studentId=@me AND status='W'", "web2", ("me", Student.StudentId)).Rows.Count == 1
+                    && Field<DataGridView>(contact, "dataGridView1").Rows.Count == 1 && Field<Button>(contact, "btnSearch").Enabled, () =>
                 {
                     Field<RadioButton>(contact, "rdoReplied").Checked = true;
                     Click(Field<Button>(contact, "btnSearch"));
                 })
-                .Then("the replies", () => Field<DataGridView>(contact, "dataGridView1").Rows.Count == 1, () =>
+                .Then("the replies", () => Field<DataGridView>(contact, "dataGridView1").Rows.Count == 1
+                    && Equals(Field<DataGridView>(contact, "dataGridView1").Rows[0].Cells[0].Value, replied), () =>
                 {
                     var grid = Field<DataGridView>(contact, "dataGridView1");
                     typeof(ContactUs).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
