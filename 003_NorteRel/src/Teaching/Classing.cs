@@ -33,14 +33,20 @@ namespace NorteRel.Teaching
 
         private void LoadClasses(string select)
         {
+            if (FillTeacherClasses(_sqlins, cmbClass) && select != null) cmbClass.SelectedValue = select;
+        }
+
+        /// <summary>The classes of this teacher (local Teacher_class) in a list to choose from.</summary>
+        internal static bool FillTeacherClasses(Sqlcls sql, ComboBox cmbClass)
+        {
             var cmd = new SqlCommand("SELECT id_class, name FROM Teacher_class WHERE owner=@owner ORDER BY name");
             cmd.Parameters.Add("owner", SqlDbType.VarChar).Value = Student.StudentId;
-            var ds = _sqlins.Loadd(cmd, "LoadClasses", "local");
-            if (ds == null) return;
+            var ds = sql.Loadd(cmd, "LoadClasses", "local");
+            if (ds == null) return false;
             cmbClass.DisplayMember = "name";
             cmbClass.ValueMember = "id_class";
             cmbClass.DataSource = ds.Tables[0];
-            if (select != null) cmbClass.SelectedValue = select;
+            return true;
         }
 
         private void cmbClass_SelectedIndexChanged(object sender, EventArgs e)

@@ -30,13 +30,7 @@ namespace NorteRel.Teaching
 
         private void Exam_Load(object sender, EventArgs e)
         {
-            var cmd = new SqlCommand("SELECT id_class, name FROM Teacher_class WHERE owner=@owner ORDER BY name");
-            cmd.Parameters.Add("owner", SqlDbType.VarChar).Value = Student.StudentId;
-            var ds = _sqlins.Loadd(cmd, "LoadClasses", "local");
-            if (ds == null) return;
-            cmbClass.DisplayMember = "name";
-            cmbClass.ValueMember = "id_class";
-            cmbClass.DataSource = ds.Tables[0];
+            if (!Classing.FillTeacherClasses(_sqlins, cmbClass)) return;
             txtDate.Text = DateTime.Now.ToCorrectShamsi();
         }
 
