@@ -84,7 +84,8 @@ namespace NorteRel
                 path = _sqlins.GetSwfFromDir("\\lessons", address, extension);
             }
             PlayingFile = path;
-            if (Path.GetExtension(path).ToLower() == ".jpg" || Path.GetExtension(path).ToLower() == ".png")
+            var fileType = Path.GetExtension(path).ToLower();
+            if (fileType == ".jpg" || fileType == ".png")
             {
                 moviePlayer.Hide();
                 picContent.Image = Image.FromFile(path);

@@ -206,7 +206,7 @@ class Soap
     }
 
     /// <summary>Records a client's change for the other clients and applies it to the server's tables.</summary>
-    static string SetTransact(SqliteConnection db, string action, string table, string key, string value, string verify,
+    string SetTransact(SqliteConnection db, string action, string table, string key, string value, string verify,
         string sender, string classing, string paye)
     {
         string sql = action switch
@@ -226,13 +226,11 @@ class Soap
                 catch (SqliteException error) when (error.Message.Contains("no such table")) { }
             }
         }
-        var now = DateTime.Now;
-        var persian = new PersianCalendar();
+        var (date, time, _) = PersianNow();
         Insert(db, "transact", new Dictionary<string, object>
         {
             ["action"] = action, ["tablee"] = table, ["keyy"] = key, ["valuee"] = value, ["verifyCode"] = verify,
-            ["datee"] = $"{persian.GetYear(now):0000}/{persian.GetMonth(now):00}/{persian.GetDayOfMonth(now):00}",
-            ["timee"] = now.ToString("HH:mm", CultureInfo.InvariantCulture), ["hasImage"] = "", ["sender"] = sender,
+            ["datee"] = date, ["timee"] = time.Substring(0, 5), ["hasImage"] = "", ["sender"] = sender,
             ["classing"] = classing, ["paye"] = paye
         });
         return "True";
