@@ -39,45 +39,59 @@ namespace NorteRel.talteTro {
         public MeltanoWebServiceSoapClient() {
         }
         
+        // Mono's HTTP stack may post a step of a request to the caller's synchronization
+        // context, which a window's thread, waiting for the reply, never runs: each call runs
+        // without one.
+        static T Call<T>(System.Func<T> call) {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+        
         public System.DateTime GetTime() {
-            return base.Channel.GetTime();
+            return Call(() => Channel.GetTime());
         }
         
         public string GetTimeString() {
-            return base.Channel.GetTimeString();
+            return Call(() => Channel.GetTimeString());
         }
         
         public string CheckNotif(string dateCheck, string lastCheck, int versian) {
-            return base.Channel.CheckNotif(dateCheck, lastCheck, versian);
+            return Call(() => Channel.CheckNotif(dateCheck, lastCheck, versian));
         }
         
         public string InsertUserInfo(System.Data.DataSet dsPassed, string lastVersian) {
-            return base.Channel.InsertUserInfo(dsPassed, lastVersian);
+            return Call(() => Channel.InsertUserInfo(dsPassed, lastVersian));
         }
         
         public string UpdateUserInfo(System.Data.DataSet dsPassed, string lastVersian) {
-            return base.Channel.UpdateUserInfo(dsPassed, lastVersian);
+            return Call(() => Channel.UpdateUserInfo(dsPassed, lastVersian));
         }
         
         public int[] InsertTransact(System.Data.DataSet dsPassed, int lastVersian) {
-            return base.Channel.InsertTransact(dsPassed, lastVersian);
+            return Call(() => Channel.InsertTransact(dsPassed, lastVersian));
         }
         
         public string SetNotification(string title, string context, string sender, string classing, string type, string hasImage, string versian, string paye) {
-            return base.Channel.SetNotification(title, context, sender, classing, type, hasImage, versian, paye);
+            return Call(() => Channel.SetNotification(title, context, sender, classing, type, hasImage, versian, paye));
         }
         
         public string SetTransact(string action, string table, string key, string value, string versian, string sender, string classing, string paye) {
-            return base.Channel.SetTransact(action, table, key, value, versian, sender, classing, paye);
+            return Call(() => Channel.SetTransact(action, table, key, value, versian, sender, classing, paye));
         }
         
         public string SavefExam(string[] strArrayData) {
-            return base.Channel.SavefExam(strArrayData);
+            return Call(() => Channel.SavefExam(strArrayData));
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         NorteRel.talteTro.GetImageResponse NorteRel.talteTro.MeltanoWebServiceSoap.GetImage(NorteRel.talteTro.GetImageRequest request) {
-            return base.Channel.GetImage(request);
+            return Call(() => Channel.GetImage(request));
         }
         
         public void GetImage(byte[] image, string path) {
@@ -86,31 +100,31 @@ namespace NorteRel.talteTro {
         }
         
         public string SaveOnlineExamResult(string[] data, string versian) {
-            return base.Channel.SaveOnlineExamResult(data, versian);
+            return Call(() => Channel.SaveOnlineExamResult(data, versian));
         }
         
         public string ExamEndingCalc(string idExam, string versian) {
-            return base.Channel.ExamEndingCalc(idExam, versian);
+            return Call(() => Channel.ExamEndingCalc(idExam, versian));
         }
         
         public string GetCdCodeFromSms(string activeCodeFromUser, string mobileNumber) {
-            return base.Channel.GetCdCodeFromSms(activeCodeFromUser, mobileNumber);
+            return Call(() => Channel.GetCdCodeFromSms(activeCodeFromUser, mobileNumber));
         }
         
         public string SaveMessage(string[] data, string versian) {
-            return base.Channel.SaveMessage(data, versian);
+            return Call(() => Channel.SaveMessage(data, versian));
         }
         
         public string SynchOnlineExam(System.Data.DataSet dsFromClient, string versian, string idStudent, string onlineOrOfflie) {
-            return base.Channel.SynchOnlineExam(dsFromClient, versian, idStudent, onlineOrOfflie);
+            return Call(() => Channel.SynchOnlineExam(dsFromClient, versian, idStudent, onlineOrOfflie));
         }
         
         public System.Data.DataSet OnlineExamHistory(string idExam, string student) {
-            return base.Channel.OnlineExamHistory(idExam, student);
+            return Call(() => Channel.OnlineExamHistory(idExam, student));
         }
         
         public string SynchOfflineSelf(System.Data.DataSet dsFromClient, string versian, string idStudent) {
-            return base.Channel.SynchOfflineSelf(dsFromClient, versian, idStudent);
+            return Call(() => Channel.SynchOfflineSelf(dsFromClient, versian, idStudent));
         }
     }
 }
