@@ -10,9 +10,12 @@ namespace NorteRel.Classes
         /// </summary>
         public static void PribemexVisible(this Control cnt, bool status)
         {
-            if (cnt.InvokeRequired)
+            // Mono reports no InvokeRequired for a control without a window, which showing it
+            // from a worker thread would then create there: its form marshals the call instead.
+            var owner = cnt.IsHandleCreated ? cnt : cnt.TopLevelControl ?? cnt;
+            if (owner.InvokeRequired)
             {
-                cnt.Invoke(new MethodInvoker(() => { cnt.Visible = status; }));
+                owner.Invoke(new MethodInvoker(() => { cnt.Visible = status; }));
                 return;
             }
             cnt.Visible = status;
