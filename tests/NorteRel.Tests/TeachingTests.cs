@@ -21,6 +21,9 @@ namespace NorteRel.Tests
         [Fact]
         public void Content_is_decoded_for_the_player_and_a_missing_file_is_downloaded() => Run(nameof(ContentJob));
 
+        [Fact]
+        public void Flash_cards_move_between_the_Leitner_boxes_and_reset() => Run(nameof(FlashCardJob));
+
         /// <summary>An unlocked maths book with one lesson of two items, and a locked science book.</summary>
         static void Books()
         {
@@ -85,6 +88,8 @@ namespace NorteRel.Tests
             var script = new Script()
                 .Then("the content viewer", () => (content = Script.Open<ShowContent>()) != null, () =>
                 {
+                    Assert.IsType<ShowTrain>(content);
+                    Assert.Equal(2, Field<ListBox>(content, "lstItems").Items.Count);
                     var played = Field<AxWindowsMediaPlayer>(content, "moviePlayer").URL;
                     Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Templates), "a1.mp4"), played.Replace('\\', '/'));
                     Assert.Equal("ABCvideo-oneXYZ", File.ReadAllText(played.Replace('\\', '/')));
@@ -95,7 +100,46 @@ namespace NorteRel.Tests
                 .Then("the downloaded file played", () => Application.OpenForms.OfType<ShowContent>().Any(f => f.Visible && Field<AxWindowsMediaPlayer>(f, "moviePlayer").URL.EndsWith("a2.mp4")), () =>
                     Assert.Equal("video-two", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", "a2.mp4"))))
                 .Start();
-            new ShowContent("a1").Show();
+            new ShowTrain("p1").Show();
+            script.Wait();
+        }
+   
+        public static void FlashCardJob()
+        {
+            Machine.Install();
+            Machine.AddUser();
+            Assert.Equal("True", Machine.Execute(
+                "INSERT INTO FlashCard (id_card, id_lesson, question, answer, box, indexinbox) VALUES ('c1', 'l1', N'دو به علاوه دو', N'چهار', 1, 2);" +
+                "INSERT INTO FlashCard (id_card, id_lesson, question, answer, box, indexinbox) VALUES ('c2', 'l1', N'سه ضرب سه', N'نه', 1, 1)"));
+            new Dialogs();
+            var cards = new FlashCard("l1");
+            string Shown() => Field<Control>(cards, "lblQuestion").Text;
+            string[] Boxes() => new[] { 1, 2, 3, 4 }.Select(i => Field<Control>(cards, "lblBoxCounter" + i).Text).ToArray();
+            object BoxOf(string card) => Machine.Query("SELECT box FROM FlashCard WHERE id_card=@id", "local", ("id", card)).Rows[0][0];
+            var script = new Script()
+                .Then("the first card", () => cards.Visible, () =>
+                {
+                    Assert.Equal("دو به علاوه دو", Shown());
+                    Assert.Equal(new[] { "2 از 2", "0 از 2", "0 از 2", "0 از 2" }, Boxes());
+                    Click(Field<PictureBox>(cards, "picIknow"));
+                    Assert.Equal(2, BoxOf("c1"));
+                    Assert.Equal(new[] { "1 از 2", "1 از 2", "0 از 2", "0 از 2" }, Boxes());
+                    Assert.Equal("سه ضرب سه", Shown());
+                    Click(Field<PictureBox>(cards, "picIdontKnow"));
+                    Assert.Equal("نه", Shown());
+                    Assert.True(Field<PictureBox>(cards, "picIgot").Enabled);
+                    Click(Field<PictureBox>(cards, "picIgot"));
+                    Assert.Equal(1, BoxOf("c2"));
+                    Assert.Equal("سه ضرب سه", Shown());
+                    Click(Field<PictureBox>(cards, "picIknow"));
+                    Click(Field<PictureBox>(cards, "picIknow"));
+                    Assert.Equal(3, BoxOf("c1"));
+                    Click(Field<PictureBox>(cards, "picReset"));
+                    Assert.Equal(new[] { "2 از 2", "0 از 2", "0 از 2", "0 از 2" }, Boxes());
+                    Assert.Equal(1, BoxOf("c1"));
+                })
+                .Start();
+            cards.Show();
             script.Wait();
         }
     }
