@@ -68,9 +68,10 @@ namespace NorteRel.NewPhase
             // Both combos bind to the same DataSet table, so they share one binding position.
             // cmbBookId follows the book picked in cmbBook, and LoadLessons reads the book id from
             // it.
-            cmbBookId.DataSource = cmbBook.DataSource = _ds;
-            cmbBook.DisplayMember = "LoadBooks.name";
-            cmbBookId.DisplayMember = "LoadBooks.id_book";
+            // (Bound to the table itself: Mono does not follow a "table.column" member of a DataSet.)
+            cmbBookId.DataSource = cmbBook.DataSource = _ds.Tables["LoadBooks"];
+            cmbBook.DisplayMember = "name";
+            cmbBookId.DisplayMember = "id_book";
         }
 
         private void rdoLesson_CheckedChanged(object sender, EventArgs e)

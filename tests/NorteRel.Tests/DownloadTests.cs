@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AxWMPLib;
+using NorteRel.Classes;
+using NorteRel.NewPhase;
+using Xunit;
+using static NorteRel.Tests.Dialogs;
+
+namespace NorteRel.Tests
+{
+    /// <summary>Content from the server: lesson downloads, e-books, the miscellany and a new book's licence.</summary>
+    public class DownloadTests
+    {
+        static void Run(string job) => Isolated.Run<DownloadTests>(job, Isolated.NewFolder("install"));
+
+        [Fact]
+        public void Ticked_lessons_of_a_book_are_downloaded_to_the_lessons_folder() => Run(nameof(LessonDownloadJob));
+
+        [Fact]
+        public void A_subjects_missing_e_book_is_offered_listed_and_downloaded() => Run(nameof(EBookJob));
+
+        [Fact]
+        public void The_miscellany_plays_a_video_after_its_download_and_shows_a_picture() => Run(nameof(MiscellanyJob));
+
+        [Fact]
+        public void A_new_books_wrong_or_missing_serial_is_refused() => Run(nameof(NewBookJob));
+
+        /// <summary>A file that the web stand-in serves as http://host/path.</summary>
+        static void Hosted(string host, string path, string text)
+        {
+            string file = Path.Combine(Machine.Root, "stubs/data/files", host, path);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, text);
+        }
+
+        static void Book()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            Student.Paye = "3";
+            Assert.Equal("True", Machine.Execute("INSERT INTO book (id_book, name, nameEnglish, paye, NeedLicense) VALUES ('b1', N'ریاضی', 'riyazi', '3', 'False')"));
+        }
+
+        public static void LessonDownloadJob()
+        {
+            Book();
+            string item = "d" + new Sqlcls().Getnewid();
+            Machine.Execute("INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES (@id, 'b1', N'فصل دانلود')", "web2", ("id", item));
+            Machine.Execute("INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES (@id, @id, N'بخش')", "web2", ("id", item));
+            Machine.Execute("INSERT INTO Teach_laboratuar (id_Amoozesh, id_part, type, Name, Description, FileLength, fileSize, address) VALUES (@id, @id, '1', N'کسرها', N'آموزش', '02:00', '12 KB', @file)", "web2",
+                ("id", item), ("file", item + ".mp4"));
+            Hosted("www.content.example", "lessons/" + item + ".mp4", "lesson video");
+            new Dialogs();
+            var download = new DownloadFromWeb();
+            var grid = Field<DataGridView>(download, "dgvContents");
+            int row = -1;
+            var script = new Script()
+                .Then("the download window", () => download.Visible, () =>
+                {
+                    Field<RadioButton>(download, "rdoLesson").Checked = true;
+                    Click(Field<PictureBox>(download, "picLoadContent"));
+                })
+                .Then("the book's lessons", () => (row = grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, item))) >= 0, () =>
+                {
+                    Assert.Equal(" دانلود نشده", grid.Rows[row].Cells[1].Value);
+                    typeof(DownloadFromWeb).GetMethod("dgvContents_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(download, new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                    Assert.Contains("شما 1 مورد", Field<Control>(download, "lblSumDownload").Text);
+                    Click(Field<PictureBox>(download, "picDownload"));
+                })
+                .Then("the download done", () => Dialogs.All.Contains(" تمامی مطالب با موفقیت دانلود شدند"), () =>
+                {
+                    Assert.Equal("lesson video", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", item + ".mp4")));
+                    Assert.Equal(" کامل شد", grid.Rows[row].Cells[1].Value);
+                })
+                .Start();
+            download.Show();
+            script.Wait();
+        }
+
+        public static void EBookJob()
+        {
+            Book();
+            Machine.Activate();
+            string name = "e" + new Sqlcls().Getnewid();
+            Machine.Execute("INSERT INTO ebook (id_ebook, paye, title, hajm, filename) VALUES (@id, '3', N'ریاضی سوم', '1', @id)", "web2", ("id", name));
+            Hosted("www.ebooks.example", "flip/3/" + name + ".exe", "flip book");
+            new Dialogs(DialogResult.Yes, DialogResult.No);
+            var main = new Main();
+            EBookDownloader books = null;
+            Label Link() => Field<Panel>(books, "pnlMain").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Label>()).FirstOrDefault(l => l.AccessibleName == name);
+            var script = new Script()
+                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                {
+                    Click(Field<Button>(main, "btnAmoozeshRiyazi"));
+                    var list = Field<Panel>(main, "pnlMainItems").Controls.OfType<Panel>().Single(p => p.AccessibleDescription == "hidable");
+                    Click(list.Controls.OfType<Button>().Single(b => b.Text == "کتاب الکترونیکی"));
+                })
+                .Then("the e-book list", () => (books = Script.Open<EBookDownloader>()) != null && Link() != null, () =>
+                {
+                    Assert.Equal(" فایل این کتاب یافت نشد. آیا میخواهید این کتاب را دانلود کنید؟", Dialogs.All[0]);
+                    Click(Link());
+                })
+                .Then("the e-book downloaded", () => Link().Parent.Controls.OfType<PictureBox>().Single().Visible, () =>
+                {
+                    Assert.Equal("flip book", File.ReadAllText(Path.Combine(Application.StartupPath, "flip", name + ".exe")));
+                    Click(Link());
+                    Assert.Equal("فایل مربوط به این کتاب در سیستم شما وجود دارد، آیا می خواهید آن را دوباره دانلود کنید؟", Dialogs.All.Last());
+                    books.Close();
+                })
+                .Start();
+            main.Show();
+            script.Wait();
+        }
+
+        public static void MiscellanyJob()
+        {
+            Book();
+            Machine.Execute("INSERT INTO miscellaneous (id_mis, title, filepath, type) VALUES ('m1', N'فیلم', 'misc\\m1.mp4', 'shegefti')");
+            Machine.Execute("INSERT INTO miscellaneous (id_mis, title, filepath, type) VALUES ('m2', N'تصویر', 'misc\\m2.jpg', 'shegefti')");
+            Hosted("www.content.example", "misc/m1.mp4", "misc video");
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "misc"));
+            using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(Path.Combine(Application.StartupPath, "misc", "m2.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            new Dialogs();
+            var list = new MiscellaneousList { TypeMiscellaneous = "shegefti" };
+            PictureBox Thumb(string id) => Field<Panel>(list, "pnlBar").Controls.OfType<PictureBox>().Single(p => p.AccessibleName == id);
+            var script = new Script()
+                .Then("the list", () => list.Visible, () =>
+                {
+                    Assert.Equal("شگفتی های ریاضی", list.Text);
+                    Click(Thumb("m1"));
+                    Assert.Equal(" فایل یافت نشد", Dialogs.All.Last());
+                    Assert.True(Field<Panel>(list, "pnlReDownload").Visible);
+                    Click(Field<PictureBox>(list, "picRedownload"));
+                })
+                .Then("the video after its download", () => Script.Open<ShowContentDownload>() == null
+                    && Field<AxWindowsMediaPlayer>(list, "moviePlayer").URL.Replace('\\', '/').EndsWith("misc/m1.mp4"), () =>
+                {
+                    Assert.Equal("misc video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", "m1.mp4")));
+                    Click(Thumb("m2"));
+                    Assert.Contains(list.Controls.OfType<PictureBox>(), p => p.Image?.Size == new System.Drawing.Size(8, 8));
+                })
+                .Start();
+            list.Show();
+            script.Wait();
+        }
+
+        public static void NewBookJob()
+        {
+            Book();
+            new Dialogs();
+            var form = new ActiveNewBook();
+            var script = new Script()
+                .Then("the new book window", () => form.Visible, () =>
+                {
+                    Click(Field<Button>(form, "btnActiveSms"));
+                    Assert.Equal(".لطفاً سریال معتبر کتاب را وارد نمایید", Dialogs.All.Last());
+                    Click(Field<Button>(form, "btnActiveNet"));
+                    Assert.Equal(".لطفاً سریال معتبر کتاب را وارد نمایید", Dialogs.All.Last());
+                    var serial = Field<TextBox>(form, "txtSerialCD");
+                    serial.Text = new string('1', serial.MaxLength);
+                    Assert.Equal(".کد وارد شده معتبر نیست", Dialogs.All.Last());
+                    Assert.Equal(string.Empty, Field<TextBox>(form, "txtSystemcode").Text);
+                })
+                .Start();
+            form.Show();
+            script.Wait();
+        }
+    }
+}
