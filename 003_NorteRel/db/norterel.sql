@@ -125,9 +125,9 @@ CREATE TABLE Online_exam (
 );
 
 CREATE TABLE OnlineExam_Question (
-    indexx int IDENTITY(1,1) PRIMARY KEY,
     id_question nvarchar(50),
     id_exam nvarchar(50),
+    indexx int IDENTITY(1,1) PRIMARY KEY,
     studentAnswer int,
     result int,
     lastTimeModify nvarchar(8),

@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NorteRel.Classes;
+using NorteRel.OnlineExam;
+using Xunit;
+using static NorteRel.Tests.Dialogs;
+
+namespace NorteRel.Tests
+{
+    /// <summary>Online exams: the login list and its time window, taking an exam, its result.</summary>
+    public class OnlineExamTests
+    {
+        static void Run(string job) => Isolated.Run<OnlineExamTests>(job, Isolated.NewFolder("install"));
+
+        [Fact]
+        public void An_online_exam_is_taken_flagged_filtered_finished_and_its_result_sent_and_quitting_is_absence() => Run(nameof(TakeExamJob));
+
+        /// <summary>Two books of a grade-3 exam: quest1 and quest2 in maths, quest3 in science.</summary>
+        static string Exam(string id, string date, string end = "23:59")
+        {
+            Assert.Equal("True", Machine.Execute("INSERT INTO Online_exam (id_online_Exam, name, type, paye, date_exe, time_exe, time_end) VALUES (@id, N'آزمون آنلاین', 'p', '3', @date, '00:00', @end)",
+                "local", ("id", id), ("date", date), ("end", end)));
+            foreach (var question in new[] { "quest1", "quest2", "quest3" })
+                Machine.Execute("INSERT INTO OnlineExam_Question (id_question, id_exam) VALUES (@q, @id)", "local", ("q", question), ("id", id));
+            return id;
+        }
+
+        static void Questions()
+        {
+            Assert.Equal("True", Machine.Execute(
+                "INSERT INTO book (id_book, name, paye, NeedLicense, tartib, timeEachTest) VALUES ('b1', N'ریاضی', '3', 'False', 1, 60);" +
+                "INSERT INTO book (id_book, name, paye, NeedLicense, tartib, timeEachTest) VALUES ('b2', N'علوم', '3', 'False', 2, 60);" +
+                "INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES ('l1', 'b1', N'فصل'); INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES ('l2', 'b2', N'فصل');" +
+                "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش'); INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p2', 'l2', N'بخش');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('quest1', 'p1', N'سوال یک', '2');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('quest2', 'p1', N'سوال دو', '3');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('quest3', 'p2', N'سوال سه', '1')"));
+        }
+
+        public static void TakeExamJob()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            Student.Paye = "3";
+            Questions();
+            string now = Exam("x" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
+            string past = Exam("y" + new Sqlcls().Getnewid(), DateTime.Now.AddDays(-1).ToCorrectShamsi());
+            string quit = Exam("z" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
+            new Dialogs(Enumerable.Repeat(DialogResult.Yes, 20).ToArray());
+            var login = new OnlineExamLogin("p");
+            MainPage page = null;
+            string Shown() => Field<Control>(page, "lblQuesion").Text;
+            void Choose(int option) => Field<RadioButton>(page, "rdoOption" + option).Checked = true;
+            object ResultOf(string question) => Machine.Query("SELECT result FROM OnlineExam_Question WHERE id_exam=@e AND id_question=@q", "local", ("e", now), ("q", question)).Rows[0][0];
+            void Pick(string exam)
+            {
+                var grid = Field<DataGridView>(login, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, exam)).Cells[1];
+                Click(Field<Button>(login, "btnStart"));
+            }
+            var script = new Script()
+                .Then("the exams", () => login.Visible && Field<DataGridView>(login, "dataGridView1").Rows.Count == 3, () =>
+                {
+                    Pick(past);
+                    Assert.Equal("مهلت برگزاری این آزمون به پایان رسیده است", Dialogs.All.Last());
+                    Pick(now);
+                })
+                .Then("the first question", () => (page = Script.Open<MainPage>()) != null, () =>
+                {
+                    Assert.Equal("سوال یک", Shown());
+                    Click(Field<PictureBox>(page, "pictureBox2"));
+                    Assert.Equal("لطفاً ابتدا یک گزینه را انتخاب کنید", Dialogs.All.Last());
+                    Choose(2);
+                    Click(Field<PictureBox>(page, "pictureBox2"));
+                    Assert.Equal(1, ResultOf("quest1"));
+                    Assert.Equal("سوال دو", Shown());
+                    Click(Field<Button>(page, "btnSetX"));
+                    Click(Field<PictureBox>(page, "pictureBox2"));
+                    Assert.Equal(6, ResultOf("quest2"));
+                    Assert.Equal("سوال سه", Shown());
+                    Click(Field<Button>(page, "btnSetExclam"));
+                    Choose(4);
+                    Click(Field<PictureBox>(page, "pictureBox2"));
+                    Assert.Equal(2, ResultOf("quest3"));
+                    Assert.True(Field<Panel>(page, "pnlSummary").Visible);
+                    Assert.Contains(": 1", Field<Control>(page, "lblNotKnewSummary").Text);
+                    // The "don't know" filter shows only quest2; a book's label jumps to its first question.
+                    Click(Field<PictureBox>(page, "picShowX"));
+                    Assert.Equal("سوال دو", Shown());
+                    Click(Field<Panel>(page, "pnlQuestionList").Controls.Cast<Control>().Single(c => c.AccessibleName == "b2"));
+                    Assert.Equal("سوال سه", Shown());
+                    // The answer sheet answers quest2 (row 2) with its right option.
+                    var sheet = Field<meltaNoCom.answerSheet>(page, "answerSheet1");
+                    Click(sheet.Controls.OfType<Label>().Single(l => l.AccessibleName == "2-3"));
+                    Assert.Equal(1, ResultOf("quest2"));
+                    Click(Field<PictureBox>(page, "pictureBox7"));
+                })
+                .Then("the result sent", () => Dialogs.All.Contains("تمامی اطلاعات با موفقیت در سرور بارگزاری گردید"), () =>
+                {
+                    var result = Script.Open<Result>();
+                    var rows = Field<DataGridView>(result, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                    string[] Row(int i) => new[] { 1, 2, 3, 4, 5 }.Select(c => rows[i].Cells[c].Value.ToString()).ToArray();
+                    Assert.Equal(new[] { "ریاضی", "2", "2", "0", "0" }, Row(0));
+                    Assert.Equal(new[] { "علوم", "1", "0", "1", "0" }, Row(1));
+                    var sent = Machine.Query("SELECT correct, incorrect FROM Online_exam_Result WHERE id_exam=@e AND id_student=@s ORDER BY idBook", "web2", ("e", now), ("s", Student.StudentId));
+                    Assert.Equal(new[] { "2", "0", "0", "1" }, sent.Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { r[0].ToString(), r[1].ToString() }).ToArray());
+                    Assert.Equal("1", Machine.Query("SELECT examEnd FROM Online_exam WHERE id_online_Exam=@e", "local", ("e", now)).Rows[0][0].ToString().Trim());
+                })
+                // The result is sent from its Load; its close button works once that is over.
+                .Then("the result window", () => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().DeclaringType == typeof(MessageBox)), () =>
+                    Click(Field<Button>(Script.Open<Result>(), "btnClose")))
+                .Then("the exam closed", () => Script.Open<MainPage>() == null, () => Pick(quit))
+                .Then("another exam", () => Script.Open<MainPage>() != null, () => Click(Field<PictureBox>(Script.Open<MainPage>(), "picExit")))
+                .Then("the exam quit", () => Script.Open<MainPage>() == null, () =>
+                {
+                    Assert.StartsWith("خروج از آزمون به منزله غیبت می باشد", Dialogs.All.Last());
+                    Assert.Equal(2, Machine.Query("SELECT loginTime FROM Online_exam WHERE id_online_Exam=@e", "local", ("e", quit)).Rows[0][0]);
+                    login.Close();
+                })
+                .Start();
+            login.Show();
+            script.Wait();
+        }
+    }
+}
