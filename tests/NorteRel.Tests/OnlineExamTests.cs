@@ -16,6 +16,9 @@ namespace NorteRel.Tests
         [Fact]
         public void An_online_exam_is_taken_flagged_filtered_finished_and_its_result_sent_and_quitting_is_absence() => Run(nameof(TakeExamJob));
 
+        [Fact]
+        public void The_exam_history_shows_answers_after_the_exam_and_the_result_card_with_its_score() => Run(nameof(HistoryJob));
+
         /// <summary>Two books of a grade-3 exam: quest1 and quest2 in maths, quest3 in science.</summary>
         static string Exam(string id, string date, string end = "23:59")
         {
@@ -120,6 +123,65 @@ namespace NorteRel.Tests
                 })
                 .Start();
             login.Show();
+            script.Wait();
+        }
+
+        public static void HistoryJob()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            Student.Paye = "3";
+            Questions();
+            string taken = Exam("f" + new Sqlcls().Getnewid(), "1402/01/01"), absent = Exam("n" + new Sqlcls().Getnewid(), "1402/01/02");
+            string classExam = Exam("c" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
+            Machine.Execute("UPDATE Online_exam SET islogin=1, examEnd='1' WHERE id_online_Exam IN (@a, @b)", "local", ("a", taken), ("b", classExam));
+            Machine.Execute("UPDATE Online_exam SET type=@c WHERE id_online_Exam=@c", "local", ("c", classExam));
+            Machine.Execute("INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@c, @me)", "local", ("c", classExam), ("me", Student.StudentId));
+            Machine.Execute("UPDATE OnlineExam_Question SET studentAnswer=2, result=1 WHERE id_exam=@e AND id_question='quest1';" +
+                            "UPDATE OnlineExam_Question SET studentAnswer=6, result=6 WHERE id_exam=@e AND id_question='quest2';" +
+                            "UPDATE OnlineExam_Question SET studentAnswer=2, result=0 WHERE id_exam=@e AND id_question='quest3'", "local", ("e", taken));
+            Machine.Execute("INSERT INTO Online_exam_Result (id_exam, id_student, idBook, correct, taraz, TarazKol) VALUES (@e, @me, 'b1', 1, 6100, 6200)", "web2", ("e", taken), ("me", Student.StudentId));
+            new Dialogs(Enumerable.Repeat(DialogResult.OK, 20).ToArray());
+            var history = new ExamsHistory("p");
+            var grid = Field<DataGridView>(history, "dataGridView1");
+            void Select(ExamsHistory form, string exam)
+            {
+                var rows = Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                typeof(ExamsHistory).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, rows.FindIndex(r => Equals(r.Cells[0].Value, exam))) });
+            }
+            var script = new Script()
+                .Then("the public exams", () => history.Visible && grid.Rows.Count == 2, () =>
+                {
+                    Select(history, absent);
+                    Click(Field<Button>(history, "btnShowHistory"));
+                    Assert.Equal("شما در این آزمون شرکت نکرده اید", Dialogs.All.Last());
+                    Select(history, taken);
+                    Click(Field<Button>(history, "btnShowHistory"));
+                })
+                .Then("the answers", () => Script.Open<OfflineExam.Answers>() != null, () =>
+                {
+                    var answers = Script.Open<OfflineExam.Answers>();
+                    Assert.Equal(new[] { "همه", "ریاضی", "علوم" }, Field<ComboBox>(answers, "cmbBooks").Items.Cast<System.Data.DataRowView>().Select(r => r["name"].ToString()).ToArray());
+                    answers.Close();
+                    Click(Field<Button>(history, "btnShowResult"));
+                })
+                .Then("the result card with its score", () => Script.Open<Result>() != null && Field<Control>(Script.Open<Result>(), "label1").Text == " تراز کل : 6200", () =>
+                {
+                    var result = Script.Open<Result>();
+                    Assert.Equal("6100", Field<DataGridView>(result, "dataGridView1").Rows[0].Cells[8].Value);
+                    Assert.Equal("1", Field<DataGridView>(result, "dataGridView1").Rows[0].Cells[3].Value.ToString());
+                    result.Close();
+                    history.Close();
+                    var classes = new ExamsHistory("t");
+                    classes.Show();
+                    Select(classes, classExam);
+                    Click(Field<Button>(classes, "btnShowHistory"));
+                    Assert.Equal("این آزمون هنوز در حال برگزاری می باشد ، تا پایان مهلت برگزاری آزمون صبر نمایید.", Dialogs.All.Last());
+                    classes.Close();
+                })
+                .Start();
+            history.Show();
             script.Wait();
         }
     }

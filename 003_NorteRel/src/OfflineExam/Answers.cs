@@ -85,9 +85,10 @@ namespace NorteRel.OfflineExam
                     // Both combos are bound to the same DataSet table. cmbId is placed at x =
                     // -121, outside the visible header, and serves only as a lookup: its Text
                     // gives the id_book of the row selected in cmbBooks.
-                    cmbId.DataSource = cmbBooks.DataSource = _ds;
-                    cmbBooks.DisplayMember = "LoadExamsTime.name";
-                    cmbId.DisplayMember = "LoadExamsTime.id_book";
+                    // (Bound to the table itself: Mono does not follow a "table.column" member of a DataSet.)
+                    cmbId.DataSource = cmbBooks.DataSource = myDataTable;
+                    cmbBooks.DisplayMember = "name";
+                    cmbId.DisplayMember = "id_book";
                 }
             }
             catch (Exception ex)
