@@ -19,6 +19,9 @@ namespace NorteRel.Tests
         [Fact]
         public void The_exam_history_shows_answers_after_the_exam_and_the_result_card_with_its_score() => Run(nameof(HistoryJob));
 
+        [Fact]
+        public void The_top_three_of_an_ended_exam_and_the_league_tables_come_from_the_servers_results() => Run(nameof(LeagueJob));
+
         /// <summary>Two books of a grade-3 exam: quest1 and quest2 in maths, quest3 in science.</summary>
         static string Exam(string id, string date, string end = "23:59")
         {
@@ -182,6 +185,54 @@ namespace NorteRel.Tests
                 })
                 .Start();
             history.Show();
+            script.Wait();
+        }
+
+        public static void LeagueJob()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            Student.Paye = "3";
+            string run = new Sqlcls().Getnewid(), exam = "r" + run, today = DateTime.Now.ToCorrectShamsi();
+            // This run's scores lie above every earlier run's, so that its students lead the league.
+            int score = (int)((DateTime.Now - new DateTime(2026, 1, 1)).TotalMinutes) * 10;
+            foreach (var data in new[] { ("local", "1"), ("web2", "1") })
+                Machine.Execute("INSERT INTO Online_exam (id_online_Exam, name, type, paye, date_exe, time_exe, time_end, status) VALUES (@id, N'آزمون لیگ', 'p', '3', @date, '00:00', '00:01', @status)",
+                    data.Item1, ("id", exam), ("date", today), ("status", data.Item2));
+            var names = new[] { "اول", "دوم", "سوم" };
+            var ids = names.Select((name, i) => Machine.AddServerUser(name + run)).ToList();
+            Machine.AddServerUser("من" + run, Student.StudentId);
+            foreach (var (id, i) in ids.Concat(new[] { Student.StudentId }).Select((id, i) => (id, i)))
+                Machine.Execute("INSERT INTO Online_exam_Result (id_exam, id_student, idBook, nomrekham, TarazKol) VALUES (@e, @s, 'b1', 50, @t)", "web2",
+                    ("e", exam), ("s", id), ("t", score - i * 3));
+            new Dialogs();
+            var ranking = new Ranking();
+            LeaguePage league = null;
+            var script = new Script()
+                .Then("the exams to rank", () => ranking.Visible, () =>
+                {
+                    var exams = Field<ComboBox>(ranking, "cmbAzmoon");
+                    exams.SelectedIndex = exams.Items.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["id_online_exam"].ToString() == exam);
+                    Click(Field<Button>(ranking, "button1"));
+                })
+                .Then("the top three and my rank", () => Field<Panel>(ranking, "pnlMain").Controls.Count == 4, () =>
+                {
+                    var labels = Field<Panel>(ranking, "pnlMain").Controls.Cast<Control>().Select(p => p.Controls[0].Text).ToList();
+                    Assert.Equal(names.Select(n => n + run + " کاربر").Concat(new[] { "رتبه شما در این آزمون 4 شده است" }), labels);
+                    ranking.Close();
+                    league = new LeaguePage();
+                    league.Show();
+                })
+                .Then("the league's top ten", () => Field<DataGridView>(league, "dataGridView1").Columns.Count == 7, () =>
+                {
+                    var rows = Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                    Assert.Equal(ids.Concat(new[] { Student.StudentId }), rows.Take(4).Select(r => r.Cells[5].Value.ToString()));
+                    Assert.Equal(new object[] { 1, 2, 3, 4 }, rows.Take(4).Select(r => r.Cells[6].Value));
+                    Click(Field<Button>(league, "btnMyScor"));
+                })
+                .Then("my place in the league", () => Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[5].Value, Student.StudentId)), () => league.Close())
+                .Start();
+            ranking.Show();
             script.Wait();
         }
     }

@@ -33,9 +33,10 @@ namespace NorteRel.OnlineExam
             _ds = _sqlins.Loadd(_cmd, "LoadExams", "local");
             // cmbAzmoonCode sits at a negative X, outside the visible form area, and carries the
             // exam id for whatever name is picked in cmbAzmoon.
-            cmbAzmoonCode.DataSource = cmbAzmoon.DataSource = _ds;
-            cmbAzmoon.DisplayMember = "LoadExams.name";
-            cmbAzmoonCode.DisplayMember = "LoadExams.id_online_exam";
+            // (Bound to the table itself: Mono does not follow a "table.column" member of a DataSet.)
+            cmbAzmoonCode.DataSource = cmbAzmoon.DataSource = _ds.Tables["LoadExams"];
+            cmbAzmoon.DisplayMember = "name";
+            cmbAzmoonCode.DisplayMember = "id_online_exam";
         }
 
         private void btnClose_Click(object sender, EventArgs e)
