@@ -22,6 +22,9 @@ namespace NorteRel.Tests
         [Fact]
         public void The_top_three_of_an_ended_exam_and_the_league_tables_come_from_the_servers_results() => Run(nameof(LeagueJob));
 
+        [Fact]
+        public void A_students_report_cards_list_the_online_and_offline_results_on_the_server() => Run(nameof(ReportCardJob));
+
         /// <summary>Two books of a grade-3 exam: quest1 and quest2 in maths, quest3 in science.</summary>
         static string Exam(string id, string date, string end = "23:59")
         {
@@ -233,6 +236,34 @@ namespace NorteRel.Tests
                 .Then("my place in the league", () => Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[5].Value, Student.StudentId)), () => league.Close())
                 .Start();
             ranking.Show();
+            script.Wait();
+        }
+
+        public static void ReportCardJob()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            string exam = "k" + new Sqlcls().Getnewid();
+            Machine.Execute("INSERT INTO Online_exam (id_online_Exam, name, type, date_exe) VALUES (@id, N'آزمون کارنامه', 'p', '1402/09/01')", "web2", ("id", exam));
+            Machine.Execute("INSERT INTO Online_exam_Result (id_exam, id_student, idBook, correct, incorrect, TarazKol) VALUES (@e, @s, 'b1', 7, 2, 6400)", "web2", ("e", exam), ("s", Student.StudentId));
+            Machine.Execute("INSERT INTO OfflineExam (id_book, Question_Count, Correct, inCorrect, datee, id_student) VALUES ('b2', 10, 6, 3, '1402/09/02', @s)", "web2", ("s", Student.StudentId));
+            new Dialogs();
+            var profile = new NewPhase.SettingPro();
+            object[] Row(Form form) => Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+            var script = new Script()
+                .Then("the profile window", () => profile.Visible, () => typeof(NewPhase.SettingPro).GetMethod("picLastYearExam_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(profile, new object[] { profile, EventArgs.Empty }))
+                .Then("the online report card", () => Script.Open<ExamInLastYears>() != null, () =>
+                {
+                    var online = Script.Open<ExamInLastYears>();
+                    Assert.Equal(new object[] { "آزمون کارنامه", "1402/09/01", "b1", 7, 2, 0, 0.0, 6400 }, Row(online));
+                    online.Close();
+                    new ExamInLastYearsOffline(Student.StudentId).Show();
+                })
+                .Then("the offline report card", () => Script.Open<ExamInLastYearsOffline>() != null, () =>
+                    Assert.Equal(new object[] { "1402/09/02", "b2", 10, 6, 3, 1 }, Row(Script.Open<ExamInLastYearsOffline>())))
+                .Start();
+            profile.Show();
             script.Wait();
         }
     }
