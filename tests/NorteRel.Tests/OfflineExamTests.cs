@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NorteRel.Classes;
@@ -8,17 +9,21 @@ using static NorteRel.Tests.Dialogs;
 
 namespace NorteRel.Tests
 {
-    /// <summary>The offline exams: builder, taking the exam and the report. (The book's exam
+    /// <summary>The offline exams: builder, taking the exam, its answers and print, the report. (The book's exam
     /// history, which opens the builder, does not load under Mono: its grid gets its columns
     /// only after the code reads them.)</summary>
     public class OfflineExamTests
     {
         [Fact]
-        public void An_offline_exam_is_built_taken_counted_and_reported() =>
+        public void An_offline_exam_is_built_taken_counted_answered_printed_and_reported() =>
             Isolated.Run<OfflineExamTests>(nameof(OfflineExamJob), Isolated.NewFolder("install"));
+
+        /// <summary>Where CUPS-PDF puts this user's PDFs: PDF in the home folder that the system knows.</summary>
+        static string Pdfs => Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5], "PDF");
 
         public static void OfflineExamJob()
         {
+            var started = DateTime.Now;
             Machine.Install();
             Machine.Activate();
             Machine.AddUser();
@@ -60,8 +65,24 @@ namespace NorteRel.Tests
                     Assert.Equal(1, exam["inCorrect"]);
                     Assert.Contains("درست: 1", Field<Label>(page, "lblSummary").Text);
                     Assert.Equal(2, Machine.Query("SELECT * FROM student_answer WHERE studentAnswer IS NOT NULL").Rows.Count);
-                    page.Close();
+                    Click(Field<Button>(page, "btnAnswers"));
                 })
+                .Then("the answers", () => Script.Open<Answers>() != null && Field<Panel>(Script.Open<Answers>(), "pnlMain").Controls.Count == 2, () =>
+                {
+                    Script.Open<Answers>().Close();
+                    Click(Field<Button>(page, "btnPrint"));
+                })
+                // Mono's preview has no working print button: the document is printed as the
+                // button does under Windows, to the default printer (CUPS-PDF).
+                .Then("the print preview", () => Script.Open<PrintPreviewDialog>() != null, () =>
+                {
+                    var preview = Script.Open<PrintPreviewDialog>();
+                    preview.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
+                    preview.Document.Print();
+                    preview.Close();
+                })
+                .Then("the printed exam", () => Script.Open<CustomePrint>() == null && Directory.Exists(Pdfs)
+                    && Directory.GetFiles(Pdfs, "*.pdf").Any(f => File.GetLastWriteTime(f) > started), () => page.Close())
                 .Then("the report", () => Script.Open<OfflineExamPage>() == null && Script.Open<ExamGird>() == null, () =>
                 {
                     var report = new Report();
