@@ -52,8 +52,10 @@ namespace NorteRel.Tests
             var main = MainMenu('t');
             var first = Machine.AddServerUser("دانش آموز یک");
             var second = Machine.AddServerUser("دانش آموز دو");
-            Assert.Equal("True", Machine.Execute("INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q1', 'p1', N'دو و دو؟', '4')"));
-            new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+            Assert.Equal("True", Machine.Execute("INSERT INTO book (id_book, name, paye) VALUES ('b1', N'ریاضی', '3'); INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES ('l1', 'b1', N'فصل اول');" +
+                "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش یک')"));
+            string idQuestion = null;
+            new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
             string idClass = null, idExam = null;
             var script = new Script()
                 .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
@@ -84,14 +86,31 @@ namespace NorteRel.Tests
                     idExam = row["id_online_Exam"].ToString();
                     Assert.Equal(new Sqlcls().RepairString("آزمون کلاسی"), row["name"]);
                     Assert.Equal(1, Machine.Query("SELECT * FROM Online_exam WHERE id_online_Exam=@e", "web2", ("e", idExam)).Rows.Count);
-                    exam.Close();
-                    new QuestionDetail("q1", idExam).Show();
+                    Click(Field<Button>(exam, "btnQuestions"));
+                })
+                .Then("the question form", () => Script.Open<QuestionDef>() != null && Field<ComboBox>(Script.Open<QuestionDef>(), "cmbPartCode").Text == "p1", () =>
+                {
+                    var form = Script.Open<QuestionDef>();
+                    Field<TextBox>(form, "txtQuestion").Text = "دو و دو؟";
+                    Field<TextBox>(form, "txtAnswer").Text = "چهار";
+                    Field<RadioButton>(form, "rdoOption4").Checked = true;
+                    Click(Field<Button>(form, "btnSave"));
+                })
+                .Then("the question saved", () => Dialogs.All.Contains(" سؤال با موفقیت ذخیره شد"), () =>
+                {
+                    var saved = Machine.Query("SELECT * FROM Question WHERE id_part='p1'").Rows.Cast<System.Data.DataRow>().Single();
+                    idQuestion = saved["id_question"].ToString();
+                    Assert.Equal("4", saved["answerChoise"].ToString().Trim());
+                    Assert.Equal(1, Machine.Query("SELECT * FROM transact WHERE tablee='question' AND classing=@c", "web2", ("c", idClass)).Rows.Count);
+                    Script.Open<QuestionDef>().Close();
+                    Script.Open<Exam>().Close();
+                    new QuestionDetail(idQuestion, idExam).Show();
                 })
                 .Then("the question", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
                 .Then("the question added", () => Dialogs.All.Contains(" این سوال به آزمون افزوده شد"), () =>
                 {
                     Assert.Equal(1, Machine.Query("SELECT * FROM OnlineExam_Question WHERE id_exam=@e", "local", ("e", idExam)).Rows.Count);
-                    new QuestionDetail("q1", idExam).Show();
+                    new QuestionDetail(idQuestion, idExam).Show();
                 })
                 .Then("the question again", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
                 .Then("the question refused", () => Dialogs.All.Contains(" این سوال قبلاً به آزمون اضافه شده است"), () => { })

@@ -86,9 +86,10 @@ namespace NorteRel.Teaching
             }
             _cmd = new SqlCommand("SELECT * FROM book ORDER BY name");
             _ds = _sqlins.Loadd(_cmd, "LoadBooks", "local");
-            cmbBook.DataSource = cmbBookCode.DataSource = _ds;
-            cmbBook.DisplayMember = "loadBooks.name";
-            cmbBookCode.DisplayMember = "loadBooks.id_book";
+            // (Each list is bound to its table: Mono does not follow a "table.column" member of a DataSet.)
+            cmbBook.DataSource = cmbBookCode.DataSource = _ds.Tables[0];
+            cmbBook.DisplayMember = "name";
+            cmbBookCode.DisplayMember = "id_book";
             LoadLesson();
         }
 
@@ -97,9 +98,9 @@ namespace NorteRel.Teaching
             _cmd = new SqlCommand("SELECT * FROM book_lesson WHERE id_book=@id_book ORDER BY name ");
             _cmd.Parameters.Add("id_book", SqlDbType.VarChar).Value = cmbBookCode.Text;
             _ds = _sqlins.Loadd(_cmd, "LoadBooks", "local");
-            cmbLesson.DataSource = cmbLessonCode.DataSource = _ds;
-            cmbLesson.DisplayMember = "loadBooks.name";
-            cmbLessonCode.DisplayMember = "loadBooks.id_lesson";
+            cmbLesson.DataSource = cmbLessonCode.DataSource = _ds.Tables[0];
+            cmbLesson.DisplayMember = "name";
+            cmbLessonCode.DisplayMember = "id_lesson";
         }
 
         private void LoadPart()
@@ -107,9 +108,9 @@ namespace NorteRel.Teaching
             _cmd = new SqlCommand("SELECT * FROM book_lesson_part WHERE id_lesson=@id_lesson ORDER BY name ");
             _cmd.Parameters.Add("id_lesson", SqlDbType.VarChar).Value = cmbLessonCode.Text;
             _ds = _sqlins.Loadd(_cmd, "LoadLesson", "local");
-            cmbPartCode.DataSource = cmbPart.DataSource = _ds;
-            cmbPart.DisplayMember = "LoadLesson.name";
-            cmbPartCode.DisplayMember = "LoadLesson.id_part";
+            cmbPartCode.DataSource = cmbPart.DataSource = _ds.Tables[0];
+            cmbPart.DisplayMember = "name";
+            cmbPartCode.DisplayMember = "id_part";
         }
 
         private void cmbBook_SelectedIndexChanged(object sender, EventArgs e)
