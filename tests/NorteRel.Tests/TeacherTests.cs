@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using NorteRel.Classes;
+using NorteRel.OnlineExam;
 using NorteRel.Teaching;
 using Xunit;
 using static NorteRel.Tests.Dialogs;
@@ -18,6 +19,9 @@ namespace NorteRel.Tests
 
         [Fact]
         public void A_teacher_makes_a_class_of_two_an_exam_for_it_and_adds_a_question_once() => Run(nameof(ClassExamJob));
+
+        [Fact]
+        public void A_teachers_recommendation_reaches_the_class_and_its_class_exam_starts_for_the_student() => Run(nameof(ClassroomJob));
 
         static Main MainMenu(char type)
         {
@@ -116,6 +120,55 @@ namespace NorteRel.Tests
                 .Then("the question refused", () => Dialogs.All.Contains(" این سوال قبلاً به آزمون اضافه شده است"), () => { })
                 .Start();
             main.Show();
+            script.Wait();
+        }
+
+        public static void ClassroomJob()
+        {
+            var main = MainMenu('s');
+            string student = Student.StudentId, teacher = "t" + new Sqlcls().Getnewid(), idClass = "c" + teacher, exam = "e" + teacher, title = "پیشنهاد " + teacher;
+            Assert.Equal("True", Machine.Execute(
+                "INSERT INTO book (id_book, name, paye) VALUES ('b1', N'ریاضی', '3'); INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES ('l1', 'b1', N'فصل');" +
+                "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش'); INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('quest1', 'p1', N'سوال کلاس', '1');" +
+                "INSERT INTO Teacher_class (id_class, name, owner) VALUES (@c, N'کلاس پنجم', @t); INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@c, @s);" +
+                "INSERT INTO Online_exam (id_online_Exam, name, type, paye, date_exe, time_exe, time_end) VALUES (@e, N'آزمون کلاس', @c, '3', @today, '00:00', '23:59');" +
+                "INSERT INTO OnlineExam_Question (id_question, id_exam) VALUES ('quest1', @e)",
+                "local", ("c", idClass), ("t", teacher), ("s", student), ("e", exam), ("today", DateTime.Now.ToCorrectShamsi())));
+            new Dialogs(Enumerable.Repeat(DialogResult.Yes, 10).ToArray());
+            // The teacher, on this machine, recommends content to the class.
+            Student.StudentId = teacher;
+            Student.Paye = "3";
+            var recommend = new LearningContents();
+            var script = new Script()
+                .Then("the recommendation form", () => recommend.Visible && Field<ComboBox>(recommend, "cmbClass").SelectedValue != null, () =>
+                {
+                    Click(Field<Button>(recommend, "btnSend"));
+                    Assert.Equal("لطفاً کلاس، عنوان و متن پیشنهاد را وارد نمایید", Dialogs.All.Last());
+                    Field<TextBox>(recommend, "txtTitle").Text = title;
+                    Field<TextBox>(recommend, "txtContext").Text = "این فیلم را ببینید";
+                    Click(Field<Button>(recommend, "btnSend"));
+                    Assert.Equal("پیشنهاد شما برای دانش آموزان کلاس ارسال شد", Dialogs.All.Last());
+                    recommend.Close();
+                    Student.StudentId = student;
+                    main.Show();
+                })
+                .Then("the recommendation received", () => main.Visible && Machine.Query("SELECT * FROM Notification WHERE title=@t", "local", ("t", new Sqlcls().RepairString(title))).Rows.Count == 1, () =>
+                    Click(Field<Button>(main, "btnOnlineExamClassExam")))
+                .Then("the class exams", () => Script.Open<TeacherExamGrid>() != null, () =>
+                {
+                    var grid = Field<DataGridView>(Script.Open<TeacherExamGrid>(), "dataGridView1");
+                    Assert.Equal(exam, grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Click(Field<Button>(Script.Open<TeacherExamGrid>(), "btnStart"));
+                })
+                .Then("the class exam", () => Script.Open<OnlineExam.MainPage>() != null, () =>
+                {
+                    Assert.Equal("سوال کلاس", Field<Control>(Script.Open<OnlineExam.MainPage>(), "lblQuesion").Text);
+                    Click(Field<PictureBox>(Script.Open<OnlineExam.MainPage>(), "picExit"));
+                })
+                .Then("the exam left", () => Script.Open<OnlineExam.MainPage>() == null, () => Script.Open<TeacherExamGrid>().Close())
+                .Start();
+            recommend.Show();
             script.Wait();
         }
     }
