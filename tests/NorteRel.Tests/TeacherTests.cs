@@ -23,6 +23,9 @@ namespace NorteRel.Tests
         [Fact]
         public void A_teachers_recommendation_reaches_the_class_and_its_class_exam_starts_for_the_student() => Run(nameof(ClassroomJob));
 
+        [Fact]
+        public void A_teacher_sets_an_exercise_a_student_answers_it_with_a_file_and_the_teacher_marks_it() => Run(nameof(ExerciseJob));
+
         static Main MainMenu(char type)
         {
             Machine.Install();
@@ -169,6 +172,89 @@ namespace NorteRel.Tests
                 .Then("the exam left", () => Script.Open<OnlineExam.MainPage>() == null, () => Script.Open<TeacherExamGrid>().Close())
                 .Start();
             recommend.Show();
+            script.Wait();
+        }
+
+        public static void ExerciseJob()
+        {
+            Machine.Install();
+            string student = Machine.AddUser(), teacher = "t" + new Sqlcls().Getnewid(), idClass = "c" + teacher, name = "تمرین " + teacher;
+            Machine.Execute("INSERT INTO Teacher_class (id_class, name, owner) VALUES (@c, N'کلاس ششم', @t)", "local", ("c", idClass), ("t", teacher));
+            Machine.Execute("INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@c, @s)", "web2", ("c", idClass), ("s", student));
+            string attachment = System.IO.Path.Combine(Isolated.NewFolder("files"), "sheet.pdf"), answerFile = System.IO.Path.ChangeExtension(attachment, ".png");
+            System.IO.File.WriteAllText(attachment, "exercise sheet");
+            System.IO.File.WriteAllText(answerFile, "my answer");
+            string Hosted(string folder, string file) => System.IO.File.ReadAllText(System.IO.Path.Combine(Machine.Root, "stubs/data/files/www.content.example", folder, file));
+            System.Data.DataRow Answer() => Machine.Query("SELECT * FROM Exercise_Student WHERE idStudent=@s", "web2", ("s", student)).Rows.Cast<System.Data.DataRow>().Single();
+            new Dialogs();
+            Student.StudentId = teacher;
+            var exercises = new Exercise.ExerciseMain();
+            Exercise.StudentMain mine = null;
+            var script = new Script()
+                .Then("the teacher's exercises", () => exercises.Visible && Field<ComboBox>(exercises, "cmbClass").SelectedValue != null, () =>
+                {
+                    Field<TextBox>(exercises, "txtName").Text = name;
+                    Field<TextBox>(exercises, "txtAttach").Text = attachment;
+                    Click(Field<Button>(exercises, "btnSave"));
+                    Assert.Equal("تمرین برای کلاس ثبت شد", Dialogs.All.Last());
+                    var set = Machine.Query("SELECT * FROM Exercise_Teacher WHERE ClassId=@c", "web2", ("c", idClass)).Rows[0];
+                    Assert.Equal("exercise sheet", Hosted("Exercises", set["filename_Teacher"] + ".pdf"));
+                    exercises.Close();
+                    Student.StudentId = student;
+                    mine = new Exercise.StudentMain();
+                    mine.Show();
+                })
+                .Then("the student's exercises", () => mine != null && mine.Visible && Field<DataGridView>(mine, "dataGridView1").Rows.Count == 1, () =>
+                {
+                    var grid = Field<DataGridView>(mine, "dataGridView1");
+                    Assert.Equal("پاسخ داده نشده", grid.Rows[0].Cells[3].Value);
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Click(Field<Button>(mine, "btnOpen"));
+                })
+                .Then("the answer form", () => Script.Open<Exercise.StudentAnswer>() != null, () =>
+                {
+                    var form = Script.Open<Exercise.StudentAnswer>();
+                    Field<TextBox>(form, "txtAnswer").Text = "پاسخ من";
+                    Field<TextBox>(form, "txtAttach").Text = answerFile;
+                    Click(Field<Button>(form, "btnSave"));
+                })
+                .Then("the answer sent", () => Field<Label>(Script.Open<Exercise.StudentAnswer>(), "lblMessage").Text == " اطلاعات وارد شده با موفقیت ذخیره گردید", () =>
+                {
+                    Assert.Equal("my answer", Hosted("ExercisesAnswer", Answer()["FileName_Student"] + ".png"));
+                    Script.Open<Exercise.StudentAnswer>().Close();
+                })
+                .Then("the answer listed", () => Script.Open<Exercise.StudentAnswer>() == null && Equals(Field<DataGridView>(mine, "dataGridView1").Rows[0].Cells[3].Value, "ارسال شده"), () =>
+                {
+                    mine.Close();
+                    Student.StudentId = teacher;
+                    exercises = new Exercise.ExerciseMain();
+                    exercises.Show();
+                })
+                .Then("the answers to mark", () => exercises.Visible && Field<ComboBox>(exercises, "cmbExercise").SelectedValue != null && Field<DataGridView>(exercises, "dgvAnswers").Rows.Count == 1, () =>
+                {
+                    var grid = Field<DataGridView>(exercises, "dgvAnswers");
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Click(Field<Button>(exercises, "btnOpenAnswer"));
+                })
+                .Then("the answer", () => Script.Open<Exercise.ExerciseSingleAnswer>() != null, () =>
+                {
+                    var form = Script.Open<Exercise.ExerciseSingleAnswer>();
+                    Field<TextBox>(form, "txtNazar").Text = "آفرین";
+                    Field<RadioButton>(form, "rdoCorrect").Checked = true;
+                    Click(Field<Button>(form, "btnOpinion"));
+                })
+                .Then("the mark saved", () => Field<Label>(Script.Open<Exercise.ExerciseSingleAnswer>(), "lblMessage").Text == "نظر شما با موفقیت ذخیره گردید", () =>
+                {
+                    Assert.Equal("1", Answer()["status"].ToString().Trim());
+                    Script.Open<Exercise.ExerciseSingleAnswer>().Close();
+                })
+                .Then("the mark listed", () => Script.Open<Exercise.ExerciseSingleAnswer>() == null, () =>
+                {
+                    Assert.Equal("درست", Field<DataGridView>(exercises, "dgvAnswers").Rows[0].Cells[3].Value);
+                    exercises.Close();
+                })
+                .Start();
+            exercises.Show();
             script.Wait();
         }
     }
