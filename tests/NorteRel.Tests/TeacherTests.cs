@@ -26,6 +26,9 @@ namespace NorteRel.Tests
         [Fact]
         public void A_teacher_sets_an_exercise_a_student_answers_it_with_a_file_and_the_teacher_marks_it() => Run(nameof(ExerciseJob));
 
+        [Fact]
+        public void A_pending_teacher_sends_the_id_card_picture() => Run(nameof(IdCardJob));
+
         static Main MainMenu(char type)
         {
             Machine.Install();
@@ -255,6 +258,31 @@ namespace NorteRel.Tests
                 })
                 .Start();
             exercises.Show();
+            script.Wait();
+        }
+
+        public static void IdCardJob()
+        {
+            var main = MainMenu('m');
+            string card = System.IO.Path.Combine(Isolated.NewFolder("files"), "card.png");
+            using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(card, System.Drawing.Imaging.ImageFormat.Png);
+            new Dialogs();
+            var script = new Script()
+                .Then("the confirmation picture", () => main.Visible && Field<PictureBox>(main, "picConfirmTeacher").Visible, () =>
+                    Click(Field<PictureBox>(main, "picConfirmTeacher")))
+                .Then("the id card form", () => Script.Open<NewPhase.ConfirmTeacher>() != null, () =>
+                {
+                    var form = Script.Open<NewPhase.ConfirmTeacher>();
+                    Click(Field<Button>(form, "btnSend"));
+                    Assert.Equal("لطفاً تصویر کارت شناسایی خود را انتخاب نمایید", Dialogs.All.Last());
+                    Field<TextBox>(form, "txtAttach").Text = card;
+                    Click(Field<Button>(form, "btnSend"));
+                    Assert.False(Field<Button>(form, "btnSend").Enabled);
+                    Assert.Equal(System.IO.File.ReadAllBytes(card), System.IO.File.ReadAllBytes(System.IO.Path.Combine(Machine.Root, "stubs/data/files/www.content.example/IdCard", Student.StudentId + ".png")));
+                    form.Close();
+                })
+                .Start();
+            main.Show();
             script.Wait();
         }
     }
