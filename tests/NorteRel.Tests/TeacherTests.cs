@@ -29,6 +29,9 @@ namespace NorteRel.Tests
         [Fact]
         public void A_pending_teacher_sends_the_id_card_picture() => Run(nameof(IdCardJob));
 
+        [Fact]
+        public void A_teacher_reaches_a_student_by_message_report_card_and_offline_results_unless_private() => Run(nameof(MyStudentJob));
+
         static Main MainMenu(char type)
         {
             Machine.Install();
@@ -283,6 +286,49 @@ namespace NorteRel.Tests
                 })
                 .Start();
             main.Show();
+            script.Wait();
+        }
+
+        public static void MyStudentJob()
+        {
+            Machine.Install();
+            string teacher = Student.StudentId = Machine.AddUser('t'), idClass = "c" + teacher;
+            string open = Machine.AddServerUser("باز" + teacher), closed = Machine.AddServerUser("بسته" + teacher);
+            Machine.Execute("UPDATE users SET profileStatus=CASE WHEN id=@o THEN '1' ELSE '0' END WHERE id IN (@o, @c)", "web2", ("o", open), ("c", closed));
+            Machine.Execute("INSERT INTO Teacher_class (id_class, name, owner) VALUES (@c, N'کلاس هفتم', @t)", "web2", ("c", idClass), ("t", teacher));
+            foreach (var student in new[] { open, closed })
+                Machine.Execute("INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@c, @s)", "web2", ("c", idClass), ("s", student));
+            new Dialogs();
+            var students = new MyStudent();
+            var grid = Field<DataGridView>(students, "dataGridView1");
+            void Pick(string student) => typeof(MyStudent).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(students, new object[] { grid, new DataGridViewCellEventArgs(1, grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, student))) });
+            var script = new Script()
+                .Then("the teacher's students", () => students.Visible && grid.Rows.Count == 2, () =>
+                {
+                    Pick(closed);
+                    Click(Field<Button>(students, "btnOffline"));
+                })
+                .Then("a private profile refused", () => Dialogs.All.Contains(" پروفایل این دانش آموز بصورت خصوصی میباشد. امکان نمایش اطلاعات وجود ندارد"), () =>
+                {
+                    Pick(open);
+                    Click(Field<Button>(students, "btnOffline"));
+                })
+                .Then("the offline report card", () => Script.Open<ExamInLastYearsOffline>() != null, () =>
+                {
+                    Script.Open<ExamInLastYearsOffline>().Close();
+                    Click(Field<Button>(students, "btnGozaresh"));
+                })
+                .Then("the online report card", () => Script.Open<ExamInLastYears>() != null && !(Script.Open<ExamInLastYears>() is ExamInLastYearsOffline), () =>
+                {
+                    Script.Open<ExamInLastYears>().Close();
+                    Click(Field<Button>(students, "btnMessage"));
+                    var request = Machine.Query("SELECT * FROM chat_request WHERE sender=@t AND reciever=@s", "web2", ("t", teacher), ("s", open)).Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(1, Machine.Query("SELECT * FROM Chat_student WHERE id_room=@r AND studentcode=@s", "local", ("r", request["id_room"]), ("s", open)).Rows.Count);
+                })
+                .Then("the chat room", () => Script.Open<Chat.ChatRoom2>() != null, () => Script.Open<Chat.ChatRoom2>().Close())
+                .Start();
+            students.Show();
             script.Wait();
         }
     }
