@@ -10,7 +10,7 @@ using static NorteRel.Tests.Dialogs;
 
 namespace NorteRel.Tests
 {
-    /// <summary>The chat rooms. Mono's WebBrowser has no HTML engine on this machine, so what a
+    /// <summary>The chat rooms and the puzzles. Mono's WebBrowser has no HTML engine on this machine, so what a
     /// room shows is read where the code leaves it: the messages it stores and the sender
     /// pictures it writes for the page.</summary>
     public class ChatTests
@@ -25,6 +25,12 @@ namespace NorteRel.Tests
 
         [Fact]
         public void A_group_is_created_refused_without_a_name_and_deleted() => Run(nameof(CreateAndDeleteGroupJob));
+
+        [Fact]
+        public void A_friend_invited_to_a_room_accepts_and_another_invitation_is_declined() => Run(nameof(InviteJob));
+
+        [Fact]
+        public void A_puzzle_is_shown_with_its_picture_answered_once_and_its_answer_and_winners_follow() => Run(nameof(PuzzleJob));
 
         /// <summary>A room of the user with two messages, locally and on the server.</summary>
         static string Room(string me)
@@ -136,5 +142,115 @@ namespace NorteRel.Tests
                 .Start().Wait();
         }
 
+        public static void InviteJob()
+        {
+            Machine.Install();
+            var me = Machine.AddServerUser("سارا");
+            Machine.AddUser(id: me);
+            var friend = Machine.AddServerUser("علی");
+            var chat = OpenChat(me, out var room);
+            var third = Machine.AddServerUser("رضا");
+            var other = Room(third);
+            Machine.Execute("INSERT INTO chat_request (sender, reciever, message, id_room, status) VALUES (@third, @friend, N'بیا', @room, 'p')", "web2", ("third", third), ("friend", friend), ("room", other));
+            AcceptGroup invitations = null;
+            PictureBox Answer(string idRoom, int which) => Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<PictureBox>())
+                .Where(p => p.AccessibleDescription == idRoom).ElementAt(which);
+            string Status(string idRoom) => Machine.Query("SELECT status FROM chat_request WHERE reciever=@f AND id_room=@r", "web2", ("f", friend), ("r", idRoom)).Rows[0][0].ToString().Trim();
+            new Script()
+                .Then("the rooms", () => RoomLabel(chat) != null, () =>
+                {
+                    Click(RoomLabel(chat));
+                    Click(Field<PictureBox>(chat, "picAddFriend"));
+                })
+                .Then("the invitation form", () => Script.Open<SendRequest>() != null, () =>
+                {
+                    var form = Script.Open<SendRequest>();
+                    Click(Field<Button>(form, "btnSend"));
+                    Assert.Equal("کاربری با این کد یافت نشد", Dialogs.All.Last());
+                    Field<TextBox>(form, "txtCode").Text = friend;
+                    Field<TextBox>(form, "txtMessage").Text = "به گروه ما بیا";
+                    Click(Field<Button>(form, "btnSend"));
+                    Assert.Equal("دعوت نامه ارسال شد", Dialogs.All.Last());
+                    Assert.Equal("p", Status(room));
+                })
+                // The friend, on this machine, sees both invitations.
+                .Then("the invitation sent", () => Script.Open<SendRequest>() == null, () =>
+                {
+                    chat.Close();
+                    Student.StudentId = friend;
+                    invitations = new AcceptGroup();
+                    invitations.Show();
+                })
+                .Then("the invitations", () => invitations.Visible && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 2, () => Click(Answer(room, 0)))
+                .Then("the invitation accepted", () => Status(room) == "a" && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 1, () =>
+                {
+                    Assert.Equal(1, Machine.Query("SELECT * FROM Chat_student WHERE id_room=@r AND studentcode=@f AND permiss='m'", "web2", ("r", room), ("f", friend)).Rows.Count);
+                    Assert.Equal(1, Machine.Query("SELECT * FROM chatroom WHERE id_room=@r", "local", ("r", room)).Rows.Count);
+                    Click(Answer(other, 1));
+                })
+                .Then("the other declined", () => Status(other) == "d", () => invitations.Close())
+                .Start().Wait();
+        }
+
+        public static void PuzzleJob()
+        {
+            Machine.Install();
+            Student.StudentId = Machine.AddUser();
+            string open = "z" + new Sqlcls().Getnewid(), solved = "y" + open;
+            Machine.Execute("INSERT INTO mystery (id_mystery, question, answer, datee, enableAnswer, filepath) VALUES (@id, N'معمای باز', N'پنهان', '1403/01/01', '0', 'MysteryImage')", "local", ("id", open));
+            Machine.Execute("INSERT INTO mystery (id_mystery, question, answer, datee, enableAnswer) VALUES (@id, N'معمای حل شده', N'چهار', '1403/01/02', '1')", "local", ("id", solved));
+            string file = Path.Combine(Machine.Root, "stubs/data/files/www.mysteryimages.example/MysteryImage", open + ".jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var winner = Machine.AddServerUser("برنده");
+            Machine.Execute("INSERT INTO mystery_answer (id_mystery, Answer, studentId, result) VALUES (@id, N'چهار', @w, '1')", "web2", ("id", solved), ("w", winner));
+            new Dialogs();
+            var list = new MysteryShowList();
+            list.Show();
+            // Each row holds the winners, answer and puzzle pictures, all named by the puzzle's id.
+            PictureBox Row(string id, int which) => Field<Panel>(list, "pnlMain").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<PictureBox>())
+                .Where(p => p.AccessibleName == id).ElementAt(which);
+            new Script()
+                .Then("the puzzles", () => list.Visible && Field<Panel>(list, "pnlMain").Controls.OfType<Panel>().Count() == 2, () => Click(Row(open, 0)))
+                .Then("the puzzle and its picture", () => Script.Open<MysteryShowContent>() != null
+                    && Field<PictureBox>(Script.Open<MysteryShowContent>(), "picNotifi").Image?.Size == new System.Drawing.Size(8, 8), () =>
+                {
+                    var puzzle = Script.Open<MysteryShowContent>();
+                    Click(Field<PictureBox>(puzzle, "picSave"));
+                    Assert.Equal(" لطفاً پاسخ معما را وارد نمایید", Dialogs.All.Last());
+                    Field<TextBox>(puzzle, "txtAnswer").Text = "پاسخ من";
+                    Click(Field<PictureBox>(puzzle, "picSave"));
+                })
+                .Then("the answer saved", () => Dialogs.All.Contains(" پاسخ شما با موفقیت در سرور ذخیره گردید."), () =>
+                {
+                    foreach (var source in new[] { "local", "web2" })
+                        Assert.Equal(1, Machine.Query("SELECT * FROM mystery_answer WHERE id_mystery=@id AND studentId=@me", source, ("id", open), ("me", Student.StudentId)).Rows.Count);
+                    Assert.False(Field<PictureBox>(Script.Open<MysteryShowContent>(), "picSave").Enabled);
+                    Script.Open<MysteryShowContent>().Close();
+                })
+                .Then("the list again", () => Script.Open<MysteryShowContent>() == null, () => Click(Row(open, 1)))
+                .Then("no answer yet", () => Script.Open<MysteryShowAnswer>() != null, () =>
+                {
+                    Assert.Equal(" پاسخ این معما هنوز موجود نیست", Field<Control>(Script.Open<MysteryShowAnswer>(), "lblAnswer").Text);
+                    Script.Open<MysteryShowAnswer>().Close();
+                    Click(Row(solved, 1));
+                })
+                .Then("the released answer", () => Script.Open<MysteryShowAnswer>() != null, () =>
+                {
+                    Assert.Equal("چهار", Field<Control>(Script.Open<MysteryShowAnswer>(), "lblAnswer").Text);
+                    Script.Open<MysteryShowAnswer>().Close();
+                    Click(Row(solved, 2));
+                })
+                .Then("the winners", () => Script.Open<MysteryWinner>() != null && Field<Panel>(Script.Open<MysteryWinner>(), "pnlContainer").Controls.OfType<Panel>().Any(p => p.Controls.Count == 1), () =>
+                {
+                    var name = Field<Panel>(Script.Open<MysteryWinner>(), "pnlContainer").Controls.OfType<Panel>().Single(p => p.Controls.Count == 1).Controls[0];
+                    Assert.Equal(winner, name.AccessibleName);
+                    Click(name);
+                    Assert.NotNull(Script.Open<PublicProfile>());
+                    Script.Open<PublicProfile>().Close();
+                    Script.Open<MysteryWinner>().Close();
+                })
+                .Start().Wait();
+        }
     }
 }
