@@ -151,7 +151,9 @@ class Column
 
     public static ColumnKind FromDeclared(string declared, IEnumerable<object> values)
     {
-        string d = (declared ?? "").ToLowerInvariant();
+        // SQLite has no declared type for an expression: for one it names its value's storage
+        // class, BLOB when there is no row.
+        string d = declared == "BLOB" ? "" : (declared ?? "").ToLowerInvariant();
         if (d.Contains("bit")) return ColumnKind.Bit;
         if (d.Contains("date") || d.Contains("time")) return ColumnKind.DateTime;
         if (d.Contains("float") || d.Contains("real") || d.Contains("double") || d.Contains("decimal") || d.Contains("numeric") || d.Contains("money"))

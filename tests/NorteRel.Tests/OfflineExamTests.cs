@@ -9,9 +9,8 @@ using static NorteRel.Tests.Dialogs;
 
 namespace NorteRel.Tests
 {
-    /// <summary>The offline exams: builder, taking the exam, its answers and print, the report. (The book's exam
-    /// history, which opens the builder, does not load under Mono: its grid gets its columns
-    /// only after the code reads them.)</summary>
+    /// <summary>The offline exams: a book's history, the builder, taking the exam, its answers and
+    /// print, the report.</summary>
     public class OfflineExamTests
     {
         [Fact]
@@ -81,8 +80,13 @@ namespace NorteRel.Tests
                     preview.Document.Print();
                     preview.Close();
                 })
-                .Then("the printed exam", () => Script.Open<CustomePrint>() == null && Directory.Exists(Pdfs)
-                    && Directory.GetFiles(Pdfs, "*.pdf").Any(f => File.GetLastWriteTime(f) > started), () => page.Close())
+                // (Mono may leave the form that hosted the preview open; the user closes it.)
+                .Then("the printed exam", () => Script.Open<PrintPreviewDialog>() == null && Directory.Exists(Pdfs)
+                    && Directory.GetFiles(Pdfs, "*.pdf").Any(f => File.GetLastWriteTime(f) > started), () =>
+                {
+                    Script.Open<CustomePrint>()?.Close();
+                    page.Close();
+                })
                 .Then("the report", () => Script.Open<OfflineExamPage>() == null && Script.Open<ExamGird>() == null, () =>
                 {
                     var report = new Report();
@@ -92,10 +96,16 @@ namespace NorteRel.Tests
                     Assert.Equal(1, row[3]);
                     Assert.Equal(1, row[4]);
                     report.Close();
+                    var again = new OfflineExamHistory("b1");
+                    again.Show();
+                    var exam = Field<DataGridView>(again, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal(new object[] { "ریاضی", 2, 1, 1, 0 }, new[] { 2, 3, 4, 5, 6 }.Select(i => exam.Cells[i].Value).ToArray());
+                    again.Close();
                 })
                 .Start();
-            // As the book's exam history opens it (OfflineExamHistory.btnNewExam_Click).
-            new ExamGird("b1").Show();
+            var history = new OfflineExamHistory("b1");
+            history.Show();
+            Click(Field<Button>(history, "btnNewExam"));
             script.Wait();
         }
     }
