@@ -16,7 +16,7 @@ namespace NorteRel.Tests
         static void Run(string job) => Isolated.Run<DownloadTests>(job, Isolated.NewFolder("install"));
 
         [Fact]
-        public void Ticked_lessons_of_a_book_are_downloaded_to_the_lessons_folder() => Run(nameof(LessonDownloadJob));
+        public void Ticked_lessons_of_a_book_and_the_miscellany_are_downloaded_to_their_folders() => Run(nameof(LessonDownloadJob));
 
         [Fact]
         public void A_subjects_missing_e_book_is_offered_listed_and_downloaded() => Run(nameof(EBookJob));
@@ -52,6 +52,9 @@ namespace NorteRel.Tests
             Machine.Execute("INSERT INTO Teach_laboratuar (id_Amoozesh, id_part, type, Name, Description, FileLength, fileSize, address) VALUES (@id, @id, '1', N'کسرها', N'آموزش', '02:00', '12 KB', @file)", "web2",
                 ("id", item), ("file", item + ".mp4"));
             Hosted("www.content.example", "lessons/" + item + ".mp4", "lesson video");
+            Machine.Execute("INSERT INTO miscellaneous (id_mis, title, body, filePath, type, paye, fileSize) VALUES (@id, N'شگفتی', N'عدد پی', @file, 'shegefti', '3', '20 KB')", "web2",
+                ("id", item), ("file", "misc\\" + item + ".mp4"));
+            Hosted("www.content.example", "misc/" + item + ".mp4", "wonder video");
             new Dialogs();
             var download = new DownloadFromWeb();
             var grid = Field<DataGridView>(download, "dgvContents");
@@ -70,11 +73,21 @@ namespace NorteRel.Tests
                     Assert.Contains("شما 1 مورد", Field<Control>(download, "lblSumDownload").Text);
                     Click(Field<PictureBox>(download, "picDownload"));
                 })
-                .Then("the download done", () => Dialogs.All.Contains(" تمامی مطالب با موفقیت دانلود شدند"), () =>
+                .Then("the download done", () => Dialogs.All.Contains(" تمامی مطالب با موفقیت دانلود شدند") && !Field<bool>(download, "semaphor"), () =>
                 {
                     Assert.Equal("lesson video", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", item + ".mp4")));
                     Assert.Equal(" کامل شد", grid.Rows[row].Cells[1].Value);
+                    Field<RadioButton>(download, "rdoShegefti").Checked = true;
+                    Click(Field<PictureBox>(download, "picLoadContent"));
                 })
+                .Then("the miscellany", () => (row = grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, item))) >= 0 && grid.Columns.Count == 8 && grid.Columns[5].DataPropertyName == "filePath", () =>
+                {
+                    typeof(DownloadFromWeb).GetMethod("dgvContents_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(download, new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                    Click(Field<PictureBox>(download, "picDownload"));
+                })
+                .Then("the miscellany downloaded", () => Dialogs.All.Count(m => m == " تمامی مطالب با موفقیت دانلود شدند") == 2, () =>
+                    Assert.Equal("wonder video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", item + ".mp4"))))
                 .Start();
             download.Show();
             script.Wait();
