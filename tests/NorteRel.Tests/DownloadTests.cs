@@ -105,7 +105,7 @@ namespace NorteRel.Tests
             EBookDownloader books = null;
             Label Link() => Field<Panel>(books, "pnlMain").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Label>()).FirstOrDefault(l => l.AccessibleName == name);
             var script = new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     Click(Field<Button>(main, "btnAmoozeshRiyazi"));
                     var list = Field<Panel>(main, "pnlMainItems").Controls.OfType<Panel>().Single(p => p.AccessibleDescription == "hidable");

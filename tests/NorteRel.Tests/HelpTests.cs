@@ -28,7 +28,7 @@ namespace NorteRel.Tests
                 ("emkanatHelp", typeof(Emkanat)), ("btnOnlineExamHelp", typeof(Online)), ("btnTeacherHelp", typeof(teacher)),
                 ("offlineExamHelp", typeof(Azmoonsaz))
             };
-            script.Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () => { });
+            script.Then("the main menu", () => Machine.Idle(main), () => { });
             foreach (var (button, help) in menus)
             {
                 script.Then("the menu item " + button, () => true, () => Click(Field<Control>(main, button)))

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NorteRel.Classes;
@@ -71,6 +72,11 @@ namespace NorteRel.Tests
             var activation = new Classes.Activation();
             Registry.SetValue(activation.RegisteryPath + "3", "registered3", System.Text.Encoding.ASCII.GetString(activation.GetCpuId(0)));
         }
+
+        /// <summary>The main menu is up, past the licence check, and its work with the server,
+        /// which shares the window's connection, is over.</summary>
+        public static bool Idle(Main main) => main.Visible && !Application.OpenForms.OfType<Activation>().Any()
+            && Dialogs.Field<System.Threading.Thread>(main, "_publicThread") is System.Threading.Thread work && !work.IsAlive;
 
         public static string Execute(string sql, string source = "local", params (string name, object value)[] parameters)
         {

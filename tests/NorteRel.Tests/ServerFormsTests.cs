@@ -142,7 +142,7 @@ namespace NorteRel.Tests
             new Dialogs();
             var main = new Main();
             var script = new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                     Click(Field<Control>(main, "btnOnlineExamExamPlan")))
                 .Then("the plan", () => Script.Open<ShowImageFromWeb>() != null, () =>
                 {

@@ -77,7 +77,7 @@ namespace NorteRel.Tests
                 .Then("the choice of teacher or student", () => Script.Open<Activation>() != null && Field<Panel>(Script.Open<Activation>(), "pnlChoise").Visible,
                     () => Click(Field<PictureBox>(Script.Open<Activation>(), "picStudent")))
                 .Then("the registration form", () => Script.Open<Register>() != null, () => Register(dialogs, 0))
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     var user = Machine.Query("SELECT * FROM users").Rows;
                     Assert.Equal(1, user.Count);
@@ -103,7 +103,7 @@ namespace NorteRel.Tests
                 .Then("the choice of teacher or student", () => Script.Open<Activation>() != null && Field<Panel>(Script.Open<Activation>(), "pnlChoise").Visible,
                     () => Click(Field<PictureBox>(Script.Open<Activation>(), "picTeacher")))
                 .Then("the registration form", () => Script.Open<Register>() != null, () => Register(dialogs, 1))
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     Assert.Equal("m", Machine.Query("SELECT type FROM users").Rows[0][0]);
                     Assert.True(Field<PictureBox>(main, "picConfirmTeacher").Visible);
@@ -121,7 +121,7 @@ namespace NorteRel.Tests
             new Dialogs();
             var main = new Main();
             var script = new Script()
-                .Then("the main menu without the licence form", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu without the licence form", () => Machine.Idle(main), () =>
                 {
                     Assert.Null(Script.Open<Activation>());
                     Assert.Equal("سارا", Student.Name);
@@ -155,7 +155,7 @@ namespace NorteRel.Tests
             new Dialogs();
             var main = new Main();
             new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () => Click(Field<PictureBox>(main, "picClose")))
+                .Then("the main menu", () => Machine.Idle(main), () => Click(Field<PictureBox>(main, "picClose")))
                 .Then("the closing question", () => Script.Open<Messages.Closing>() != null, () =>
                 {
                     Console.WriteLine(Isolated.KillExpected);

@@ -45,7 +45,7 @@ namespace NorteRel.Tests
             var main = MainMenu('s');
             new Dialogs();
             var script = new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     foreach (var item in new[] { "btnTeacherCreateClass", "btnTeacherCreateExam", "btnTeacherChatroom", "btnTeacherHelp" })
                     {
@@ -71,7 +71,7 @@ namespace NorteRel.Tests
             new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
             string idClass = null, idExam = null;
             var script = new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                     Click(Field<Button>(main, "btnTeacherCreateClass")))
                 .Then("the class form", () => Script.Open<Classing>() != null, () =>
                 {

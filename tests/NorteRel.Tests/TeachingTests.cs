@@ -46,7 +46,7 @@ namespace NorteRel.Tests
             var main = new Main();
             Lessons lessons = null;
             var script = new Script()
-                .Then("the main menu", () => main.Visible && !Application.OpenForms.OfType<Activation>().Any(), () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     Click(Field<Button>(main, "btnAmoozeshOloom"));
                     Assert.Equal(" این کتاب برای شما فعال نشده است", Dialogs.All.Last());
@@ -107,17 +107,26 @@ namespace NorteRel.Tests
         public static void FlashCardJob()
         {
             Machine.Install();
+            Machine.Activate();
             Machine.AddUser();
             Assert.Equal("True", Machine.Execute(
+                "INSERT INTO book (id_book, name, nameEnglish, paye) VALUES ('b2', N'علوم', 'olom', '3'); INSERT INTO Book_Lesson (id_lesson, id_book, name, indexx) VALUES ('l1', 'b2', N'فصل گیاهان', 1);" +
                 "INSERT INTO FlashCard (id_card, id_lesson, question, answer, box, indexinbox) VALUES ('c1', 'l1', N'دو به علاوه دو', N'چهار', 1, 2);" +
                 "INSERT INTO FlashCard (id_card, id_lesson, question, answer, box, indexinbox) VALUES ('c2', 'l1', N'سه ضرب سه', N'نه', 1, 1)"));
             new Dialogs();
-            var cards = new FlashCard("l1");
+            var main = new Main();
+            FlashCard cards = null;
             string Shown() => Field<Control>(cards, "lblQuestion").Text;
             string[] Boxes() => new[] { 1, 2, 3, 4 }.Select(i => Field<Control>(cards, "lblBoxCounter" + i).Text).ToArray();
             object BoxOf(string card) => Machine.Query("SELECT box FROM FlashCard WHERE id_card=@id", "local", ("id", card)).Rows[0][0];
             var script = new Script()
-                .Then("the first card", () => cards.Visible, () =>
+                .Then("the main menu", () => Machine.Idle(main), () =>
+                {
+                    Click(Field<Button>(main, "btnFlashCardOloom"));
+                    var lessons = Field<Panel>(main, "pnlMainItems").Controls.OfType<Panel>().Single(p => p.AccessibleDescription == "hidable");
+                    Click(lessons.Controls.OfType<Button>().Single(b => b.Text == "فصل گیاهان"));
+                })
+                .Then("the first card", () => (cards = Script.Open<FlashCard>()) != null, () =>
                 {
                     Assert.Equal("دو به علاوه دو", Shown());
                     Assert.Equal(new[] { "2 از 2", "0 از 2", "0 از 2", "0 از 2" }, Boxes());
@@ -139,7 +148,7 @@ namespace NorteRel.Tests
                     Assert.Equal(1, BoxOf("c1"));
                 })
                 .Start();
-            cards.Show();
+            main.Show();
             script.Wait();
         }
     }
