@@ -83,11 +83,7 @@ namespace NorteRel
         {
             if (e.KeyCode == Keys.Enter)
             {
-                var state = _sqlins.ActivationProcess();
-                if (state != "ok")
-                {
-                    _sqlins.MSG(state, '2');
-                }
+                picSave_Click(sender, e);
             }
         }
 

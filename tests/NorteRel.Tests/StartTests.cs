@@ -30,11 +30,15 @@ namespace NorteRel.Tests
         public static void NotActivatedJob()
         {
             Machine.Install();
-            var dialogs = new Dialogs(DialogResult.Yes);
+            var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes);
             new Script()
                 .Then("the licence form", () => Script.Open<Activation>() != null, () =>
                 {
                     var activation = Script.Open<Activation>();
+                    // Enter in the code box does what the save picture does.
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(Field<TextBox>(activation, "txtActivation"), new object[] { new KeyEventArgs(Keys.Enter) });
+                    Assert.Equal(".لطفاً کد فعال سازی را وارد نمایید", dialogs.Texts.Single());
                     Assert.Equal("نرم افزار فعال نشده است", Field<Label>(activation, "label1").Text.Trim());
                     Assert.False(Field<Panel>(activation, "pnlChoise").Visible);
                     Assert.False(Field<TextBox>(activation, "txtSerialCD").Visible);
