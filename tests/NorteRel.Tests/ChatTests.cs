@@ -134,8 +134,7 @@ namespace NorteRel.Tests
                     Assert.Equal(1, Machine.Query("SELECT * FROM chatroom WHERE name=@n AND creator=@me", "local", ("n", name), ("me", me)).Rows.Count);
                     Assert.Equal(1, Machine.Query("SELECT * FROM chatroom WHERE name=@n AND creator=@me", "web2", ("n", name), ("me", me)).Rows.Count);
                     Click(RoomLabel(chat));
-                    typeof(ChatRoom2).GetMethod("mnuDeleteGroup_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(chat, new object[] { null, EventArgs.Empty });
+                    Handle(chat, "mnuDeleteGroup_Click", null, EventArgs.Empty);
                     Assert.Equal(0, Machine.Query("SELECT * FROM chatroom WHERE id_room=@room", "local", ("room", room)).Rows.Count);
                     Assert.Equal(0, Machine.Query("SELECT * FROM chatroom WHERE id_room=@room", "web2", ("room", room)).Rows.Count);
                 })
@@ -199,8 +198,7 @@ namespace NorteRel.Tests
             string open = "z" + new Sqlcls().Getnewid(), solved = "y" + open;
             Machine.Execute("INSERT INTO mystery (id_mystery, question, answer, datee, enableAnswer, filepath) VALUES (@id, N'معمای باز', N'پنهان', '1403/01/01', '0', 'MysteryImage')", "local", ("id", open));
             Machine.Execute("INSERT INTO mystery (id_mystery, question, answer, datee, enableAnswer) VALUES (@id, N'معمای حل شده', N'چهار', '1403/01/02', '1')", "local", ("id", solved));
-            string file = Path.Combine(Machine.Root, "stubs/data/files/www.mysteryimages.example/MysteryImage", open + ".jpg");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            string file = Machine.Hosted("www.mysteryimages.example", "MysteryImage/" + open + ".jpg");
             using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
             var winner = Machine.AddServerUser("برنده");
             Machine.Execute("INSERT INTO mystery_answer (id_mystery, Answer, studentId, result) VALUES (@id, N'چهار', @w, '1')", "web2", ("id", solved), ("w", winner));

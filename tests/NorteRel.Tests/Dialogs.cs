@@ -50,6 +50,13 @@ namespace NorteRel.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
+        /// <summary>Runs a handler of the form's own (one the code wires to an event it raises, such as a
+        /// grid's cell click) with the given event arguments.</summary>
+        public static void Handle(Form form, string handler, object sender, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { sender, e });
+        }
+
         public static T Field<T>(object owner, string name)
         {
             for (var type = owner.GetType(); type != null; type = type.BaseType)

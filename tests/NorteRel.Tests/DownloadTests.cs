@@ -30,9 +30,7 @@ namespace NorteRel.Tests
         /// <summary>A file that the web stand-in serves as http://host/path.</summary>
         static void Hosted(string host, string path, string text)
         {
-            string file = Path.Combine(Machine.Root, "stubs/data/files", host, path);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, text);
+            File.WriteAllText(Machine.Hosted(host, path), text);
         }
 
         static void Book()
@@ -68,8 +66,7 @@ namespace NorteRel.Tests
                 .Then("the book's lessons", () => (row = grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, item))) >= 0, () =>
                 {
                     Assert.Equal(" دانلود نشده", grid.Rows[row].Cells[1].Value);
-                    typeof(DownloadFromWeb).GetMethod("dgvContents_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(download, new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                    Handle(download, "dgvContents_CellClick", grid, new DataGridViewCellEventArgs(0, row));
                     Assert.Contains("شما 1 مورد", Field<Control>(download, "lblSumDownload").Text);
                     Click(Field<PictureBox>(download, "picDownload"));
                 })
@@ -82,8 +79,7 @@ namespace NorteRel.Tests
                 })
                 .Then("the miscellany", () => (row = grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, item))) >= 0 && grid.Columns.Count == 8 && grid.Columns[5].DataPropertyName == "filePath", () =>
                 {
-                    typeof(DownloadFromWeb).GetMethod("dgvContents_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(download, new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                    Handle(download, "dgvContents_CellClick", grid, new DataGridViewCellEventArgs(0, row));
                     Click(Field<PictureBox>(download, "picDownload"));
                 })
                 .Then("the miscellany downloaded", () => Dialogs.All.Count(m => m == " تمامی مطالب با موفقیت دانلود شدند") == 2, () =>

@@ -78,6 +78,14 @@ namespace NorteRel.Tests
         public static bool Idle(Main main) => main.Visible && !Application.OpenForms.OfType<Activation>().Any()
             && Dialogs.Field<System.Threading.Thread>(main, "_publicThread") is System.Threading.Thread work && !work.IsAlive;
 
+        /// <summary>Where the web stand-in keeps the file it serves as http://host/path (its folder made).</summary>
+        public static string Hosted(string host, string path)
+        {
+            string file = Path.Combine(Root, "stubs/data/files", host, path);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return file;
+        }
+
         public static string Execute(string sql, string source = "local", params (string name, object value)[] parameters)
         {
             var command = new SqlCommand(sql);

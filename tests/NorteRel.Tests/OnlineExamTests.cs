@@ -153,8 +153,7 @@ namespace NorteRel.Tests
             void Select(ExamsHistory form, string exam)
             {
                 var rows = Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
-                typeof(ExamsHistory).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, rows.FindIndex(r => Equals(r.Cells[0].Value, exam))) });
+                Handle(form, "dataGridView1_CellClick", form, new DataGridViewCellEventArgs(1, rows.FindIndex(r => Equals(r.Cells[0].Value, exam))));
             }
             var script = new Script()
                 .Then("the public exams", () => history.Visible && grid.Rows.Count == 2, () =>
@@ -251,8 +250,7 @@ namespace NorteRel.Tests
             var profile = new NewPhase.SettingPro();
             object[] Row(Form form) => Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
             var script = new Script()
-                .Then("the profile window", () => profile.Visible, () => typeof(NewPhase.SettingPro).GetMethod("picLastYearExam_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(profile, new object[] { profile, EventArgs.Empty }))
+                .Then("the profile window", () => profile.Visible, () => Handle(profile, "picLastYearExam_Click", profile, EventArgs.Empty))
                 .Then("the online report card", () => Script.Open<ExamInLastYears>() != null, () =>
                 {
                     var online = Script.Open<ExamInLastYears>();

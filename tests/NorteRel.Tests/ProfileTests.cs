@@ -28,8 +28,7 @@ namespace NorteRel.Tests
             return new SettingPro();
         }
 
-        static void Invoke(Form form, string handler, object sender = null) =>
-            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new[] { sender ?? form, EventArgs.Empty });
+        static void Invoke(Form form, string handler, object sender = null) => Handle(form, handler, sender ?? form, EventArgs.Empty);
 
         public static void ProfileJob()
         {

@@ -36,8 +36,7 @@ namespace NorteRel.Tests
         /// <summary>A file that the web stand-in serves as http://host/path.</summary>
         static string Hosted(string host, string path)
         {
-            string file = Path.Combine(Machine.Root, "stubs/data/files", host, path);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            string file = Machine.Hosted(host, path);
             using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
             return file;
         }
@@ -188,8 +187,7 @@ namespace NorteRel.Tests
                     && Equals(Field<DataGridView>(contact, "dataGridView1").Rows[0].Cells[0].Value, replied), () =>
                 {
                     var grid = Field<DataGridView>(contact, "dataGridView1");
-                    typeof(ContactUs).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(contact, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                    Handle(contact, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
                     Assert.Equal("پاسخ ما", Field<Label>(contact, "lblReply").Text);
                     Assert.Equal("1", Machine.Query("SELECT clientupdate FROM contactus WHERE id_contact=@id", "web2", ("id", replied)).Rows[0][0].ToString().Trim());
                 })

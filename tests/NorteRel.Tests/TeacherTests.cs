@@ -190,7 +190,7 @@ namespace NorteRel.Tests
             string attachment = System.IO.Path.Combine(Isolated.NewFolder("files"), "sheet.pdf"), answerFile = System.IO.Path.ChangeExtension(attachment, ".png");
             System.IO.File.WriteAllText(attachment, "exercise sheet");
             System.IO.File.WriteAllText(answerFile, "my answer");
-            string Hosted(string folder, string file) => System.IO.File.ReadAllText(System.IO.Path.Combine(Machine.Root, "stubs/data/files/www.content.example", folder, file));
+            string Hosted(string folder, string file) => System.IO.File.ReadAllText(Machine.Hosted("www.content.example", folder + "/" + file));
             System.Data.DataRow Answer() => Machine.Query("SELECT * FROM Exercise_Student WHERE idStudent=@s", "web2", ("s", student)).Rows.Cast<System.Data.DataRow>().Single();
             new Dialogs();
             Student.StudentId = teacher;
@@ -281,7 +281,7 @@ namespace NorteRel.Tests
                     Field<TextBox>(form, "txtAttach").Text = card;
                     Click(Field<Button>(form, "btnSend"));
                     Assert.False(Field<Button>(form, "btnSend").Enabled);
-                    Assert.Equal(System.IO.File.ReadAllBytes(card), System.IO.File.ReadAllBytes(System.IO.Path.Combine(Machine.Root, "stubs/data/files/www.content.example/IdCard", Student.StudentId + ".png")));
+                    Assert.Equal(System.IO.File.ReadAllBytes(card), System.IO.File.ReadAllBytes(Machine.Hosted("www.content.example", "IdCard/" + Student.StudentId + ".png")));
                     form.Close();
                 })
                 .Start();
@@ -301,8 +301,8 @@ namespace NorteRel.Tests
             new Dialogs();
             var students = new MyStudent();
             var grid = Field<DataGridView>(students, "dataGridView1");
-            void Pick(string student) => typeof(MyStudent).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(students, new object[] { grid, new DataGridViewCellEventArgs(1, grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, student))) });
+            void Pick(string student) => Handle(students, "dataGridView1_CellClick", grid,
+                new DataGridViewCellEventArgs(1, grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, student))));
             var script = new Script()
                 .Then("the teacher's students", () => students.Visible && grid.Rows.Count == 2, () =>
                 {

@@ -80,9 +80,7 @@ namespace NorteRel.Tests
             // a1 lies in the install folder as the three-byte-swapped .mor; a2 only on the content host.
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "lessons"));
             File.WriteAllText(Path.Combine(Application.StartupPath, "lessons", "a1.mor"), "XYZvideo-oneABC");
-            string hosted = Path.Combine(Machine.Root, "stubs/data/files/www.content.example/lessons/a2.mp4");
-            Directory.CreateDirectory(Path.GetDirectoryName(hosted));
-            File.WriteAllText(hosted, "video-two");
+            File.WriteAllText(Machine.Hosted("www.content.example", "lessons/a2.mp4"), "video-two");
             new Dialogs(DialogResult.Yes);
             ShowContent content = null;
             var script = new Script()

@@ -54,9 +54,7 @@ namespace NorteRel.Tests
         public static void FilesJob()
         {
             string name = System.Guid.NewGuid().ToString("N") + ".jpg";
-            string folder = Path.Combine(Machine.Root, "stubs/data/files/www.files.example/test");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, name), "image");
+            File.WriteAllText(Machine.Hosted("www.files.example", "test/" + name), "image");
             var sql = new Sqlcls();
             Assert.True(sql.CheckFileExist("http://www.files.example/test/" + name));
             Assert.False(sql.CheckFileExist("http://www.files.example/test/missing-" + name));
