@@ -282,8 +282,9 @@ class Server
             string name = reader.GetName(c);
             columns[c] = new Column
             {
-                // SQL Server leaves an unnamed expression's column name empty.
-                Name = name.IndexOfAny("()+ '|*".ToCharArray()) >= 0 ? "" : name,
+                // SQL Server leaves an unnamed expression's column name empty; a bracketed alias
+                // keeps its name, spaces and all.
+                Name = name.IndexOfAny("()+ '|*".ToCharArray()) >= 0 && !sql.Contains("[" + name + "]") ? "" : name,
                 Kind = Column.FromDeclared(declared[c], rows.Select(r => r[c]))
             };
         }

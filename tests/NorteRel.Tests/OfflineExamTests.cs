@@ -31,7 +31,8 @@ namespace NorteRel.Tests
                 "INSERT INTO Book_Lesson (id_lesson, id_book, name, indexx) VALUES ('l1', 'b1', N'فصل اول', 1);" +
                 "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش یک');" +
                 "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q1', 'p1', N'یک و یک؟', '2');" +
-                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q2', 'p1', N'دو و دو؟', '4')"));
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q2', 'p1', N'دو و دو؟', '4');" +
+                "INSERT INTO Question (id_question, id_part, question, AnswerChoise) VALUES ('q3', 'p1', N'سه و سه؟', '3')"));
             new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes);
             Student.Paye = "3";
             OfflineExamPage page = null;
@@ -42,10 +43,10 @@ namespace NorteRel.Tests
                     Field<CheckedListBox>(builder, "lstLessons").SetItemChecked(0, true);
                     Field<NumericUpDown>(builder, "numCount").Value = 0;
                     Click(Field<Button>(builder, "btnCreate"));
-                    Field<NumericUpDown>(builder, "numCount").Value = 3;
+                    Field<NumericUpDown>(builder, "numCount").Value = 4;
                     Click(Field<Button>(builder, "btnCreate"));
                     Assert.Equal(2, Dialogs.All.Count(m => m.StartsWith("تعداد سوال باید بین")));
-                    Field<NumericUpDown>(builder, "numCount").Value = 2;
+                    Field<NumericUpDown>(builder, "numCount").Value = 3;
                     Click(Field<Button>(builder, "btnCreate"));
                 })
                 .Then("the exam page", () => (page = Script.Open<OfflineExamPage>()) != null, () =>
@@ -53,21 +54,25 @@ namespace NorteRel.Tests
                     for (int i = 0; i < 2; i++)
                     {
                         var question = Field<Label>(page, "lblQuestion").Text;
-                        // The right answer to the first question shown, a wrong one to the second.
-                        var right = question.Contains("یک") ? 2 : 4;
-                        Field<RadioButton[]>(page, "rdoOptions")[(i == 0 ? right : right == 2 ? 3 : 1) - 1].Checked = true;
-                        Click(Field<Button>(page, i == 0 ? "btnNext" : "btnFinish"));
+                        // The right answer to the first question shown, a wrong one to the second;
+                        // the third stays blank.
+                        var right = question.Contains("یک") ? 2 : question.Contains("دو") ? 4 : 3;
+                        Field<RadioButton[]>(page, "rdoOptions")[(i == 0 ? right : right % 4 + 1) - 1].Checked = true;
+                        Click(Field<Button>(page, "btnNext"));
                     }
+                    Click(Field<Button>(page, "btnFinish"));
                     var exam = Machine.Query("SELECT * FROM OfflineExam").Rows[0];
-                    Assert.Equal(2, exam["Question_Count"]);
+                    Assert.Equal(3, exam["Question_Count"]);
                     Assert.Equal(1, exam["Correct"]);
                     Assert.Equal(1, exam["inCorrect"]);
-                    Assert.Contains("درست: 1", Field<Label>(page, "lblSummary").Text);
+                    Assert.Contains("نزده: 1", Field<Label>(page, "lblSummary").Text);
                     Assert.Equal(2, Machine.Query("SELECT * FROM student_answer WHERE studentAnswer IS NOT NULL").Rows.Count);
                     Click(Field<Button>(page, "btnAnswers"));
                 })
-                .Then("the answers", () => Script.Open<Answers>() != null && Field<Panel>(Script.Open<Answers>(), "pnlMain").Controls.Count == 2, () =>
+                .Then("the answers", () => Script.Open<Answers>() != null && Field<Panel>(Script.Open<Answers>(), "pnlMain").Controls.Count == 3, () =>
                 {
+                    Assert.Contains(Field<Panel>(Script.Open<Answers>(), "pnlMain").Controls.Cast<Control>().SelectMany(p => p.Controls.Cast<Control>()),
+                        c => c.Text.Contains("پاسخی نداده"));
                     Script.Open<Answers>().Close();
                     Click(Field<Button>(page, "btnPrint"));
                 })
@@ -91,15 +96,15 @@ namespace NorteRel.Tests
                 {
                     var report = new Report();
                     report.Show();
-                    var row = ((System.Data.DataTable)Field<DataGridView>(report, "dataGridView1").DataSource).Rows[0];
-                    Assert.Equal(2, row[2]);
-                    Assert.Equal(1, row[3]);
-                    Assert.Equal(1, row[4]);
+                    var grid = Field<DataGridView>(report, "dataGridView1");
+                    var row = ((System.Data.DataTable)grid.DataSource).Rows[0];
+                    Assert.Equal("تعداد سوال", grid.Columns[2].HeaderText);
+                    Assert.Equal(new object[] { 3, 1, 1, 22.22 }, new[] { 2, 3, 4, 5 }.Select(i => row[i]).ToArray());
                     report.Close();
                     var again = new OfflineExamHistory("b1");
                     again.Show();
                     var exam = Field<DataGridView>(again, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
-                    Assert.Equal(new object[] { "ریاضی", 2, 1, 1, 0 }, new[] { 2, 3, 4, 5, 6 }.Select(i => exam.Cells[i].Value).ToArray());
+                    Assert.Equal(new object[] { "ریاضی", 3, 1, 1, 1 }, new[] { 2, 3, 4, 5, 6 }.Select(i => exam.Cells[i].Value).ToArray());
                     again.Close();
                 })
                 .Start();

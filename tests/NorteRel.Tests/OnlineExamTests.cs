@@ -56,6 +56,7 @@ namespace NorteRel.Tests
             string now = Exam("x" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
             string past = Exam("y" + new Sqlcls().Getnewid(), DateTime.Now.AddDays(-1).ToCorrectShamsi());
             string quit = Exam("z" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
+            string late = Exam("w" + new Sqlcls().Getnewid(), DateTime.Now.ToCorrectShamsi());
             new Dialogs(Enumerable.Repeat(DialogResult.Yes, 20).ToArray());
             var login = new OnlineExamLogin("p");
             MainPage page = null;
@@ -69,7 +70,7 @@ namespace NorteRel.Tests
                 Click(Field<Button>(login, "btnStart"));
             }
             var script = new Script()
-                .Then("the exams", () => login.Visible && Field<DataGridView>(login, "dataGridView1").Rows.Count == 3, () =>
+                .Then("the exams", () => login.Visible && Field<DataGridView>(login, "dataGridView1").Rows.Count == 4, () =>
                 {
                     Pick(past);
                     Assert.Equal("مهلت برگزاری این آزمون به پایان رسیده است", Dialogs.All.Last());
@@ -125,8 +126,27 @@ namespace NorteRel.Tests
                 {
                     Assert.StartsWith("خروج از آزمون به منزله غیبت می باشد", Dialogs.All.Last());
                     Assert.Equal(2, Machine.Query("SELECT loginTime FROM Online_exam WHERE id_online_Exam=@e", "local", ("e", quit)).Rows[0][0]);
-                    login.Close();
+                    Pick(quit);
+                    Assert.Equal("شما از این آزمون خارج شده اید و غیبت شما ثبت شده است", Dialogs.All.Last());
+                    // Three seconds for the next exam: one question answered, the second book never reached.
+                    Machine.Execute("UPDATE book SET timeEachTest=1");
+                    Pick(late);
                 })
+                .Then("the short exam", () => (page = Script.Open<MainPage>()) != null, () =>
+                {
+                    Choose(2);
+                    Click(Field<PictureBox>(page, "pictureBox2"));
+                })
+                .Then("the time up", () => Field<Panel>(page, "pnlSummary").Visible, () => Click(Field<PictureBox>(page, "pictureBox7")))
+                .Then("the result with the unreached book sent", () => Dialogs.All.Count(m => m == "تمامی اطلاعات با موفقیت در سرور بارگزاری گردید") == 2, () =>
+                {
+                    var rows = Field<DataGridView>(Script.Open<Result>(), "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                    Assert.Equal(new[] { "ریاضی", "2", "1", "0", "1", "علوم", "1", "0", "0", "1" }, rows.SelectMany(r => new[] { 1, 2, 3, 4, 5 }.Select(c => r.Cells[c].Value.ToString())).ToArray());
+                    Assert.Equal(2, Machine.Query("SELECT * FROM Online_exam_Result WHERE id_exam=@e", "web2", ("e", late)).Rows.Count);
+                })
+                .Then("the second result window", () => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().DeclaringType == typeof(MessageBox)), () =>
+                    Click(Field<Button>(Script.Open<Result>(), "btnClose")))
+                .Then("the short exam closed", () => Script.Open<MainPage>() == null, () => login.Close())
                 .Start();
             login.Show();
             script.Wait();

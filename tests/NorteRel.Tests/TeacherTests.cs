@@ -18,13 +18,13 @@ namespace NorteRel.Tests
         public void A_student_is_kept_out_of_the_teacher_menu() => Run(nameof(StudentGuardJob));
 
         [Fact]
-        public void A_teacher_makes_a_class_of_two_an_exam_for_it_and_adds_a_question_once() => Run(nameof(ClassExamJob));
+        public void A_teacher_makes_a_class_of_two_an_exam_for_it_adds_two_questions_once_each_and_a_student_takes_it() => Run(nameof(ClassExamJob));
 
         [Fact]
         public void A_teachers_recommendation_reaches_the_class_and_its_class_exam_starts_for_the_student() => Run(nameof(ClassroomJob));
 
         [Fact]
-        public void A_teacher_sets_an_exercise_a_student_answers_it_with_a_file_and_the_teacher_marks_it() => Run(nameof(ExerciseJob));
+        public void A_teacher_sets_an_exercise_a_student_answers_it_with_a_file_and_sees_the_teachers_mark() => Run(nameof(ExerciseJob));
 
         [Fact]
         public void A_pending_teacher_sends_the_id_card_picture() => Run(nameof(IdCardJob));
@@ -67,8 +67,7 @@ namespace NorteRel.Tests
             var second = Machine.AddServerUser("دانش آموز دو");
             Assert.Equal("True", Machine.Execute("INSERT INTO book (id_book, name, paye) VALUES ('b1', N'ریاضی', '3'); INSERT INTO Book_Lesson (id_lesson, id_book, name) VALUES ('l1', 'b1', N'فصل اول');" +
                 "INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES ('p1', 'l1', N'بخش یک')"));
-            string idQuestion = null;
-            new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+            new Dialogs(Enumerable.Repeat(DialogResult.Yes, 20).ToArray());
             string idClass = null, idExam = null;
             var script = new Script()
                 .Then("the main menu", () => Machine.Idle(main), () =>
@@ -94,6 +93,8 @@ namespace NorteRel.Tests
                 {
                     var exam = Script.Open<Exam>();
                     Field<TextBox>(exam, "txtName").Text = "آزمون کلاسی";
+                    Field<TextBox>(exam, "txtStart").Text = "00:00";
+                    Field<TextBox>(exam, "txtEnd").Text = "23:59";
                     Click(Field<Button>(exam, "btnCreate"));
                     var row = Machine.Query("SELECT * FROM Online_exam WHERE type=@c", "local", ("c", idClass)).Rows[0];
                     idExam = row["id_online_Exam"].ToString();
@@ -101,32 +102,49 @@ namespace NorteRel.Tests
                     Assert.Equal(1, Machine.Query("SELECT * FROM Online_exam WHERE id_online_Exam=@e", "web2", ("e", idExam)).Rows.Count);
                     Click(Field<Button>(exam, "btnQuestions"));
                 })
-                .Then("the question form", () => Script.Open<QuestionDef>() != null && Field<ComboBox>(Script.Open<QuestionDef>(), "cmbPartCode").Text == "p1", () =>
+                .Then("the question form", () => Script.Open<QuestionDef>() != null && Field<ComboBox>(Script.Open<QuestionDef>(), "cmbPartCode").Text == "p1", () => { });
+            // Each saved question opens for adding to the exam.
+            foreach (var (question, added) in new[] { ("دو و دو؟", 1), ("سه و سه؟", 2) })
+                script.Then("the question " + question, () => Script.Open<QuestionDetail>() == null, () =>
+                    {
+                        var form = Script.Open<QuestionDef>();
+                        Field<TextBox>(form, "txtQuestion").Text = question;
+                        Field<TextBox>(form, "txtAnswer").Text = "پاسخ";
+                        Field<RadioButton>(form, "rdoOption4").Checked = true;
+                        Click(Field<Button>(form, "btnSave"));
+                    })
+                    .Then("the question to add " + question, () => Script.Open<QuestionDetail>() != null, () =>
+                    {
+                        Assert.Equal(added, Machine.Query("SELECT * FROM transact WHERE tablee='question' AND classing=@c", "web2", ("c", idClass)).Rows.Count);
+                        Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect"));
+                    })
+                    .Then("the question added " + question, () => Script.Open<QuestionDetail>() == null, () =>
+                        Assert.Equal(added, Machine.Query("SELECT * FROM OnlineExam_Question WHERE id_exam=@e", "local", ("e", idExam)).Rows.Count));
+            script.Then("a question added again", () => true, () =>
                 {
-                    var form = Script.Open<QuestionDef>();
-                    Field<TextBox>(form, "txtQuestion").Text = "دو و دو؟";
-                    Field<TextBox>(form, "txtAnswer").Text = "چهار";
-                    Field<RadioButton>(form, "rdoOption4").Checked = true;
-                    Click(Field<Button>(form, "btnSave"));
-                })
-                .Then("the question saved", () => Dialogs.All.Contains(" سؤال با موفقیت ذخیره شد"), () =>
-                {
-                    var saved = Machine.Query("SELECT * FROM Question WHERE id_part='p1'").Rows.Cast<System.Data.DataRow>().Single();
-                    idQuestion = saved["id_question"].ToString();
-                    Assert.Equal("4", saved["answerChoise"].ToString().Trim());
-                    Assert.Equal(1, Machine.Query("SELECT * FROM transact WHERE tablee='question' AND classing=@c", "web2", ("c", idClass)).Rows.Count);
                     Script.Open<QuestionDef>().Close();
                     Script.Open<Exam>().Close();
-                    new QuestionDetail(idQuestion, idExam).Show();
-                })
-                .Then("the question", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
-                .Then("the question added", () => Dialogs.All.Contains(" این سوال به آزمون افزوده شد"), () =>
-                {
-                    Assert.Equal(1, Machine.Query("SELECT * FROM OnlineExam_Question WHERE id_exam=@e", "local", ("e", idExam)).Rows.Count);
-                    new QuestionDetail(idQuestion, idExam).Show();
+                    new QuestionDetail(Machine.Query("SELECT id_question FROM OnlineExam_Question WHERE id_exam=@e", "local", ("e", idExam)).Rows[0][0].ToString(), idExam).Show();
                 })
                 .Then("the question again", () => Script.Open<QuestionDetail>() != null, () => Click(Field<Button>(Script.Open<QuestionDetail>(), "btnSelect")))
-                .Then("the question refused", () => Dialogs.All.Contains(" این سوال قبلاً به آزمون اضافه شده است"), () => { })
+                .Then("the question refused", () => Dialogs.All.Contains(" این سوال قبلاً به آزمون اضافه شده است"), () =>
+                {
+                    // A student of the class, on this machine, takes the exam.
+                    Student.StudentId = first;
+                    Click(Field<Button>(main, "btnOnlineExamClassExam"));
+                })
+                .Then("the class exams", () => Script.Open<TeacherExamGrid>() != null, () =>
+                {
+                    var grid = Field<DataGridView>(Script.Open<TeacherExamGrid>(), "dataGridView1");
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Click(Field<Button>(Script.Open<TeacherExamGrid>(), "btnStart"));
+                })
+                .Then("the class exam", () => Script.Open<OnlineExam.MainPage>() != null, () =>
+                {
+                    Assert.Equal(2, Field<meltaNoCom.answerSheet>(Script.Open<OnlineExam.MainPage>(), "answerSheet1").Controls.OfType<Label>().Count(l => l.AccessibleName?.EndsWith("-1") == true));
+                    Click(Field<PictureBox>(Script.Open<OnlineExam.MainPage>(), "picExit"));
+                })
+                .Then("the exam left", () => Script.Open<OnlineExam.MainPage>() == null, () => Script.Open<TeacherExamGrid>().Close())
                 .Start();
             main.Show();
             script.Wait();
@@ -258,6 +276,23 @@ namespace NorteRel.Tests
                 {
                     Assert.Equal("درست", Field<DataGridView>(exercises, "dgvAnswers").Rows[0].Cells[3].Value);
                     exercises.Close();
+                    Student.StudentId = student;
+                    mine = new Exercise.StudentMain();
+                    mine.Show();
+                })
+                .Then("the student's marked exercise", () => mine.Visible && Field<DataGridView>(mine, "dataGridView1").Rows.Count == 1, () =>
+                {
+                    var grid = Field<DataGridView>(mine, "dataGridView1");
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Click(Field<Button>(mine, "btnOpen"));
+                })
+                .Then("the teacher's mark and comment", () => Script.Open<Exercise.StudentAnswer>() is Form form && Field<Control>(form, "lblTeacher").Text.Contains(new Sqlcls().RepairString("آفرین")), () =>
+                {
+                    var form = Script.Open<Exercise.StudentAnswer>();
+                    Assert.StartsWith(" پاسخ شما صحیح است", Field<Control>(form, "lblTeacher").Text);
+                    Assert.Equal(new Sqlcls().RepairString("پاسخ من"), Field<TextBox>(form, "txtAnswer").Text);
+                    form.Close();
+                    mine.Close();
                 })
                 .Start();
             exercises.Show();

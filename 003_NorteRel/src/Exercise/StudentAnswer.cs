@@ -170,7 +170,7 @@ namespace NorteRel.Exercise
 
                 _cmd = new SqlCommand("SELECT * FROM Exercise_student WHERE  IdExescise=@IdExescise AND idStudent=@idStudent");
                 _cmd.Parameters.Add("IdExescise", SqlDbType.Int).Value = _idExercise;
-                _cmd.Parameters.Add("idStudent", SqlDbType.Int).Value = Classes.Student.StudentId;
+                _cmd.Parameters.Add("idStudent", SqlDbType.VarChar).Value = Classes.Student.StudentId;
 
                 _ds = _sqlIns.Loadd(_cmd, "LoadIdAnswer", "web2");
                 if (_ds != null && _ds.Tables[0].Rows.Count > 0)

@@ -12,7 +12,7 @@ namespace NorteRel.OfflineExam
     /// <summary>
     /// Takes an offline exam made by ExamGird: its questions one by one with their pictures.
     /// Each answer is written to student_answer with the result codes MainPage uses (1 right,
-    /// 0 wrong, 5 unanswered); at the end the OfflineExam row gets its counts, the summary is
+    /// 0 wrong; an unanswered one keeps no result); at the end the OfflineExam row gets its counts, the summary is
     /// shown and the answers (Answers) and printing (CustomePrint) are offered.
     /// </summary>
     public class OfflineExamPage : Form
@@ -102,10 +102,7 @@ namespace NorteRel.OfflineExam
         private void btnFinish_Click(object sender, EventArgs e)
         {
             SaveAnswer();
-            var cmd = new SqlCommand("UPDATE student_answer SET result=5 WHERE id_exam=@id_exam AND studentAnswer IS NULL");
-            cmd.Parameters.Add("id_exam", SqlDbType.Int).Value = _idExam;
-            _sqlins.Executecommand(cmd, "local");
-            cmd = new SqlCommand("SELECT result, COUNT(*) FROM student_answer WHERE id_exam=@id_exam GROUP BY result");
+            var cmd = new SqlCommand("SELECT result, COUNT(*) FROM student_answer WHERE id_exam=@id_exam GROUP BY result");
             cmd.Parameters.Add("id_exam", SqlDbType.Int).Value = _idExam;
             var ds = _sqlins.Loadd(cmd, "LoadResult", "local");
             int correct = 0, incorrect = 0, noAnswer = 0;

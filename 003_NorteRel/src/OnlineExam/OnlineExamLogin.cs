@@ -31,7 +31,7 @@ namespace NorteRel.OnlineExam
 
         protected virtual SqlCommand ExamsCommand()
         {
-            var cmd = new SqlCommand("SELECT id_online_Exam, name, date_exe, time_exe, time_end, examEnd FROM Online_exam WHERE type=@type AND status='1' ORDER BY date_exe DESC, time_exe DESC");
+            var cmd = new SqlCommand("SELECT id_online_Exam, name, date_exe, time_exe, time_end, examEnd, loginTime FROM Online_exam WHERE type=@type AND status='1' ORDER BY date_exe DESC, time_exe DESC");
             cmd.Parameters.Add("type", SqlDbType.VarChar).Value = _typee;
             return cmd;
         }
@@ -52,6 +52,7 @@ namespace NorteRel.OnlineExam
             dataGridView1.Columns[3].HeaderText = "شروع";
             dataGridView1.Columns[4].HeaderText = "پایان";
             dataGridView1.Columns[5].Visible = false;
+            dataGridView1.Columns[6].Visible = false;
         }
 
         /// <summary>yyyy/MM/dd and HH:mm in the Persian calendar as a DateTime.</summary>
@@ -74,6 +75,12 @@ namespace NorteRel.OnlineExam
             if (row["examEnd"].ToString() == "1")
             {
                 new Result(idExam, "login", _typee).ShowDialog();
+                return;
+            }
+            // MainPage sets loginTime 2 when the student quits the exam: an absence.
+            if (row["loginTime"].ToString() == "2")
+            {
+                _sqlins.MSG("شما از این آزمون خارج شده اید و غیبت شما ثبت شده است", '2');
                 return;
             }
             var now = _sqlins.GetServerTime();

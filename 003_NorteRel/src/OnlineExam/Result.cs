@@ -245,8 +245,8 @@ namespace NorteRel.OnlineExam
                 }
                 var result = _ds.Tables[0].Rows[i][2].ToString().Trim();
                 var count = int.Parse(_ds.Tables[0].Rows[i][1].ToString().Trim());
-                // Codes 1 and 3 count as correct, 0 and 2 as wrong, and 5 and 6 as blank. Any
-                // other code is counted nowhere and is left out of the question total.
+                // Codes 1 and 3 count as correct, 0 and 2 as wrong, and any other (5, 6, or no
+                // result for a question never reached) as blank.
                 if (result == "1" || result == "3")//true
                 {
                     dataGridView1.Rows[rows - 1].Cells[3].Value = int.Parse(dataGridView1.Rows[rows - 1].Cells[3].Value.ToString()) + count;
@@ -255,7 +255,7 @@ namespace NorteRel.OnlineExam
                 {
                     dataGridView1.Rows[rows - 1].Cells[4].Value = int.Parse(dataGridView1.Rows[rows - 1].Cells[4].Value.ToString()) + count;
                 }
-                else if (result == "5" || result == "6")//non
+                else//non
                 {
                     dataGridView1.Rows[rows - 1].Cells[5].Value = int.Parse(dataGridView1.Rows[rows - 1].Cells[5].Value.ToString()) + count;
                 }

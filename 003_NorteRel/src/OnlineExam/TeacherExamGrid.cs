@@ -17,7 +17,7 @@ namespace NorteRel.OnlineExam
 
         protected override SqlCommand ExamsCommand()
         {
-            var cmd = new SqlCommand("SELECT id_online_Exam, name, date_exe, time_exe, time_end, examEnd FROM Online_exam WHERE type IN (SELECT id_class FROM Teacher_Class_Student WHERE id_student=@id_student) ORDER BY date_exe DESC, time_exe DESC");
+            var cmd = new SqlCommand("SELECT id_online_Exam, name, date_exe, time_exe, time_end, examEnd, loginTime FROM Online_exam WHERE type IN (SELECT id_class FROM Teacher_Class_Student WHERE id_student=@id_student) ORDER BY date_exe DESC, time_exe DESC");
             cmd.Parameters.Add("id_student", SqlDbType.VarChar).Value = Student.StudentId;
             return cmd;
         }

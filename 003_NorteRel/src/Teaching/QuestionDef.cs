@@ -201,6 +201,8 @@ namespace NorteRel.Teaching
                 txtAnswer.PribemexSetStringText(string.Empty);
                 txtQuestion.PribemexSetStringText(string.Empty);
                 _sqlins.MSG(" سؤال با موفقیت ذخیره شد", '1');
+                // The saved question opens for adding to the exam.
+                Invoke((MethodInvoker)(() => new QuestionDetail(newId, _idExam).ShowDialog()));
             }
             picLoad.PribemexVisible(false);
         }
