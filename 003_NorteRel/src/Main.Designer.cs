@@ -1486,7 +1486,9 @@ namespace NorteRel
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(85, 74);
             this.button8.TabIndex = 0;
+            this.button8.Text = "راهنما";
             this.button8.UseVisualStyleBackColor = false;
+            this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // btnAmoozeshHadiyeha
             // 

@@ -1398,6 +1398,12 @@ namespace NorteRel
 
         }
 
+        private void button8_Click(object sender, EventArgs e)
+        {
+            var am = new Amoozesh();
+            am.ShowDialog();
+        }
+
         private void emkanatMoama_Click(object sender, EventArgs e)
         {
            var ms=new MysteryShowList();

@@ -208,8 +208,9 @@ namespace NorteRel
                 }
                 else if (f.ToLower() == ".jpg")
                 {
-                    // picRedownload_Click builds a new player before it reloads.
-                    moviePlayer.Dispose();
+                    // The player stops and hides, so that a video chosen after the picture plays.
+                    moviePlayer.close();
+                    moviePlayer.Hide();
                     var img = Image.FromFile(Application.StartupPath + "\\" +
                                              @_ds.Tables[0].Rows[0]["filePath"]);
 

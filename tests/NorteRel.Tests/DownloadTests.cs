@@ -22,7 +22,7 @@ namespace NorteRel.Tests
         public void A_subjects_missing_e_book_is_offered_listed_and_downloaded() => Run(nameof(EBookJob));
 
         [Fact]
-        public void The_miscellany_plays_a_video_after_its_download_and_shows_a_picture() => Run(nameof(MiscellanyJob));
+        public void The_miscellany_plays_a_video_after_its_download_shows_a_picture_and_plays_a_video_after_it() => Run(nameof(MiscellanyJob));
 
         [Fact]
         public void A_new_books_wrong_or_missing_serial_is_refused() => Run(nameof(NewBookJob));
@@ -150,6 +150,11 @@ namespace NorteRel.Tests
                     Assert.Equal("misc video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", "m1.mp4")));
                     Click(Thumb("m2"));
                     Assert.Contains(list.Controls.OfType<PictureBox>(), p => p.Image?.Size == new System.Drawing.Size(8, 8));
+                    // A video after the picture plays again.
+                    Click(Thumb("m1"));
+                    var player = Field<AxWindowsMediaPlayer>(list, "moviePlayer");
+                    Assert.True(player.Visible && !player.IsDisposed);
+                    Assert.EndsWith("misc/m1.mp4", player.URL.Replace('\\', '/'));
                 })
                 .Start();
             list.Show();

@@ -26,7 +26,7 @@ namespace NorteRel.Tests
             {
                 ("picAbout", typeof(AboutUs)), ("btnSettingAboutUs", typeof(AboutUs)), ("btnSettingHelp", typeof(Guide)),
                 ("emkanatHelp", typeof(Emkanat)), ("btnOnlineExamHelp", typeof(Online)), ("btnTeacherHelp", typeof(teacher)),
-                ("offlineExamHelp", typeof(Azmoonsaz))
+                ("offlineExamHelp", typeof(Azmoonsaz)), ("button8", typeof(Amoozesh))
             };
             script.Then("the main menu", () => Machine.Idle(main), () => { });
             foreach (var (button, help) in menus)
@@ -40,11 +40,12 @@ namespace NorteRel.Tests
                         Assert.False(form.Visible);
                     });
             }
-            script.Then("the text of AboutUs names the program", () => true, () =>
+            script.Then("the texts of AboutUs and Azmoonsaz", () => true, () =>
             {
                 var about = new AboutUs();
                 Assert.Contains(Application.ProductVersion, Field<LabelX>(about, "labelX1").Text);
-                Assert.True(Field<LabelX>(new Amoozesh(), "labelX1").Text.Length > 50);
+                // The offline-exam help tells of that menu's items.
+                Assert.Contains("گزارش گیری", Field<LabelX>(new Azmoonsaz(), "labelX1").Text);
             }).Start();
             main.Show();
             script.Wait();

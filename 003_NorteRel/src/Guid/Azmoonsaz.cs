@@ -82,7 +82,7 @@ namespace NorteRel.Guid
             labelX2.Name = "labelX2";
             labelX2.Size = new Size(72, 27);
             labelX2.TabIndex = 2;
-            labelX2.Text = "فیلتر O : ";
+            labelX2.Text = "آزمون : ";
             labelX2.TextLineAlignment = StringAlignment.Near;
             // 
             // labelX3
@@ -94,7 +94,7 @@ namespace NorteRel.Guid
             labelX3.Name = "labelX3";
             labelX3.Size = new Size(62, 27);
             labelX3.TabIndex = 2;
-            labelX3.Text = "فیلتر I : ";
+            labelX3.Text = "پاسخ نامه : ";
             labelX3.TextLineAlignment = StringAlignment.Near;
             // 
             // labelX4
@@ -106,7 +106,7 @@ namespace NorteRel.Guid
             labelX4.Name = "labelX4";
             labelX4.Size = new Size(70, 27);
             labelX4.TabIndex = 2;
-            labelX4.Text = "فیلتر X : ";
+            labelX4.Text = "گزارش گیری : ";
             labelX4.TextLineAlignment = StringAlignment.Near;
             // 
             // Azmoonsaz
