@@ -73,6 +73,11 @@ namespace NorteRel.Tests
             Registry.SetValue(activation.RegisteryPath + "3", "registered3", System.Text.Encoding.ASCII.GetString(activation.GetCpuId(0)));
         }
 
+        /// <summary>Starts NorteRel as its exe does (Program.Main), in this process; it returns when
+        /// the program ends.</summary>
+        public static void Start() => typeof(Main).Assembly.GetType("NorteRel.Program")
+            .GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+
         /// <summary>The main menu is up, past the licence check, and its work with the server,
         /// which shares the window's connection, is over.</summary>
         public static bool Idle(Main main) => main.Visible && !Application.OpenForms.OfType<Activation>().Any()

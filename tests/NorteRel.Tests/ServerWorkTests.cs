@@ -19,6 +19,40 @@ namespace NorteRel.Tests
         [Fact]
         public void A_user_locked_on_the_server_is_told_and_the_program_ends() => Run(nameof(LockedJob), endsByKill: true, mustSay: "نرم افزار شما قفل شده است");
 
+        [Fact]
+        public void From_the_program_server_news_arrives_when_a_dialog_of_the_main_window_closes() =>
+            Isolated.Run<ServerWorkTests>(nameof(NewsAfterADialogJob), Isolated.NewFolder("install"), endsByKill: true);
+
+        public static void NewsAfterADialogJob()
+        {
+            Machine.Install();
+            Machine.Activate();
+            var me = Machine.AddUser();
+            string marker = System.Guid.NewGuid().ToString("N");
+            Machine.Execute("INSERT INTO Teacher_Class_Student (id_class, id_student) VALUES (@class, @me)", "local", ("class", marker), ("me", me));
+            new Dialogs();
+            int News() => Machine.Query("SELECT * FROM Notification WHERE title=@t", "local", ("t", marker)).Rows.Count;
+            new Script()
+                .Then("the main menu", () => Script.Open<Main>() is Main main && Machine.Idle(main), () =>
+                {
+                    Machine.Execute("INSERT INTO notification (title, context, type, hasImage, paye, classing) VALUES (@class, N'متن خبر', '0', '0', '3', @class)", "web2", ("class", marker));
+                    Click(Field<Button>(Script.Open<Main>(), "emkanatHelp"));
+                })
+                .Then("the help", () => Script.Open<Guid.Emkanat>() != null, () =>
+                {
+                    Assert.Equal(0, News());
+                    Click(Field<Button>(Script.Open<Guid.Emkanat>(), "button1"));
+                })
+                .Then("the news", () => News() == 1, () =>
+                {
+                    Console.WriteLine(Isolated.KillExpected);
+                    Console.Out.Flush();
+                    Script.Open<Main>().Close();
+                })
+                .Start();
+            Machine.Start();
+        }
+
         public static void BackgroundJob()
         {
             Machine.Install();

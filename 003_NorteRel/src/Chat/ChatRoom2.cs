@@ -464,13 +464,15 @@ namespace NorteRel.Chat
                         webBrowser1.Invoke(new MethodInvoker(() =>
                             {
                                 webBrowser1.DocumentText += CreateMessage(dataToServer[2], "right", _StudentId, _imageProfileName, this.persianName, res);
-                                webBrowser1.Document.Body.ScrollTop = webBrowser1.Document.Body.ScrollRectangle.Height;
+                                if (webBrowser1.Document != null && webBrowser1.Document.Body != null)
+                                    webBrowser1.Document.Body.ScrollTop = webBrowser1.Document.Body.ScrollRectangle.Height;
                             }));
                     }
                     else
                     {
                         webBrowser1.DocumentText += CreateMessage(dataToServer[2], "right", _StudentId, _imageProfileName, this.persianName, res);
-                        webBrowser1.Document.Body.ScrollTop = webBrowser1.Document.Body.ScrollRectangle.Height;
+                        if (webBrowser1.Document != null && webBrowser1.Document.Body != null)
+                            webBrowser1.Document.Body.ScrollTop = webBrowser1.Document.Body.ScrollRectangle.Height;
                     }
                 }
             }
