@@ -35,6 +35,10 @@ CREATE TABLE profilePicture (
     imagename nvarchar(100) PRIMARY KEY,
     imageself ntext
 );
+-- The avatars that the media's database offers (blank placeholders, base64 as the table keeps them).
+INSERT INTO profilePicture (imagename, imageself) VALUES ('avatar1', 'iVBORw0KGgoAAAANSUhEUgAAADAAAAAwCAYAAABXAvmHAAAAQklEQVR42u3PMQ0AAAgDsPn3OC1ggZekRwU0beezCAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAhcLSJNR+GCqdIpAAAAAElFTkSuQmCC');
+INSERT INTO profilePicture (imagename, imageself) VALUES ('avatar2', 'iVBORw0KGgoAAAANSUhEUgAAADAAAAAwCAYAAABXAvmHAAAAQklEQVR42u3PMQ0AAAgDsPn3OC1ggZekRwU0beezCAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAhcLSJNR+GCqdIpAAAAAElFTkSuQmCC');
+INSERT INTO profilePicture (imagename, imageself) VALUES ('avatar3', 'iVBORw0KGgoAAAANSUhEUgAAADAAAAAwCAYAAABXAvmHAAAAQklEQVR42u3PMQ0AAAgDsPn3OC1ggZekRwU0beezCAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAhcLSJNR+GCqdIpAAAAAElFTkSuQmCC');
 
 CREATE TABLE book (
     id_book nvarchar(50) PRIMARY KEY,

@@ -5,18 +5,24 @@
  * on, so message boxes show with Mono's own captions.
  * Loaded with LD_PRELOAD it also wraps fopen: a path holding '\' that is not found is tried
  * again with '/' (and a file to write goes to the slashed path when its folder exists), since
- * GDI+ (Image.FromFile, Image.Save) opens files outside MONO_IOMAP. It also makes
+ * GDI+ (Image.FromFile, Image.Save) opens files outside MONO_IOMAP. Windows finds a path
+ * whatever the letter case of its names, so a path that fopen, stat or lstat does not find is
+ * looked up again name by name without regard to case (the code names some folders in two
+ * cases). It also makes
  * fonts added to a GDI+ private font collection usable, as they are under Windows: libgdiplus
  * gives each collection a Pango font map bound to the collection's fontconfig set before any
  * font is added, and Pango reads that set only once, so the font map is told when a font is
  * added (PrivateFontCollection.AddMemoryFont, used for the program's font). */
 #define _GNU_SOURCE
+#include <dirent.h>
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <strings.h>
 #include <unistd.h>
+#include <sys/stat.h>
 #include <sys/syscall.h>
 
 typedef int (*callback)(int, int, int);
@@ -39,9 +45,67 @@ void *AddFontMemResourceEx(void *font, unsigned int size, void *reserved, unsign
 int AddFontResource(const char *file) { return 1; }
 int CreateScalableFontResource(unsigned int hidden, const char *resource, const char *file, const char *path) { return 1; }
 
+/* The path with each name that is not found replaced by the first name in its folder that
+ * differs only in letter case; NULL when a name has no such match. The caller frees it. */
+static char *case_mapped(const char *path)
+{
+    char *out = calloc(strlen(path) + 2, 1);
+    if (!out) return NULL;
+    const char *p = path;
+    if (*p == '/') strcpy(out, "/");
+    while (*p == '/') p++;
+    while (*p)
+    {
+        size_t k = strcspn(p, "/"), at = strlen(out);
+        if (at && out[at - 1] != '/') out[at++] = '/';
+        memcpy(out + at, p, k);
+        out[at + k] = 0;
+        if (access(out, F_OK) != 0)
+        {
+            out[at] = 0;
+            DIR *dir = opendir(at ? out : ".");
+            struct dirent *entry = NULL;
+            while (dir && (entry = readdir(dir)) && !(strlen(entry->d_name) == k && strncasecmp(entry->d_name, p, k) == 0))
+                ;
+            if (entry) memcpy(out + at, entry->d_name, k + 1);
+            if (dir) closedir(dir);
+            if (!entry) { free(out); return NULL; }
+        }
+        p += k;
+        while (*p == '/') p++;
+    }
+    return out;
+}
+
+static int stat_mapped(int (*real)(const char *, struct stat *), const char *path, struct stat *buf)
+{
+    int result = real(path, buf);
+    if (result != 0 && errno == ENOENT)
+    {
+        char *mapped = case_mapped(path);
+        if (mapped) result = real(mapped, buf);
+        free(mapped);
+        if (result != 0) errno = ENOENT;
+    }
+    return result;
+}
+
+int stat(const char *path, struct stat *buf)
+{
+    static int (*real)(const char *, struct stat *);
+    if (!real) real = dlsym(RTLD_NEXT, "stat");
+    return stat_mapped(real, path, buf);
+}
+
+int lstat(const char *path, struct stat *buf)
+{
+    static int (*real)(const char *, struct stat *);
+    if (!real) real = dlsym(RTLD_NEXT, "lstat");
+    return stat_mapped(real, path, buf);
+}
+
 static FILE *open_mapped(FILE *(*real)(const char *, const char *), const char *path, const char *mode)
 {
-    if (!strchr(path, '\\')) return real(path, mode);
     char *slashed = strdup(path);
     if (!slashed) return real(path, mode);
     for (char *c = slashed; *c; c++) if (*c == '\\') *c = '/';
@@ -51,6 +115,12 @@ static FILE *open_mapped(FILE *(*real)(const char *, const char *), const char *
     free(folder);
     FILE *f = write_there ? real(slashed, mode) : real(path, mode);
     if (!f && !write_there && errno == ENOENT) f = real(slashed, mode);
+    if (!f && mode[0] == 'r' && errno == ENOENT)
+    {
+        char *mapped = case_mapped(slashed);
+        if (mapped) f = real(mapped, mode);
+        free(mapped);
+    }
     free(slashed);
     return f;
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -27,6 +26,10 @@ namespace NorteRel.Tests
         public void A_group_is_created_refused_without_a_name_and_deleted() => Run(nameof(CreateAndDeleteGroupJob));
 
         [Fact]
+        public void From_the_program_a_group_made_or_deleted_shows_at_once_and_messages_follow_each_other() =>
+            Isolated.Run<ChatTests>(nameof(GroupsFromTheProgramJob), Isolated.NewFolder("install"), endsByKill: true);
+
+        [Fact]
         public void A_friend_invited_to_a_room_accepts_and_another_invitation_is_declined() => Run(nameof(InviteJob));
 
         [Fact]
@@ -51,7 +54,6 @@ namespace NorteRel.Tests
             Student.StudentId = me;
             room = Room(me);
             new Dialogs(answers);
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "tempdir"));
             var chat = new ChatRoom2();
             chat.Show();
             return chat;
@@ -93,6 +95,7 @@ namespace NorteRel.Tests
             Machine.AddUser(id: me);
             var friend = Machine.AddServerUser("علی");
             var chat = OpenChat(me, out var room);
+            var arrived = DateTime.Now;
             new Script()
                 .Then("the rooms", () => RoomLabel(chat) != null, () =>
                 {
@@ -108,7 +111,11 @@ namespace NorteRel.Tests
                     Machine.Execute("INSERT INTO chat_message (id_message, id_room, sender, message, senderName, datee, timee) VALUES (@id, @room, @friend, @message, N'علی', '1403/01/01', '10:00')", "web2", ("message", new Sqlcls().RepairString("پاسخ دوست")),
                         ("id", new Sqlcls().Getnewid()), ("room", room), ("friend", friend));
                 })
-                .Then("the other client's message", () => Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پاسخ دوست"))).Rows.Count == 1, () => { })
+                .Then("the other client's message", () => Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پاسخ دوست"))).Rows.Count == 1, () =>
+                    arrived = DateTime.Now)
+                // The poll runs every 6 s: the next one keeps the message once.
+                .Then("the next poll", () => DateTime.Now > arrived.AddSeconds(8), () =>
+                    Assert.Equal(1, Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پاسخ دوست"))).Rows.Count))
                 .Start().Wait();
         }
 
@@ -139,6 +146,48 @@ namespace NorteRel.Tests
                     Assert.Equal(0, Machine.Query("SELECT * FROM chatroom WHERE id_room=@room", "web2", ("room", room)).Rows.Count);
                 })
                 .Start().Wait();
+        }
+
+        /// <summary>The room list follows a group made or deleted as soon as its dialog closes (the
+        /// window's Activated), and the input comes back after each message.</summary>
+        public static void GroupsFromTheProgramJob()
+        {
+            Machine.Install();
+            Machine.Activate();
+            var me = Machine.AddServerUser("سارا");
+            Machine.AddUser(id: me);
+            new Dialogs(DialogResult.Yes);
+            ChatRoom2 chat = null;
+            LabelX Group() => Field<Panel>(chat, "pnlRight").Controls.OfType<LabelX>().FirstOrDefault(l => l.Text == "گروه علوم");
+            int Sent() => Machine.Query("SELECT * FROM chat_message WHERE sender=@me", "local", ("me", me)).Rows.Count;
+            var script = new Script()
+                .Then("the main menu", () => Script.Open<Main>() is Main main && Machine.Idle(main), () => Click(Field<Button>(Script.Open<Main>(), "emkanatChatroom")))
+                .Then("the chat room", () => (chat = Script.Open<ChatRoom2>()) != null, () => Click(Field<PictureBox>(chat, "picCreateGroup")))
+                .Then("the group form", () => Script.Open<CreateGroup>() != null, () =>
+                {
+                    Field<TextBox>(Script.Open<CreateGroup>(), "txtName").Text = "گروه علوم";
+                    Click(Field<Button>(Script.Open<CreateGroup>(), "btnCreate"));
+                })
+                .Then("the group listed", () => Group() != null, () => Click(Group()));
+            for (int i = 1; i <= 3; i++)
+            {
+                int sent = i - 1;
+                script.Then("message " + i, () => Sent() == sent && Field<TextBox>(chat, "txtMessage").Enabled, () =>
+                {
+                    Field<TextBox>(chat, "txtMessage").Text = "پیام " + sent;
+                    Click(Field<PictureBox>(chat, "picSend"));
+                });
+            }
+            script.Then("three messages", () => Sent() == 3, () => Handle(chat, "mnuDeleteGroup_Click", null, EventArgs.Empty))
+                .Then("the group gone", () => Group() == null, () => chat.Close())
+                .Then("the main menu again", () => Script.Open<ChatRoom2>() == null, () =>
+                {
+                    Console.WriteLine(Isolated.KillExpected);
+                    Console.Out.Flush();
+                    Script.Open<Main>().Close();
+                })
+                .Start();
+            Machine.Start();
         }
 
         public static void InviteJob()

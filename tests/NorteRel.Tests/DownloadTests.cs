@@ -16,7 +16,7 @@ namespace NorteRel.Tests
         static void Run(string job) => Isolated.Run<DownloadTests>(job, Isolated.NewFolder("install"));
 
         [Fact]
-        public void Ticked_lessons_of_a_book_and_the_miscellany_are_downloaded_to_their_folders() => Run(nameof(LessonDownloadJob));
+        public void Ticked_lessons_of_a_book_and_the_miscellany_are_downloaded_to_their_folders_and_listed_as_downloaded() => Run(nameof(LessonDownloadJob));
 
         [Fact]
         public void A_subjects_missing_e_book_is_offered_listed_and_downloaded() => Run(nameof(EBookJob));
@@ -83,7 +83,17 @@ namespace NorteRel.Tests
                     Click(Field<PictureBox>(download, "picDownload"));
                 })
                 .Then("the miscellany downloaded", () => Dialogs.All.Count(m => m == " تمامی مطالب با موفقیت دانلود شدند") == 2, () =>
-                    Assert.Equal("wonder video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", item + ".mp4"))))
+                {
+                    Assert.Equal("wonder video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", item + ".mp4")));
+                    download.Close();
+                    download = new DownloadFromWeb();
+                    grid = Field<DataGridView>(download, "dgvContents");
+                    download.Show();
+                    Field<RadioButton>(download, "rdoLesson").Checked = true;
+                    Click(Field<PictureBox>(download, "picLoadContent"));
+                })
+                .Then("the lesson listed as downloaded when reopened", () => (row = grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Equals(r.Cells[2].Value, item))) >= 0, () =>
+                    Assert.Equal(" دانلود شده", grid.Rows[row].Cells[1].Value))
                 .Start();
             download.Show();
             script.Wait();

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,10 +32,6 @@ namespace NorteRel.Tests
         public static void ProfileJob()
         {
             var profile = Open();
-            string picture;
-            using (var image = new Bitmap(4, 4))
-                picture = new Sqlcls().ImageToBase64(image, System.Drawing.Imaging.ImageFormat.Png);
-            Machine.Execute("INSERT INTO profilePicture (imagename, imageself) VALUES ('avatar7', @image)", "local", ("image", picture));
             string exam = "c" + new Sqlcls().Getnewid();
             Machine.Execute("INSERT INTO Online_exam (id_online_Exam, name, type, date_exe, participate) VALUES (@id, N'آزمون آبان', 'p', '1402/08/15', 120)", "web2", ("id", exam));
             Machine.Execute("INSERT INTO OnlineExam_Cups (id_OnlineExam, codemeli, cupType, datee, Taraz) VALUES (@id, @user, '2', '1402/08/20', 6100)", "web2", ("id", exam), ("user", Student.StudentId));
@@ -56,12 +51,12 @@ namespace NorteRel.Tests
                 })
                 .Then("the avatars", () => Script.Open<Register_SelectPicture>() != null, () =>
                     Invoke(Script.Open<Register_SelectPicture>(), "Picture_Click", Field<FlowLayoutPanel>(Script.Open<Register_SelectPicture>(), "pnlPictures").Controls[0]))
-                .Then("the avatar chosen", () => Script.Open<Register_SelectPicture>() == null && Field<PictureBox>(profile, "picAvatar").AccessibleDescription == "avatar7", () =>
+                .Then("the avatar chosen", () => Script.Open<Register_SelectPicture>() == null && Field<PictureBox>(profile, "picAvatar").AccessibleDescription == "avatar1", () =>
                 {
                     Click(Field<Button>(profile, "btnProfileSave"));
                     var user = Machine.Query("SELECT * FROM users WHERE id=@id", "local", ("id", Student.StudentId)).Rows[0];
                     Assert.Equal("شيراز", user["city"]);
-                    Assert.Equal("avatar7", user["picturename"]);
+                    Assert.Equal("avatar1", user["picturename"]);
                     Assert.Equal(false, user["isRegistered"]);
                     Assert.Equal("اطلاعات با موفقیت ذخیره گردید", Field<Label>(profile, "lblMessage").Text);
                     Invoke(profile, "picCups_Click");

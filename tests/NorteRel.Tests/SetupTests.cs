@@ -23,7 +23,7 @@ namespace NorteRel.Tests
         public void A_wrong_sms_code_and_the_licence_server_are_refused() => Run(nameof(RefusedActivationJob));
 
         [Fact]
-        public void Install_copies_the_media_records_the_folder_and_unlocks_the_books() => Run(nameof(InstallJob), endsByKill: true);
+        public void Install_copies_the_media_with_its_art_and_grade_records_the_folder_and_unlocks_the_books() => Run(nameof(InstallJob), endsByKill: true);
 
         /// <summary>The media beside JalbeVo.exe: the grade "3" and the books "riyazi,olom"
         /// (three-byte swapped), and data\ with the program and its database.</summary>
@@ -34,6 +34,15 @@ namespace NorteRel.Tests
             File.WriteAllText(Path.Combine(media, "info.mor"), "lomazi,oriy");
             Directory.CreateDirectory(Path.Combine(media, "data", "db"));
             File.WriteAllText(Path.Combine(media, "data", "NorteRel.exe"), "program");
+            File.WriteAllText(Path.Combine(media, "data", "initial.mor"), "   3  ");
+            // NorteRel's art folders, as its build leaves them (this folder holds a copy).
+            foreach (var art in new[] { "Images", "icon", "tempdir" })
+                foreach (var file in Directory.GetFiles(Path.Combine(media, art), "*", SearchOption.AllDirectories))
+                {
+                    var copy = Path.Combine(media, "data", file.Substring(media.Length + 1));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
+                }
             string mdf = Path.Combine(media, "data", "db", "norterel3.mdf");
             Machine.MakeDatabase(mdf);
             File.WriteAllText(Path.Combine(media, "data", "db", "norterel3_log.ldf"), "");
@@ -117,7 +126,13 @@ namespace NorteRel.Tests
                 .Then("the last page", () => Script.Open<Step3>() != null, () =>
                 {
                     Assert.Contains("مسیر نصب وجود ندارد", dialogs.Texts[0]);
+                    Assert.Equal(2, dialogs.Texts.Count);
                     Assert.True(File.Exists(Path.Combine(target, "NorteRel.exe")));
+                    Assert.True(File.Exists(Path.Combine(target, "initial.mor")));
+                    Assert.True(Directory.Exists(Path.Combine(target, "tempdir")));
+                    string data = Path.Combine(Application.StartupPath, "data");
+                    Assert.Equal(Directory.GetFiles(data, "*", SearchOption.AllDirectories).Select(f => f.Substring(data.Length)).OrderBy(f => f),
+                        Directory.GetFiles(target, "*", SearchOption.AllDirectories).Select(f => f.Substring(target.Length)).OrderBy(f => f));
                     Assert.Equal(target, Registry.GetValue(GarritorClass.RegisteryPath, "drive3", null));
                     string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "norterel", "norterel3.mdf");
                     Assert.True(File.Exists(db));

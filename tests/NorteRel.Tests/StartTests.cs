@@ -16,7 +16,7 @@ namespace NorteRel.Tests
         public void Not_activated_the_licence_form_stays_and_its_close_picture_ends_the_program() => Run(nameof(NotActivatedJob), endsByKill: true);
 
         [Fact]
-        public void Activated_without_a_user_a_student_registers_and_reaches_the_main_menu() => Run(nameof(RegisterStudentJob));
+        public void Activated_without_a_user_a_student_registers_with_an_avatar_and_reaches_the_main_menu() => Run(nameof(RegisterStudentJob));
 
         [Fact]
         public void A_teacher_registers_as_waiting_for_confirmation() => Run(nameof(RegisterTeacherJob));
@@ -80,11 +80,19 @@ namespace NorteRel.Tests
             var script = new Script()
                 .Then("the choice of teacher or student", () => Script.Open<Activation>() != null && Field<Panel>(Script.Open<Activation>(), "pnlChoise").Visible,
                     () => Click(Field<PictureBox>(Script.Open<Activation>(), "picStudent")))
-                .Then("the registration form", () => Script.Open<Register>() != null, () => Register(dialogs, 0))
+                .Then("the registration form", () => Script.Open<Register>() != null, () => Click(Field<PictureBox>(Script.Open<Register>(), "picAvatar")))
+                .Then("the avatars of the database", () => Script.Open<Register_SelectPicture>() != null, () =>
+                {
+                    var avatars = Field<FlowLayoutPanel>(Script.Open<Register_SelectPicture>(), "pnlPictures").Controls.OfType<PictureBox>().ToList();
+                    Assert.Equal(3, avatars.Count(a => a.Image != null));
+                    Click(avatars[1]);
+                })
+                .Then("the registration form with the avatar", () => Script.Open<Register_SelectPicture>() == null, () => Register(dialogs, 0))
                 .Then("the main menu", () => Machine.Idle(main), () =>
                 {
                     var user = Machine.Query("SELECT * FROM users").Rows;
                     Assert.Equal(1, user.Count);
+                    Assert.Equal("avatar2", user[0]["picturename"]);
                     Assert.Equal(new Sqlcls().RepairString("مریم"), user[0]["name"]);
                     Assert.Equal("s", user[0]["type"]);
                     Assert.Equal("3", user[0]["paye"]);

@@ -178,12 +178,12 @@ namespace NorteRel.NewPhase
                     }
                     for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)
                     {
-                        var address = string.Format("{0}\\Lessons\\{1}", Application.StartupPath,
+                        var address = string.Format("{0}\\lessons\\{1}", Application.StartupPath,
                             _ds.Tables[0].Rows[i][5]);
-                        var mzFile = string.Format("{0}\\Lessons\\{1}", Application.StartupPath,
+                        var mzFile = string.Format("{0}\\lessons\\{1}", Application.StartupPath,
                             _ds.Tables[0].Rows[i][5]);
                         // A row counts as saved if either the original file or its .mor twin
-                        // exists, e.g. Lessons\a.mp4 or Lessons\a.mor.
+                        // exists, e.g. lessons\a.mp4 or lessons\a.mor.
                         mzFile = mzFile.Replace(Path.GetExtension(mzFile), ".mor");
                         if (File.Exists(@address) || File.Exists(@mzFile))
                         {
