@@ -156,9 +156,9 @@ namespace NorteRel
         {
             if (_semaphore)
                 return;
+            _semaphore = true;
 
             DeleteAlltempFile();
-            _semaphore = true;
 
             var mainPageChk= new MainPageCheck();
 

@@ -115,7 +115,11 @@ namespace NorteRel.Tests
                     arrived = DateTime.Now)
                 // The poll runs every 6 s: the next one keeps the message once.
                 .Then("the next poll", () => DateTime.Now > arrived.AddSeconds(8), () =>
-                    Assert.Equal(1, Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پاسخ دوست"))).Rows.Count))
+                {
+                    var received = Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پاسخ دوست")));
+                    Assert.Equal(1, received.Rows.Count);
+                    Assert.Equal("علی", received.Rows[0]["senderName"]);
+                })
                 .Start().Wait();
         }
 

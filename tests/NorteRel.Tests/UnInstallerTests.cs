@@ -39,6 +39,8 @@ namespace NorteRel.Tests
             Directory.CreateDirectory(Path.Combine(install, "db"));
             File.WriteAllText(Path.Combine(install, "db", "norterel3.mdf"), "db");
             Directory.CreateDirectory(Path.Combine(install, "lessons"));
+            Directory.CreateDirectory(Path.Combine(install, "Images"));
+            File.WriteAllText(Path.Combine(install, "Images", "Back.jpg"), "art");
             File.WriteAllText(Path.Combine(install, "NorteRel.exe"), "exe");
             string link = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "norterel3.lnk");
             File.WriteAllText(link, "link");
@@ -53,7 +55,7 @@ namespace NorteRel.Tests
             {
                 form.Show();
                 Dialogs.Click(Dialogs.Field<PictureBox>(form, "pictureBox1"));
-                Assert.Contains("نرم افزار بطور کامل از سیستم شما حذف گردید", dialogs.Texts);
+                Assert.Equal(new[] { "نرم افزار بطور کامل از سیستم شما حذف گردید" }, dialogs.Texts);
                 Assert.True(form.IsDisposed || !form.Visible);
             }
             using (var key = Registry.CurrentUser.OpenSubKey(KeyPath))
@@ -64,6 +66,7 @@ namespace NorteRel.Tests
             Assert.False(File.Exists(link));
             Assert.False(Directory.Exists(Path.Combine(install, "db")));
             Assert.False(Directory.Exists(Path.Combine(install, "lessons")));
+            Assert.False(Directory.Exists(Path.Combine(install, "Images")));
             Assert.False(File.Exists(Path.Combine(install, "NorteRel.exe")));
         }
 

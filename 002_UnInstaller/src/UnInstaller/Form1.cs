@@ -97,7 +97,7 @@ namespace UnInstaller
                 DeleteFolder(Path.Combine(TargetDirPath, "FlashCard"));
                 DeleteFolder(Path.Combine(TargetDirPath, "flip"));
                 DeleteFolder(Path.Combine(TargetDirPath, "icon"));
-                DeleteFolder(Path.Combine(TargetDirPath, "images"));
+                DeleteFolder(Path.Combine(TargetDirPath, "Images"));
                 DeleteFolder(Path.Combine(TargetDirPath, "lessons"));
                 DeleteFolder(Path.Combine(TargetDirPath, "menu"));
                 DeleteFolder(Path.Combine(TargetDirPath, "Miscellaneous"));

@@ -370,7 +370,7 @@ namespace NorteRel.Chat
                         {
                             for (int i = 0; i < _dsThread.Tables[0].Rows.Count; i++)
                             {
-                                cmd = new SqlCommand("INSERT INTO chat_message (id_room, sender, datee, timee, message, id_message, imageName) VALUES (@id_room, @sender, @datee, @timee, @message, @id_message, @imageName)");
+                                cmd = new SqlCommand("INSERT INTO chat_message (id_room, sender, datee, timee, message, id_message, imageName, senderName) VALUES (@id_room, @sender, @datee, @timee, @message, @id_message, @imageName, @senderName)");
                                 cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
                                 cmd.Parameters.Add("sender", SqlDbType.VarChar).Value = _dsThread.Tables[0].Rows[i]["sender"];
                                 cmd.Parameters.Add("datee", SqlDbType.Char).Value = _dsThread.Tables[0].Rows[i]["datee"];
@@ -378,6 +378,7 @@ namespace NorteRel.Chat
                                 cmd.Parameters.Add("message", SqlDbType.NVarChar).Value = _dsThread.Tables[0].Rows[i]["message"];
                                 cmd.Parameters.Add("id_message", SqlDbType.NVarChar).Value = _dsThread.Tables[0].Rows[i]["id_message"];
                                 cmd.Parameters.Add("imageName", SqlDbType.NVarChar).Value = _dsThread.Tables[0].Rows[i]["picturename"];
+                                cmd.Parameters.Add("senderName", SqlDbType.NVarChar).Value = _dsThread.Tables[0].Rows[i]["senderName"];
                                 _sqlins.Executecommand(cmd, "local");
 
                                 // Invoke blocks until the UI thread has run the lambda, so i still
