@@ -184,7 +184,7 @@ namespace NorteRel
             // 
             // picClose
             // 
-            picClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            picClose.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             picClose.BackColor = Color.Transparent;
             picClose.Cursor = Cursors.Hand;
             picClose.Image = Resources.exit_01;

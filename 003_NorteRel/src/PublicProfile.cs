@@ -117,7 +117,7 @@ namespace NorteRel
                     };
                     var lblCupType = new Label()
                     {
-                        Size = new Size(286, 13),
+                        Size = new Size(286, 17),
                         Location = new Point(111, 6)
                         
                     };
@@ -142,25 +142,25 @@ namespace NorteRel
                     // to the right of the cup image at X = 111.
                     var lblName = new Label()
                     {
-                        Size = new Size(286, 13),
+                        Size = new Size(286, 17),
                         Location = new Point(111, 28),
                         Text=_ds.Tables[0].Rows[i]["Name"].ToString()
                     };
                     var lblTaraz = new Label()
                     {
-                        Size = new Size(286, 13),
+                        Size = new Size(286, 17),
                         Location = new Point(111, 50),
                         Text = "تراز : " + _ds.Tables[0].Rows[i]["Taraz"]
                     };
                     var lblDateExe = new Label()
                     {
-                        Size = new Size(286, 13),
+                        Size = new Size(286, 17),
                         Location = new Point(111, 72),
                         Text = "تاریخ برگزاری : " + _ds.Tables[0].Rows[i]["date_Exe"]
                     };
                     var lblCountpar = new Label()
                     {
-                        Size = new Size(286, 13),
+                        Size = new Size(286, 17),
                         Location = new Point(111, 94),
                         Text = "تعداد شرکت کننده : " + _ds.Tables[0].Rows[i]["Participate"]
                     };

@@ -57,6 +57,24 @@ namespace NorteRel.Tests
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { sender, e });
         }
 
+        /// <summary>Whether the control draws its text as a user sees it: pixels of its text colour
+        /// (Mono draws nothing in a label lower than its font's line).</summary>
+        public static bool ShowsText(Control control)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+                for (int x = 0; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                    {
+                        var pixel = bitmap.GetPixel(x, y);
+                        if (Math.Abs(pixel.R - control.ForeColor.R) + Math.Abs(pixel.G - control.ForeColor.G) + Math.Abs(pixel.B - control.ForeColor.B) < 60)
+                            return true;
+                    }
+                return false;
+            }
+        }
+
         public static T Field<T>(object owner, string name)
         {
             for (var type = owner.GetType(); type != null; type = type.BaseType)

@@ -76,9 +76,10 @@ namespace NorteRel.Tests
                     Assert.Equal("مهلت برگزاری این آزمون به پایان رسیده است", Dialogs.All.Last());
                     Pick(now);
                 })
-                .Then("the first question", () => (page = Script.Open<MainPage>()) != null, () =>
+                .Then("the first question and the countdown", () => (page = Script.Open<MainPage>()) != null && Field<Label>(page, "lblTime").Text.Contains(":"), () =>
                 {
                     Assert.Equal("سوال یک", Shown());
+                    Assert.True(ShowsText(Field<Label>(page, "lblTime")));
                     Click(Field<PictureBox>(page, "pictureBox2"));
                     Assert.Equal("لطفاً ابتدا یک گزینه را انتخاب کنید", Dialogs.All.Last());
                     Choose(2);

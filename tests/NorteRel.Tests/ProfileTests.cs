@@ -63,9 +63,10 @@ namespace NorteRel.Tests
                 })
                 .Then("the cups", () => Field<Panel>(profile, "pnlCups").Controls.OfType<Panel>().Any(), () =>
                 {
-                    var labels = Field<Panel>(profile, "pnlCups").Controls.OfType<Panel>().Single().Controls.OfType<Label>().Select(l => l.Text).ToList();
-                    Assert.Contains(" جام نقره", labels);
-                    Assert.Contains("تعداد شرکت کننده : 120", labels);
+                    var labels = Field<Panel>(profile, "pnlCups").Controls.OfType<Panel>().Single().Controls.OfType<Label>().ToList();
+                    Assert.Contains(" جام نقره", labels.Select(l => l.Text));
+                    Assert.Contains("تعداد شرکت کننده : 120", labels.Select(l => l.Text));
+                    Assert.All(labels, l => Assert.True(ShowsText(l), l.Text));
                 })
                 .Start();
             profile.Show();

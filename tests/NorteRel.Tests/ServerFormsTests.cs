@@ -213,7 +213,11 @@ namespace NorteRel.Tests
                     Assert.Contains("1402/07/01", Field<Label>(profile, "lblDate").Text);
                 })
                 .Then("the cups", () => Field<Panel>(profile, "pnlMain").Controls.OfType<Panel>().Any(), () =>
-                    Assert.Contains(Field<Panel>(profile, "pnlMain").Controls.OfType<Panel>().Single().Controls.OfType<Label>(), l => l.Text.Contains("آزمون مهر")))
+                {
+                    var labels = Field<Panel>(profile, "pnlMain").Controls.OfType<Panel>().Single().Controls.OfType<Label>().ToList();
+                    Assert.Contains(labels, l => l.Text.Contains("آزمون مهر"));
+                    Assert.All(labels, l => Assert.True(ShowsText(l), l.Text));
+                })
                 .Start();
             profile.Show();
             script.Wait();

@@ -139,7 +139,7 @@ namespace JalbeVo
             // 
             this.lblWaiting.Location = new System.Drawing.Point(159, 15);
             this.lblWaiting.Name = "lblWaiting";
-            this.lblWaiting.Size = new System.Drawing.Size(211, 13);
+            this.lblWaiting.Size = new System.Drawing.Size(211, 15);
             this.lblWaiting.TabIndex = 1;
             this.lblWaiting.Text = "لطفاً صبر کنید";
             // 

@@ -180,7 +180,7 @@ namespace NorteRel.NewPhase
                         Text = string.Format("{0}( {1} مگابایت )", _ds.Tables[0].Rows[i]["title"], _ds.Tables[0].Rows[i]["hajm"]),
                         Location = new Point(6, 20),
                         AutoSize = false,
-                        Size = new Size(432, 23),
+                        Size = new Size(432, 29),
                         Font = new Font(PublicOverProject.fonts.Families[0], 14F),
                         AccessibleName = _ds.Tables[0].Rows[i]["filename"].ToString(),
                         AccessibleDescription = _ds.Tables[0].Rows[i]["title"].ToString(),

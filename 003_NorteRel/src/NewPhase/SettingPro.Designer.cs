@@ -258,7 +258,7 @@ namespace NorteRel.NewPhase
             this.lblMessage.Font = new System.Drawing.Font(NorteRel.Classes.PublicOverProject.fonts.Families[0], 13F);
             this.lblMessage.Location = new System.Drawing.Point(3, 92);
             this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Size = new System.Drawing.Size(722, 23);
+            this.lblMessage.Size = new System.Drawing.Size(722, 27);
             this.lblMessage.TabIndex = 20;
             this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 

@@ -360,7 +360,7 @@ namespace NorteRel.NewPhase
                             SizeMode = PictureBoxSizeMode.AutoSize
                         };
 
-                        var lblLeagueName = new Label {Size = new Size(286, 13), Location = new Point(111, 6)};
+                        var lblLeagueName = new Label {Size = new Size(286, 17), Location = new Point(111, 6)};
                         // cupType 1, 2 and 3 choose gold, silver and bronze. Any other value
                         // leaves the picture and the title empty.
                         if (_ds.Tables[0].Rows[i]["cupType"].ToString() == "1")
@@ -381,28 +381,28 @@ namespace NorteRel.NewPhase
 
                         var lblLeaguePos = new Label
                         {
-                            Size = new Size(286, 13),
+                            Size = new Size(286, 17),
                             Location = new Point(111, 28),
                             Text = _ds.Tables[0].Rows[i]["Name"].ToString()
                         };
 
                         var lblLeagueTaraz = new Label
                         {
-                            Size = new Size(286, 13),
+                            Size = new Size(286, 17),
                             Location = new Point(111, 50),
                             Text = "تراز : " + _ds.Tables[0].Rows[i]["Taraz"]
                         };
 
                         var lblDate = new Label
                         {
-                            Size = new Size(286, 13),
+                            Size = new Size(286, 17),
                             Location = new Point(111, 72),
                             Text = "تاریخ برگزاری : " + _ds.Tables[0].Rows[i]["date_Exe"]
                         };
 
                         var lblParticipates = new Label
                         {
-                            Size = new Size(286, 13),
+                            Size = new Size(286, 17),
                             Location = new Point(111, 94)
                         };
 

@@ -131,7 +131,7 @@ namespace NorteRel.OfflineExam
             lstLessons = new CheckedListBox { Name = "lstLessons", Location = new Point(20, 20), Size = new Size(400, 260), CheckOnClick = true };
             lblAvailable = new Label { Name = "lblAvailable", Location = new Point(20, 285), Size = new Size(400, 26) };
             lblCount = new Label { Name = "lblCount", Text = "تعداد سوال", Location = new Point(300, 320), Size = new Size(120, 26) };
-            numCount = new NumericUpDown { Name = "numCount", Location = new Point(180, 318), Size = new Size(110, 26), Minimum = 0, Maximum = 200, Value = 10 };
+            numCount = new NumericUpDown { Name = "numCount", Location = new Point(180, 318), Size = new Size(110, 26), Minimum = 0, Maximum = 200, Value = 10, RightToLeft = RightToLeft.No };
             btnCreate = new Button { Name = "btnCreate", Text = "ساخت آزمون", Location = new Point(280, 360), Size = new Size(140, 36) };
             btnClose = new Button { Name = "btnClose", Text = "بستن", Location = new Point(20, 360), Size = new Size(100, 36) };
             SuspendLayout();

@@ -512,7 +512,7 @@ namespace NorteRel.OnlineExam
             this.lblTime.Location = new System.Drawing.Point(784, 20);
             this.lblTime.Name = "lblTime";
             this.lblTime.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblTime.Size = new System.Drawing.Size(59, 13);
+            this.lblTime.Size = new System.Drawing.Size(59, 17);
             this.lblTime.TabIndex = 4;
             this.lblTime.Text = "تایمر";
             this.lblTime.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -403,7 +403,7 @@ namespace NorteRel.OnlineExam
             label1.ForeColor = Color.White;
             label1.Location = new Point(81, 27);
             label1.Name = "label1";
-            label1.Size = new Size(672, 19);
+            label1.Size = new Size(672, 24);
             label1.TabIndex = 4;
             label1.Text = "برای مشاهده ی نمره ی تراز و پاسخ ها باید تا پایان مهلت برگزاری آزمون صبر نمایید .";
             label1.TextAlign = ContentAlignment.MiddleLeft;

@@ -606,6 +606,7 @@ namespace NorteRel.Teaching
             this.nmrLine.Maximum = new decimal(new int[] {3, 0, 0, 0});
             this.nmrLine.Minimum = new decimal(new int[] {1, 0, 0, 0});
             this.nmrLine.Name = "nmrLine";
+            this.nmrLine.RightToLeft = RightToLeft.No;
             this.nmrLine.Size = new Size(73, 21);
             this.nmrLine.TabIndex = 52;
             this.nmrLine.Value = new decimal(new int[] {1, 0, 0, 0});
