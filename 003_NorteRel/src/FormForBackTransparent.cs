@@ -24,7 +24,9 @@ namespace NorteRel
         {
             _inner.StartPosition = FormStartPosition.CenterScreen;
             _inner.ShowDialog(this);
-            Close();
+            // Ends this dialog as Close() does; under Mono, Close() here leaves its modal loop
+            // running when it was opened by a real click in another dialog.
+            DialogResult = DialogResult.Cancel;
         }
 
         protected override void Dispose(bool disposing)

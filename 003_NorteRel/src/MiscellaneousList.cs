@@ -231,6 +231,8 @@ namespace NorteRel
                     pic.Left = Width / 2 - pic.Width / 2;
                     pic.Top = Height / 2 - pic.Height / 2;
                     Controls.Add(pic);
+                    // Behind the form's own controls, in front of the pictures shown before it.
+                    Controls.SetChildIndex(pic, Controls.GetChildIndex(picClose) + 1);
                 }
                 pnlReDownload.Show();
                 timer2.Enabled = true;
@@ -359,6 +361,8 @@ namespace NorteRel
             moviePlayer.Dispose();
             moviePlayer = new AxWindowsMediaPlayer();
             Controls.Add(moviePlayer);
+            // Where the old player stood: in front of the pictures.
+            Controls.SetChildIndex(moviePlayer, Controls.GetChildIndex(pnlBar));
             LoacateControls();
             LoadFile(idClicked);
             pnlReDownload.Hide();

@@ -54,6 +54,13 @@ namespace NorteRel
                     var address = ds.Tables[0].Rows[0][0].ToString().Replace('\\', '/');
                     url = "http://www.content.example/lessons/" + address;
                     path = Application.StartupPath + "\\lessons\\" + address.Replace('/', '\\');
+                    // As in DownloadFromWeb, the host's .mor twin is taken when it has one, saved
+                    // under the .mor name, which GetSwfFromDir decodes.
+                    if (_sqlins.CheckFileExist(Path.ChangeExtension(url, ".mor")))
+                    {
+                        url = Path.ChangeExtension(url, ".mor");
+                        path = Path.ChangeExtension(path, ".mor");
+                    }
                     return true;
                 case "misc":
                     cmd = new SqlCommand("SELECT filePath FROM miscellaneous WHERE id_mis=@id");

@@ -22,7 +22,7 @@ namespace NorteRel.Tests
         public void A_subjects_missing_e_book_is_offered_listed_and_downloaded() => Run(nameof(EBookJob));
 
         [Fact]
-        public void The_miscellany_plays_a_video_after_its_download_shows_a_picture_and_plays_a_video_after_it() => Run(nameof(MiscellanyJob));
+        public void The_miscellany_shows_each_chosen_picture_and_video_in_front_and_its_download_backdrop_closes() => Run(nameof(MiscellanyJob));
 
         [Fact]
         public void A_new_books_wrong_or_missing_serial_is_refused() => Run(nameof(NewBookJob));
@@ -49,7 +49,8 @@ namespace NorteRel.Tests
             Machine.Execute("INSERT INTO Book_Lesson_Part (id_part, id_lesson, name) VALUES (@id, @id, N'بخش')", "web2", ("id", item));
             Machine.Execute("INSERT INTO Teach_laboratuar (id_Amoozesh, id_part, type, Name, Description, FileLength, fileSize, address) VALUES (@id, @id, '1', N'کسرها', N'آموزش', '02:00', '12 KB', @file)", "web2",
                 ("id", item), ("file", item + ".mp4"));
-            Hosted("www.content.example", "lessons/" + item + ".mp4", "lesson video");
+            // The host holds the lesson only as its three-byte-swapped .mor twin.
+            Hosted("www.content.example", "lessons/" + item + ".mor", "XYZlesson videoABC");
             Machine.Execute("INSERT INTO miscellaneous (id_mis, title, body, filePath, type, paye, fileSize) VALUES (@id, N'شگفتی', N'عدد پی', @file, 'shegefti', '3', '20 KB')", "web2",
                 ("id", item), ("file", "misc\\" + item + ".mp4"));
             Hosted("www.content.example", "misc/" + item + ".mp4", "wonder video");
@@ -72,7 +73,8 @@ namespace NorteRel.Tests
                 })
                 .Then("the download done", () => Dialogs.All.Contains(" تمامی مطالب با موفقیت دانلود شدند") && !Field<bool>(download, "semaphor"), () =>
                 {
-                    Assert.Equal("lesson video", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", item + ".mp4")));
+                    Assert.Equal("XYZlesson videoABC", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", item + ".mor")));
+                    Assert.Equal("ABClesson videoXYZ", File.ReadAllText(new Sqlcls().GetSwfFromDir("\\lessons", item + ".mp4", "mp4")));
                     Assert.Equal(" کامل شد", grid.Rows[row].Cells[1].Value);
                     Field<RadioButton>(download, "rdoShegefti").Checked = true;
                     Click(Field<PictureBox>(download, "picLoadContent"));
@@ -120,6 +122,7 @@ namespace NorteRel.Tests
                 .Then("the e-book list", () => (books = Script.Open<EBookDownloader>()) != null && Link() != null, () =>
                 {
                     Assert.Equal(" فایل این کتاب یافت نشد. آیا میخواهید این کتاب را دانلود کنید؟", Dialogs.All[0]);
+                    Assert.True(ShowsText(Link()));
                     Click(Link());
                 })
                 .Then("the e-book downloaded", () => Link().Parent.Controls.OfType<PictureBox>().Single().Visible, () =>
@@ -137,37 +140,53 @@ namespace NorteRel.Tests
         public static void MiscellanyJob()
         {
             Book();
+            Machine.Activate();
             Machine.Execute("INSERT INTO miscellaneous (id_mis, title, filepath, type) VALUES ('m1', N'فیلم', 'misc\\m1.mp4', 'shegefti')");
             Machine.Execute("INSERT INTO miscellaneous (id_mis, title, filepath, type) VALUES ('m2', N'تصویر', 'misc\\m2.jpg', 'shegefti')");
+            Machine.Execute("INSERT INTO miscellaneous (id_mis, title, filepath, type) VALUES ('m3', N'تصویر دوم', 'misc\\m3.jpg', 'shegefti')");
             Hosted("www.content.example", "misc/m1.mp4", "misc video");
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "misc"));
             using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(Path.Combine(Application.StartupPath, "misc", "m2.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (var image = new System.Drawing.Bitmap(6, 6)) image.Save(Path.Combine(Application.StartupPath, "misc", "m3.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             new Dialogs();
-            var list = new MiscellaneousList { TypeMiscellaneous = "shegefti" };
+            var main = new Main();
+            MiscellaneousList list = null;
             PictureBox Thumb(string id) => Field<Panel>(list, "pnlBar").Controls.OfType<PictureBox>().Single(p => p.AccessibleName == id);
+            // The frontmost of the miscellany's pictures (8 and 6 pixels wide).
+            PictureBox Picture() => list.Controls.OfType<PictureBox>().First(p => p.Image != null && p.Image.Width <= 8);
+            AxWindowsMediaPlayer Player() => Field<AxWindowsMediaPlayer>(list, "moviePlayer");
+            bool InFront(Control control, Control other) => list.Controls.GetChildIndex(control) < list.Controls.GetChildIndex(other);
             var script = new Script()
-                .Then("the list", () => list.Visible, () =>
+                .Then("the main menu", () => Machine.Idle(main), () => Click(Field<Button>(main, "emkanatRiyazi")))
+                .Then("the list", () => (list = Script.Open<MiscellaneousList>()) != null, () =>
                 {
                     Assert.Equal("شگفتی های ریاضی", list.Text);
+                    Click(Thumb("m2"));
+                    Click(Thumb("m3"));
+                    // The second picture shows in front of the first, behind the list's own controls.
+                    Assert.Equal(6, Picture().Image.Width);
+                    Assert.True(InFront(Field<Panel>(list, "pnlBar"), Picture()));
                     Click(Thumb("m1"));
                     Assert.Equal(" فایل یافت نشد", Dialogs.All.Last());
                     Assert.True(Field<Panel>(list, "pnlReDownload").Visible);
                     Click(Field<PictureBox>(list, "picRedownload"));
                 })
-                .Then("the video after its download", () => Script.Open<ShowContentDownload>() == null
-                    && Field<AxWindowsMediaPlayer>(list, "moviePlayer").URL.Replace('\\', '/').EndsWith("misc/m1.mp4"), () =>
+                // The download's backdrop closes with it, and the new player shows in front of the pictures.
+                .Then("the video after its download", () => Script.Open<ShowContentDownload>() == null && Script.Open<FormForBackTransparent>() == null
+                    && Player().URL.Replace('\\', '/').EndsWith("misc/m1.mp4"), () =>
                 {
                     Assert.Equal("misc video", File.ReadAllText(Path.Combine(Application.StartupPath, "misc", "m1.mp4")));
+                    Assert.True(Player().Visible && InFront(Player(), Picture()));
                     Click(Thumb("m2"));
-                    Assert.Contains(list.Controls.OfType<PictureBox>(), p => p.Image?.Size == new System.Drawing.Size(8, 8));
+                    Assert.Equal(8, Picture().Image.Width);
                     // A video after the picture plays again.
                     Click(Thumb("m1"));
-                    var player = Field<AxWindowsMediaPlayer>(list, "moviePlayer");
-                    Assert.True(player.Visible && !player.IsDisposed);
-                    Assert.EndsWith("misc/m1.mp4", player.URL.Replace('\\', '/'));
+                    Assert.True(Player().Visible && !Player().IsDisposed && InFront(Player(), Picture()));
+                    Assert.EndsWith("misc/m1.mp4", Player().URL.Replace('\\', '/'));
+                    list.Close();
                 })
                 .Start();
-            list.Show();
+            main.Show();
             script.Wait();
         }
 

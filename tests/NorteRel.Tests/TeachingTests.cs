@@ -77,10 +77,10 @@ namespace NorteRel.Tests
             Machine.Install();
             Machine.AddUser();
             Books();
-            // a1 lies in the install folder as the three-byte-swapped .mor; a2 only on the content host.
+            // a1 lies in the install folder as the three-byte-swapped .mor; a2 only on the content host, also as .mor.
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "lessons"));
             File.WriteAllText(Path.Combine(Application.StartupPath, "lessons", "a1.mor"), "XYZvideo-oneABC");
-            File.WriteAllText(Machine.Hosted("www.content.example", "lessons/a2.mp4"), "video-two");
+            File.WriteAllText(Machine.Hosted("www.content.example", "lessons/a2.mor"), "XYZvideo-twoABC");
             new Dialogs(DialogResult.Yes);
             ShowContent content = null;
             var script = new Script()
@@ -94,9 +94,9 @@ namespace NorteRel.Tests
                     content.Close();
                     new ShowContent("a2").Show();
                 })
-                .Then("the download of the missing file", () => File.Exists(Path.Combine(Application.StartupPath, "lessons", "a2.mp4")), () => { })
+                .Then("the download of the missing file", () => File.Exists(Path.Combine(Application.StartupPath, "lessons", "a2.mor")), () => { })
                 .Then("the downloaded file played", () => Application.OpenForms.OfType<ShowContent>().Any(f => f.Visible && Field<AxWindowsMediaPlayer>(f, "moviePlayer").URL.EndsWith("a2.mp4")), () =>
-                    Assert.Equal("video-two", File.ReadAllText(Path.Combine(Application.StartupPath, "lessons", "a2.mp4"))))
+                    Assert.Equal("ABCvideo-twoXYZ", File.ReadAllText(Application.OpenForms.OfType<ShowContent>().Last(f => f.Visible).PlayingFile.Replace('\\', '/'))))
                 .Start();
             new ShowTrain("p1").Show();
             script.Wait();

@@ -254,11 +254,12 @@ namespace NorteRel.NewPhase
                             Directory.CreateDirectory(Path.GetDirectoryName(pathToSave));
                         }
                         // Downloads the .mor version instead when the server answers a HEAD
-                        // request for it.
+                        // request for it, saved under the .mor name, where the reader decodes it.
                         var tmpMorFilePath = filePath.Replace(Path.GetExtension(filePath), ".mor");
                         if (CheckFileExist(tmpMorFilePath))
                         {
                             filePath = tmpMorFilePath;
+                            pathToSave = Path.ChangeExtension(pathToSave, ".mor");
                         }
                         webClient = new WebClient();
                         webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
@@ -394,6 +395,7 @@ namespace NorteRel.NewPhase
                         if (CheckFileExist(tmpMorFilePath))
                         {
                             filePath = tmpMorFilePath;
+                            pathToSave = Path.ChangeExtension(pathToSave, ".mor");
                         }
                         webClient = new WebClient();
                         webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
