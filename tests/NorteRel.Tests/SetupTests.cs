@@ -122,6 +122,7 @@ namespace NorteRel.Tests
                 {
                     Field<TextBox>(step1, "txtPath").Text = target;
                     Click(Field<PictureBox>(step1, "picInstall"));
+                    Assert.True(ShowsText(Field<Label>(step1, "lblWaiting")));
                 })
                 .Then("the last page", () => Script.Open<Step3>() != null, () =>
                 {
