@@ -25,7 +25,7 @@ namespace NorteRel
             _inner.StartPosition = FormStartPosition.CenterScreen;
             _inner.ShowDialog(this);
             // Ends this dialog as Close() does; under Mono, Close() here leaves its modal loop
-            // running when it was opened by a real click in another dialog.
+            // running when it was opened from another dialog.
             DialogResult = DialogResult.Cancel;
         }
 
