@@ -380,76 +380,69 @@ namespace JalbeVo
         }
         private void DirectoryCopy(string sourceDirName, string destDirName, bool copySubDirs)
         {
-            try
+            // Get the subdirectories for the specified directory.
+            DirectoryInfo dir = new DirectoryInfo(sourceDirName);
+
+            if (!dir.Exists)
             {
-                // Get the subdirectories for the specified directory.
-                DirectoryInfo dir = new DirectoryInfo(sourceDirName);
-
-                if (!dir.Exists)
-                {
-                    throw new DirectoryNotFoundException(
-                        "Source directory does not exist or could not be found: "
-                        + sourceDirName);
-                }
-
-                DirectoryInfo[] dirs = dir.GetDirectories();
-                // If the destination directory doesn't exist, create it.
-                if (!Directory.Exists(destDirName))
-                {
-                    Directory.CreateDirectory(destDirName);
-                }
-
-                // Get the files in the directory and copy them to the new location.
-                FileInfo[] files = dir.GetFiles();
-
-                foreach (FileInfo file in files)
-                {
-                    string temppath = Path.Combine(destDirName, file.Name);
-                    // Files already at the destination are kept, not overwritten. They still get
-                    // the read-only flag cleared and count toward progress, so a rerun fills the
-                    // bar the same way.
-                    if (!File.Exists(temppath))
-                        file.CopyTo(temppath, false);
-
-                    var copiedFile = new FileInfo(temppath);
-                    if (copiedFile.IsReadOnly)
-                    {
-                        copiedFile.IsReadOnly = false;
-                    }
-
-                    if (progressBar1.InvokeRequired)
-                    {
-                        progressBar1.Invoke(new MethodInvoker(() => progressBar1.Value++));
-                    }
-                    else
-                    {
-                        progressBar1.Value++;
-                    }
-
-                    // Integer percentage, e.g. 50 of 200 gives 25 and 1 of 3 gives 33.
-                    int percent = (100 * progressBar1.Value) / progressBar1.Maximum;
-                    if (lblPercent.InvokeRequired)
-                        lblPercent.Invoke(new MethodInvoker(() => lblPercent.Text = String.Format("%{0} ", percent)));
-                    else
-                        lblPercent.Text = String.Format("%{0} ", percent);
-                }
-
-                // If copying subdirectories, copy them and their contents to new location.
-                // اگر فولدری داشته باشد محتویات آن کپی می گردد
-                if (copySubDirs)
-                {
-                    foreach (DirectoryInfo subdir in dirs)
-                    {
-                        // این خط و خط آخر برای این است که فایل ها در دامنه فولدر بمانند
-                        // چون در خط آخر نام فولدر داده نشده آنها را در خود فولدری که کپی گردیده است می گذارد
-                        string temppath = Path.Combine(destDirName, subdir.Name);
-                        DirectoryCopy(subdir.FullName, temppath, true);
-                    }
-                }
+                throw new DirectoryNotFoundException(
+                    "Source directory does not exist or could not be found: "
+                    + sourceDirName);
             }
-            catch (Exception ex)
+
+            DirectoryInfo[] dirs = dir.GetDirectories();
+            // If the destination directory doesn't exist, create it.
+            if (!Directory.Exists(destDirName))
             {
-                garritorCls.MSG(ex.Message, '2');
+                Directory.CreateDirectory(destDirName);
+            }
+
+            // Get the files in the directory and copy them to the new location.
+            FileInfo[] files = dir.GetFiles();
+
+            foreach (FileInfo file in files)
+            {
+                string temppath = Path.Combine(destDirName, file.Name);
+                // Files already at the destination are kept, not overwritten. They still get
+                // the read-only flag cleared and count toward progress, so a rerun fills the
+                // bar the same way.
+                if (!File.Exists(temppath))
+                    file.CopyTo(temppath, false);
+
+                var copiedFile = new FileInfo(temppath);
+                if (copiedFile.IsReadOnly)
+                {
+                    copiedFile.IsReadOnly = false;
+                }
+
+                if (progressBar1.InvokeRequired)
+                {
+                    progressBar1.Invoke(new MethodInvoker(() => progressBar1.Value++));
+                }
+                else
+                {
+                    progressBar1.Value++;
+                }
+
+                // Integer percentage, e.g. 50 of 200 gives 25 and 1 of 3 gives 33.
+                int percent = (100 * progressBar1.Value) / progressBar1.Maximum;
+                if (lblPercent.InvokeRequired)
+                    lblPercent.Invoke(new MethodInvoker(() => lblPercent.Text = String.Format("%{0} ", percent)));
+                else
+                    lblPercent.Text = String.Format("%{0} ", percent);
+            }
+
+            // If copying subdirectories, copy them and their contents to new location.
+            // اگر فولدری داشته باشد محتویات آن کپی می گردد
+            if (copySubDirs)
+            {
+                foreach (DirectoryInfo subdir in dirs)
+                {
+                    // این خط و خط آخر برای این است که فایل ها در دامنه فولدر بمانند
+                    // چون در خط آخر نام فولدر داده نشده آنها را در خود فولدری که کپی گردیده است می گذارد
+                    string temppath = Path.Combine(destDirName, subdir.Name);
+                    DirectoryCopy(subdir.FullName, temppath, true);
+                }
             }
         }
 
