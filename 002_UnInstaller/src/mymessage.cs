@@ -77,7 +77,9 @@ public class mymessage
         // both 5, so this is the CBT hook id, and a module handle of 0 is enough for a hook on the
         // current thread.
         hHook = SetWindowsHookEx(HCBT_ACTIVATE, MyCallBack, hInst, ThreadId);
-        return MessageBox.Show(Prompt, Title, buttons, icon, DefaultButton, options, displayhelpbutton);
+        DialogResult result = MessageBox.Show(Prompt, Title, buttons, icon, DefaultButton, options, displayhelpbutton);
+        GC.KeepAlive(MyCallBack);
+        return result;
     }
 
 
