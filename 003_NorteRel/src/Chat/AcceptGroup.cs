@@ -83,7 +83,19 @@ namespace NorteRel.Chat
                 this.picLoading.Visible = true;
                 // The query runs off the UI thread so the window keeps repainting while the loader
                 // image shows.
-                this._tRead = new Thread(this.LoadRequests);
+                this._tRead = new Thread(() =>
+                {
+                    try
+                    {
+                        this.LoadRequests();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                });
                 this._tRead.Start();
                 return;
             }
@@ -249,8 +261,9 @@ namespace NorteRel.Chat
             try
             {
                 this._cmd = new SqlCommand(
-                    "UPDATE chat_request SET status=@statusResult WHERE sender=@sender AND  reciever=@reciever");
+                    "UPDATE chat_request SET status=@statusResult WHERE sender=@sender AND  reciever=@reciever AND id_room=@id_room");
                 this._cmd.Parameters.Add("sender", SqlDbType.VarChar).Value = this._senderCode;
+                this._cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = this._idRoom;
                 this._cmd.Parameters.Add("reciever", SqlDbType.VarChar).Value = Student.StudentId;
                 this._cmd.Parameters.Add("statusResult", SqlDbType.VarChar).Value = this._statusResult;
                 this._sqlins.Executecommand(this._cmd, "web2");
