@@ -23,7 +23,7 @@ namespace NorteRel.Classes
             uint dummy = 0;
             fonts.AddMemoryFont(fnt, Resources.BYekan_Arabic.Length);
             AddFontMemResourceEx(fnt, (uint)Resources.BYekan_Arabic.Length, IntPtr.Zero, ref dummy);
-            Marshal.FreeCoTaskMem(fnt);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Marshal.FreeCoTaskMem(fnt);
             myFont = new Font(fonts.Families[0], 16.0F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         }
     }
