@@ -317,6 +317,7 @@ namespace NorteRel.Exercise
                         UploadFile(fileSendName + fileSendType);
 
                     lblMessage.PribemexSetStringText(" اطلاعات وارد شده با موفقیت ذخیره گردید");
+                    hasAnswer = true;
                 }
             }
             catch (Exception x)
@@ -324,6 +325,7 @@ namespace NorteRel.Exercise
                 _sqlIns.MSG(x.Message, '1');
             }
             picLoad.PribemexVisible(false);
+            _semaphor = false;
 
         }
 
