@@ -216,6 +216,7 @@ namespace NorteRel
                     {
                         ShowCardText("شما با موفقیت تمام فلش کارت های این بخش را مطالعه کرده اید.");
                         lblCurrentBox.Text = _box.ToString();
+                        picIdontKnow.Enabled = false;
                         return;
                     }
                 }
