@@ -30,8 +30,10 @@ namespace NorteRel
         #region variable
 
         private readonly PublicClass _sqlIns = new PublicClass();
-        private SqlCommand _cmd;
-        private DataSet _ds;
+        [ThreadStatic]
+        private static SqlCommand _cmd;
+        [ThreadStatic]
+        private static DataSet _ds;
 
         //---play music
         private System.Windows.Media.MediaPlayer mp = new System.Windows.Media.MediaPlayer();
@@ -371,11 +373,12 @@ namespace NorteRel
                 _cmd.Parameters.Add("mySelf", SqlDbType.VarChar).Value = Student.StudentId;
                 _cmd.Parameters.Add("paye", SqlDbType.Int).Value = Student.Paye;
                 _ds = _sqlIns.Loadd(_cmd, "CheckSyncs", "web2");
-                if (_ds != null)
+                var syncDs = _ds;
+                if (syncDs != null)
                 {
                     picUpdate.Invoke(new MethodInvoker(() =>
                     {
-                        if (_ds.Tables[0].Rows.Count > 0)
+                        if (syncDs.Tables[0].Rows.Count > 0)
                         {
                             setImageToControl(picUpdate, Image.FromFile(string.Format("{0}\\icon\\update-on.png", Application.StartupPath)),"on");
                         }
@@ -696,6 +699,7 @@ namespace NorteRel
                     var webclient = new WebClient();
                     //--*******************progresd bar
                     webclient.DownloadProgressChanged += ss_DownloadProgressChanged;
+                    webclient.DownloadFileCompleted += ss_DownloadFileCompleted;
                     webclient.DownloadFileAsync(new Uri(filePath), fileName);
 
 
@@ -726,7 +730,11 @@ namespace NorteRel
                 picLoading.Width = (percentComplete * 3) - 15;
             }
             lblUpdate.PribemexSetStringText(string.Format("{0} {1}% ", "در حال دانلود فایل", percentComplete));
-            if (bytesIn >= totalBytes)
+        }
+
+        private void ss_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            if (e.Error == null && !e.Cancelled)
                 UpdateFile();
         }
 
