@@ -264,24 +264,24 @@ namespace NorteRel.NewPhase
                         webClient = new WebClient();
                         webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
                         webClient.DownloadProgressChanged += ss_DownloadProgressChanged;
-                        webClient.DownloadFileAsync(new Uri(filePath), pathToSave);
                         // This is cleared only in webClient_DownloadFileCompleted. Waiting on it
                         // keeps one download at a time and keeps CurrentIndex on the row the
                         // progress handler writes to.
                         Innersemaphor = true;
                         CurrentIndex = i;
+                        webClient.DownloadFileAsync(new Uri(filePath), pathToSave);
                         do
                         {
                             this.lblTest.PribemexSetStringText(DateTime.Now.ToString("HH:m:s"));
                         } while (Innersemaphor);
                     }
                 }
+                Invoke(new MethodInvoker(() => { _sqlins.MSG(" تمامی مطالب با موفقیت دانلود شدند", '1'); }));
             }
             catch (Exception exception)
             {
                 _sqlins.MSG(exception.Message, '1');
             }
-            Invoke(new MethodInvoker(() => { _sqlins.MSG(" تمامی مطالب با موفقیت دانلود شدند", '1'); }));
 
             picLoad.PribemexVisible(false);
             semaphor = false;
@@ -400,9 +400,9 @@ namespace NorteRel.NewPhase
                         webClient = new WebClient();
                         webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
                         webClient.DownloadProgressChanged += ss_DownloadProgressChanged;
-                        webClient.DownloadFileAsync(new Uri(filePath), pathToSave);
                         Innersemaphor = true;
                         CurrentIndex = i;
+                        webClient.DownloadFileAsync(new Uri(filePath), pathToSave);
                         do
                         {
                             this.lblTest.PribemexSetStringText(DateTime.Now.ToString("HH:m:s"));
@@ -553,8 +553,11 @@ namespace NorteRel.NewPhase
             {
                 var received =
                     (float.Parse(Math.Round((bytesReceived/1024f)/1024f, 2).ToString())).ToString();
-                dgvContents.Rows[CurrentIndex].Cells[1].Value = received + "MB : " +
-                                                                percentage.ToString() + "%";
+                dgvContents.Invoke(new MethodInvoker(() =>
+                {
+                    dgvContents.Rows[CurrentIndex].Cells[1].Value = received + "MB : " +
+                                                                    percentage.ToString() + "%";
+                }));
             }
             catch (Exception exception)
             {
@@ -564,8 +567,11 @@ namespace NorteRel.NewPhase
             // Switching to the saved colour excludes this row from later selections and downloads.
             if (bytesReceived >= totalBytesToReceive)
             {
-                dgvContents.Rows[CurrentIndex].Cells[1].Value = " کامل شد";
-                dgvContents.Rows[CurrentIndex].Cells[1].Style.BackColor = _downloadedColor;
+                dgvContents.Invoke(new MethodInvoker(() =>
+                {
+                    dgvContents.Rows[CurrentIndex].Cells[1].Value = " کامل شد";
+                    dgvContents.Rows[CurrentIndex].Cells[1].Style.BackColor = _downloadedColor;
+                }));
             }
         }
 
