@@ -95,6 +95,18 @@ namespace NorteRel.NewPhase
 
 
             RestoreToDeault();
+            if (e.Error != null || e.Cancelled)
+            {
+                try
+                {
+                    File.Delete(String.Format("{0}\\flip\\{1}.exe", Application.StartupPath, _bookName));
+                }
+                catch (Exception ex)
+                {
+                    string m = ex.Message;
+                }
+                return;
+            }
             foreach (Control c in pnlClicked.Controls)
                 if (c is PictureBox && c.AccessibleName == _bookName)
                 {
