@@ -258,7 +258,7 @@ namespace NorteRel.NewPhase
             }
             catch (Exception)
             {
-                // ignored
+                lblMessage.PribemexSetStringText("همگام سازی با خطا مواجه شد. لطفاً دوباره تلاش کنید");
             }
             // --5-- پنهان کردن نوار در حال عملیات
 
