@@ -173,8 +173,17 @@ namespace NorteRel
             // including "update", opens the update dialog.
             if (picNotifi.AccessibleName =="news")
             {
-                var form = new ShowImageForm(Image.FromFile(_filePath), BackColor);
-                form.Show();
+                try
+                {
+                    var form = new ShowImageForm(Image.FromFile(_filePath), BackColor);
+                    form.Show();
+                }
+                catch (System.IO.IOException)
+                {
+                }
+                catch (OutOfMemoryException)
+                {
+                }
             }
             else
             {
