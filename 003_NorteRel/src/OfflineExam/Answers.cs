@@ -193,6 +193,7 @@ namespace NorteRel.OfflineExam
                 // rows i=2 is labelled 1 and i=0 is labelled 3.
                 for (int i = _ds.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
+                    picTick = new PictureBox();
                     Panel pnlWrap = new Panel
                                         {
                                             Top = top,
@@ -581,7 +582,7 @@ namespace NorteRel.OfflineExam
             // Index 0 is the "all" row, so no book condition is added for it.
             if (cmbBooks.SelectedIndex > 0)
             {
-                filter += " AND Book_Lesson.id_book = @id_book";
+                filter = " (" + filter + ") AND Book_Lesson.id_book = @id_book";
                 _bookId = cmbId.Text;
             }
             _filter = filter;
