@@ -177,7 +177,7 @@ namespace NorteRel.OfflineExam
             PrintDocument pd=new PrintDocument();
             PageSetupDialog pageSetupDialog1=new PageSetupDialog();
             PaperSize ps=new PaperSize("A5 (148 x 210 mm)",984,627);
-            pd.PrinterSettings.DefaultPageSettings.PaperSize = ps;
+            pd.DefaultPageSettings.PaperSize = ps;
 
             pd.DocumentName ="NorteRel Exam Report "+DateTime.Now.ToCorrectShamsi(); 
              pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
