@@ -139,8 +139,11 @@ namespace NorteRel.OnlineExam
                 }
                 else if (type == "myrank")
                 {
-                    _cmd = new SqlCommand("SELECT SUM(DISTINCT tarazkol) FROM Online_exam_Result WHERE id_student=@id_student");
+                    _cmd = new SqlCommand("SELECT SUM(JameKol) FROM (SELECT SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol FROM Online_exam INNER JOIN Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam WHERE Online_exam_Result.id_student=@id_student AND Online_exam.type = 'p' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague GROUP BY Online_exam_Result.id_exam) b");
                     _cmd.Parameters.Add("id_student", SqlDbType.VarChar).Value = Student.StudentId;
+                    _cmd.Parameters.Add("paye", SqlDbType.VarChar).Value = Student.Paye;
+                    _cmd.Parameters.Add("startLeague", SqlDbType.VarChar).Value = startLeague;
+                    _cmd.Parameters.Add("endLeague", SqlDbType.VarChar).Value = endLeague;
                     _ds = _sqlIns.Loadd(_cmd, "LoadTarazKol", "web2");
                     // A DBNull result turns into an empty string, so both checks must pass before
                     // the student's total is used.
@@ -170,12 +173,14 @@ namespace NorteRel.OnlineExam
                             dc =
                            "with a as ( SELECT        Users.name + ' ' + Users.lname AS fullname, users.id, SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol, AVG(Online_exam_Result.TarazKol) AS miyangin, ";
                             dc += "  COUNT(DISTINCT Online_exam_Result.id_exam) AS hozoor, " + ExamCount + " - COUNT(DISTINCT Online_exam_Result.id_exam) AS Gheybat, COUNT(*) AS koleAzmoon, Online_exam_Result.id_exam, Online_exam.name FROM            Online_exam INNER JOIN";
-                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND online_exam.paye=@paye) ";
+                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) ";
                             // Rows strictly below the student's total, in descending order, so
                             // these are the five closest below.
                             dc += " GROUP BY users.id, Users.name, Users.lname, Online_exam_Result.id_exam, Online_exam.name )  select TOP 5 fullname , sum(hozoor) as hozoor , " + ExamCount + "-sum(hozoor) as gheybat , sum(jameKol)/ sum(hozoor) as miyangin, sum(jameKol) as jameKol, id  from a group by id, fullname  Having sum(jameKol) < @tarazKol  ORDER BY jamekol DESc, fullname  ";
                             _cmd = new SqlCommand(dc);
                             _cmd.Parameters.Add("paye", SqlDbType.VarChar).Value = Student.Paye;
+                            _cmd.Parameters.Add("startLeague", SqlDbType.VarChar).Value = startLeague;
+                            _cmd.Parameters.Add("endLeague", SqlDbType.VarChar).Value = endLeague;
                             _cmd.Parameters.Add("tarazKol", SqlDbType.VarChar).Value = tarazKol;
                             DataSet _dsLower = _sqlIns.Loadd(_cmd, "LoadLower", "web2");
 
@@ -406,6 +411,7 @@ namespace NorteRel.OnlineExam
         }
         private void btnTop10_Click(object sender, EventArgs e)
         {
+            if (_tReadFromServer != null && _tReadFromServer.IsAlive) return;
             // Clear the grid before reloading. My-rank mode adds its columns by hand and both
             // modes add the rank column, so without this step columns pile up on each switch.
             dataGridView1.DataSource = null;
@@ -423,6 +429,7 @@ namespace NorteRel.OnlineExam
         }
         private void btnMyScor_Click(object sender, EventArgs e)
         {
+            if (_tReadFromServer != null && _tReadFromServer.IsAlive) return;
             dataGridView1.DataSource = null;
             for (int i = dataGridView1.Columns.Count-1; i >=0; i--)
             {
