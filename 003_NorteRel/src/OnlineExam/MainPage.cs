@@ -109,7 +109,7 @@ namespace NorteRel.OnlineExam
                 #endregion
             }
             var timeEachHardness = "0";
-                if (!hasValue)
+                if (!hasValue && _ds.Tables[0].Rows.Count > 0)
                 {
                     // Convert.ToInt16 throws OverflowException above 32767.
                     _countQuestion = Convert.ToInt16(_ds.Tables[0].Rows[0]["coutQuestion"].ToString());
@@ -145,7 +145,7 @@ namespace NorteRel.OnlineExam
             }
                 if (_ds.Tables[0].Rows.Count > 0)
                 {
-                    _totalTime = int.Parse(timeEachHardness);
+                    _totalTime = hasValue ? _totalTime : int.Parse(timeEachHardness);
                     _countInSection = Convert.ToInt16(_ds.Tables[0].Rows[0]["coutQuestion"].ToString());
                     ShowAnswerInAsnwerSheet();
                 }
@@ -294,10 +294,11 @@ namespace NorteRel.OnlineExam
                         // id_question as a jump key.
                         if (_conditionParam.Length < 5)
                         {
-                            // The empty filter matches only rows whose result is empty or NULL.
-                            // String.Contains on an empty string is true only for an empty
-                            // argument, and DBNull.ToString() is empty.
-                            if (_conditionParam.Contains(_ds.Tables[0].Rows[TempCounter]["result"].ToString()) || _conditionParam.Trim() == "all")
+                            // The empty filter matches only rows whose result is empty or NULL
+                            // (DBNull.ToString() is empty). Every string contains the empty
+                            // string, so an empty result matches no other filter.
+                            string rowResult = _ds.Tables[0].Rows[TempCounter]["result"].ToString();
+                            if ((_conditionParam.Contains(rowResult) && (rowResult.Length > 0 || _conditionParam.Length == 0)) || _conditionParam.Trim() == "all")
                             {
                                 // counter numbers only the matching rows, so froiAll is a position
                                 // inside the filtered list, not a row index.
@@ -736,9 +737,9 @@ namespace NorteRel.OnlineExam
                 _sp.Stop(); 
                 pnlQuestion.Visible = true;
                 pnlSummary.Visible = false;
-                // Moves _timeStart later by the stopwatch's Seconds component, which adds that
-                // many seconds back to the countdown.
-                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.Seconds); 
+                // Moves _timeStart later by the stopwatch's total elapsed seconds, which adds the
+                // time spent on the summary back to the countdown.
+                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.TotalSeconds); 
                 _conditionParam = obj.AccessibleName;
                 DefaultFilter();
                 _stopExam = false;
@@ -915,8 +916,9 @@ namespace NorteRel.OnlineExam
                 _sp.Stop(); 
                 pnlQuestion.Visible = true;
                 pnlSummary.Visible = false;
-                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.Seconds); 
-                _conditionParam = " result = " + obj.AccessibleName;
+                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.TotalSeconds); 
+                _conditionParam = obj.AccessibleName;
+                DefaultFilter();
                 InitializePage(true);
                 _stopExam = false;
                 _currentQuestion = 0;
@@ -932,8 +934,9 @@ namespace NorteRel.OnlineExam
                 _sp.Stop(); 
                 pnlQuestion.Visible = true;
                 pnlSummary.Visible = false;
-                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.Seconds);
-                _conditionParam = " result = " + obj.AccessibleName;
+                _timeStart = _timeStart.AddSeconds(_sp.Elapsed.TotalSeconds);
+                _conditionParam = obj.AccessibleName;
+                DefaultFilter();
                 InitializePage(true);
                 _stopExam = false;
                 _currentQuestion = 0;
@@ -1002,6 +1005,11 @@ namespace NorteRel.OnlineExam
                     if (answerSheet1.getColor(row, column) == Color.Black)
                     {
                         answerSheet1.setColor(row, column, Color.FromArgb(221, 236, 253));
+                        _cmd = new SqlCommand("UPDATE  OnlineExam_Question SET studentanswer=NULL, result=NULL, lasttimemodify=@lasttimemodify WHERE id_question=@id_question AND id_exam=@id_exam");
+                        _cmd.Parameters.Add("id_exam", SqlDbType.VarChar).Value = _idExam;
+                        _cmd.Parameters.Add("id_question", SqlDbType.VarChar).Value = lbl.AccessibleDescription;
+                        _cmd.Parameters.Add("lasttimemodify", SqlDbType.Char).Value = DateTime.Now.ToCorrectTime(true);
+                        _sqlins.Executecommand(_cmd, "local");
                     }
                     else if (answerSheet1.getColor(row, column) == Color.FromArgb(221, 236, 253))
                     {
