@@ -190,7 +190,10 @@ namespace NorteRel.OnlineExam
                     _sqlins.MSG("این اطلاعات ، پس از برگزاری آزمون قابل مشاهده می باشد", '2');
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                _sqlins.MSG(ex.Message, '2');
+            }
             finally
             {
                 // This runs on every exit, including the early returns, so the flag is cleared and
