@@ -126,19 +126,22 @@ namespace NorteRel.OnlineExam
                     {
                         label1.PribemexVisible(true);
                         label1.PribemexSetStringText(" تراز کل : " + tarazKol);
-                        for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)
+                        Invoke((MethodInvoker)delegate
                         {
-                            for (int j = 0; j < dataGridView1.Rows.Count; j++)
+                            for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)
                             {
-                                // Server rows are matched to grid rows by book code, and only the
-                                // first matching grid row is updated.
-                                if (_ds.Tables[0].Rows[i]["idBook"].ToString() == dataGridView1.Rows[j].Cells[7].Value.ToString())
+                                for (int j = 0; j < dataGridView1.Rows.Count; j++)
                                 {
-                                    dataGridView1.Rows[j].Cells[8].Value = _ds.Tables[0].Rows[i]["taraz"].ToString();
-                                    break;
+                                    // Server rows are matched to grid rows by book code, and only
+                                    // the first matching grid row is updated.
+                                    if (_ds.Tables[0].Rows[i]["idBook"].ToString() == dataGridView1.Rows[j].Cells[7].Value.ToString())
+                                    {
+                                        dataGridView1.Rows[j].Cells[8].Value = _ds.Tables[0].Rows[i]["taraz"].ToString();
+                                        break;
+                                    }
                                 }
                             }
-                        }
+                        });
                     }
                 }
             }
@@ -181,7 +184,7 @@ namespace NorteRel.OnlineExam
                     // Each correct answer scores 3 and each wrong answer costs 1, out of 3 per
                     // question. For example, 10 correct, 3 wrong and 2 blank give (30 - 3) / 45 *
                     // 100 = 60.00.
-                    decimal trad = decimal.Divide(trueS * 3 - falseS, (trueS + falseS + nonS) * 3) * 100;
+                    decimal trad = (trueS + falseS + nonS) > 0 ? decimal.Divide(trueS * 3 - falseS, (trueS + falseS + nonS) * 3) * 100 : 0;
                     trad = decimal.Round(trad, 2);
                     s[5] = trad.ToString();
                     s[6] = dataGridView1.Rows[i].Cells[7].Value.ToString();
