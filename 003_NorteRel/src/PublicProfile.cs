@@ -179,7 +179,7 @@ namespace NorteRel
             }
             catch (Exception ex)
             {
-                Text = ex.Message;
+                this.PribemexSetStringText(ex.Message);
             }
             // Reached after success or a caught exception, but not after the early return for a
             // short id.
