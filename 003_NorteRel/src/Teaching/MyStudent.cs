@@ -81,6 +81,12 @@ namespace NorteRel.Teaching
                     "SELECT Teacher_Class_Student.id_class, Users.name + ' ' + Users.lname AS fullname, Teacher_Class_Student.id_student, Teacher_class.name AS classname FROM Users INNER JOIN Teacher_Class_Student ON users.id = Teacher_Class_Student.id_student INNER JOIN Teacher_class ON Teacher_Class_Student.id_class = Teacher_class.id_class WHERE owner=@owner");
             _cmd.Parameters.Add("owner", SqlDbType.VarChar).Value = Student.StudentId;
             _ds = _sqlIns.Loadd(_cmd, "loadStudents", "web2");
+            if (_ds == null)
+            {
+                this.ShowMsg(" امکان دسترسی به سرور وجود ندارد");
+                picLoad.PribemexVisible(false);
+                return;
+            }
 
             dataGridView1.DataSource = _ds;
             dataGridView1.DataMember = "loadStudents";
@@ -140,6 +146,11 @@ namespace NorteRel.Teaching
                 _cmd.Parameters.Add("studentCode", SqlDbType.VarChar).Value =
                     (dataGridView1.Rows[_rowSelected].Cells[2].Value.ToString());
                 _ds = _sqlIns.Loadd(_cmd, "CheckRoom", "local");
+                if (_ds == null)
+                {
+                    this.ShowMsg(" امکان دسترسی به سرور وجود ندارد");
+                    return;
+                }
                 if (_ds.Tables[0].Rows.Count > 0)
                 {
                     chnePerv = false;
