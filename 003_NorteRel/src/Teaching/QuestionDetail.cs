@@ -140,6 +140,10 @@ namespace NorteRel.Teaching
                                 _sqlins.MSG(@" این سوال قبلاً به آزمون اضافه شده است", '2');
                                 _sqlins.ClosingThisForm(this);
                             }
+                            else
+                            {
+                                _sqlins.MSG(res, '2');
+                            }
                         }
                     }
                     else
