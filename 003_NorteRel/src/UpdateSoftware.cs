@@ -154,7 +154,8 @@ namespace NorteRel
                                 new SqlCommand(keyy);
                         }
                         _sqlins.Executecommand(_cmd, "local");
-                        if (_ds.Tables[0].Rows[i]["hasImage"].ToString().Length > 0)
+                        if (_ds.Tables[0].Rows[i]["hasImage"].ToString().Length > 0 &&
+                            IsInsideAppFolder(_ds.Tables[0].Rows[i]["hasImage"].ToString()))
                         {
                             var img = string.Format("http://www.files.example/{0}", _ds.Tables[0].Rows[i]["hasImage"]);
                             var img2 = string.Format(Application.StartupPath + @"\{0}",
@@ -226,9 +227,17 @@ namespace NorteRel
                         ? " مورد جدیدی برای به روز رسانی موجود نیست"
                         : string.Format("{0} مورد با موفقیت اعمال شد ", res));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExtensionpribeMexMethod.PribemexSetStringText(lblMessage, ex.Message);
             }
+        }
+
+        private static bool IsInsideAppFolder(string relative)
+        {
+            var root = Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            var full = Path.GetFullPath(Application.StartupPath + @"\" + relative);
+            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         bool CheckForOldFile(string filepath,long bytesTotal)
