@@ -200,6 +200,7 @@ namespace NorteRel.Tests
             var other = Room(third);
             Machine.Execute("INSERT INTO chat_request (sender, reciever, message, id_room, status) VALUES (@third, @friend, N'بیا', @room, 'p')", "web2", ("third", third), ("friend", friend), ("room", other));
             AcceptGroup invitations = null;
+            string second = null;
             PictureBox Answer(string idRoom, int which) => Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<PictureBox>())
                 .Where(p => p.AccessibleDescription == idRoom).ElementAt(which);
             string Status(string idRoom) => Machine.Query("SELECT status FROM chat_request WHERE reciever=@f AND id_room=@r", "web2", ("f", friend), ("r", idRoom)).Rows[0][0].ToString().Trim();
@@ -220,17 +221,21 @@ namespace NorteRel.Tests
                     Assert.Equal("دعوت نامه ارسال شد", Dialogs.All.Last());
                     Assert.Equal("p", Status(room));
                 })
-                // The friend, on this machine, sees both invitations.
+                // The friend, on this machine, sees the three invitations.
                 .Then("the invitation sent", () => Script.Open<SendRequest>() == null, () =>
                 {
                     chat.Close();
+                    // A second invitation of the same sender, to another of its rooms.
+                    second = Room(me);
+                    Machine.Execute("INSERT INTO chat_request (sender, reciever, message, id_room, status) VALUES (@me, @friend, N'بیا', @room, 'p')", "web2", ("me", me), ("friend", friend), ("room", second));
                     Student.StudentId = friend;
                     invitations = new AcceptGroup();
                     invitations.Show();
                 })
-                .Then("the invitations", () => invitations.Visible && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 2, () => Click(Answer(room, 0)))
-                .Then("the invitation accepted", () => Status(room) == "a" && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 1, () =>
+                .Then("the invitations", () => invitations.Visible && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 3, () => Click(Answer(room, 0)))
+                .Then("the invitation accepted", () => Status(room) == "a" && Field<Panel>(invitations, "pnlMain").Controls.OfType<Panel>().Count() == 2, () =>
                 {
+                    Assert.Equal("p", Status(second));
                     Assert.Equal(1, Machine.Query("SELECT * FROM Chat_student WHERE id_room=@r AND studentcode=@f AND permiss='m'", "web2", ("r", room), ("f", friend)).Rows.Count);
                     Assert.Equal(1, Machine.Query("SELECT * FROM chatroom WHERE id_room=@r", "local", ("r", room)).Rows.Count);
                     Click(Answer(other, 1));

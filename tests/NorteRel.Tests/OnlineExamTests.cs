@@ -90,6 +90,12 @@ namespace NorteRel.Tests
                     Click(Field<PictureBox>(page, "pictureBox2"));
                     Assert.Equal(6, ResultOf("quest2"));
                     Assert.Equal("سوال سه", Shown());
+                    // The timed-out filter holds no question: the unanswered quest3 is not one.
+                    Click(Field<PictureBox>(page, "picShowO"));
+                    Assert.Contains("در بخش انتخاب شده سوالی وجود ندارد", Dialogs.All.Last());
+                    Click(Field<PictureBox>(page, "picShowAll"));
+                    Click(Field<Panel>(page, "pnlQuestionList").Controls.Cast<Control>().Single(c => c.AccessibleName == "b2"));
+                    Assert.Equal("سوال سه", Shown());
                     Click(Field<Button>(page, "btnSetExclam"));
                     Choose(4);
                     Click(Field<PictureBox>(page, "pictureBox2"));
@@ -103,7 +109,13 @@ namespace NorteRel.Tests
                     Assert.Equal("سوال سه", Shown());
                     // The answer sheet answers quest2 (row 2) with its right option.
                     var sheet = Field<meltaNoCom.answerSheet>(page, "answerSheet1");
-                    Click(sheet.Controls.OfType<Label>().Single(l => l.AccessibleName == "2-3"));
+                    var cell = sheet.Controls.OfType<Label>().Single(l => l.AccessibleName == "2-3");
+                    Click(cell);
+                    Assert.Equal(1, ResultOf("quest2"));
+                    // A second click clears the mark and the answer; a third marks it again.
+                    Click(cell);
+                    Assert.Equal(DBNull.Value, ResultOf("quest2"));
+                    Click(cell);
                     Assert.Equal(1, ResultOf("quest2"));
                     Click(Field<PictureBox>(page, "pictureBox7"));
                 })

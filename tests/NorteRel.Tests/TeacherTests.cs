@@ -245,6 +245,15 @@ namespace NorteRel.Tests
                 .Then("the answer sent", () => Field<Label>(Script.Open<Exercise.StudentAnswer>(), "lblMessage").Text == " اطلاعات وارد شده با موفقیت ذخیره گردید", () =>
                 {
                     Assert.Equal("my answer", Hosted("ExercisesAnswer", Answer()["FileName_Student"] + ".png"));
+                    // Saved again from the same form, the answer stays one row and keeps its file.
+                    var form = Script.Open<Exercise.StudentAnswer>();
+                    Field<Label>(form, "lblMessage").Text = "";
+                    Field<TextBox>(form, "txtAttach").Text = "";
+                    Click(Field<Button>(form, "btnSave"));
+                })
+                .Then("the answer saved again", () => Field<Label>(Script.Open<Exercise.StudentAnswer>(), "lblMessage").Text == " اطلاعات وارد شده با موفقیت ذخیره گردید", () =>
+                {
+                    Assert.Equal("my answer", Hosted("ExercisesAnswer", Answer()["FileName_Student"] + ".png"));
                     Script.Open<Exercise.StudentAnswer>().Close();
                 })
                 .Then("the answer listed", () => Script.Open<Exercise.StudentAnswer>() == null && Equals(Field<DataGridView>(mine, "dataGridView1").Rows[0].Cells[3].Value, "ارسال شده"), () =>
