@@ -215,7 +215,6 @@ namespace JalbeVo
                 txtPath.Invoke(new MethodInvoker(() =>
                 {
                     getDrive = txtPath.Text;
-                    var len = getDrive.Length;
                 }));
                 // Saved before the copy starts, so the next run finds this value in Step1_Load and
                 // locks the path and Browse to it.

@@ -80,7 +80,6 @@ namespace NorteRel.Classes
             {
                 // SQL errors are appended to error.txt beside the executable, then swallowed.
                 File.AppendAllText(Application.StartupPath + "/error.txt", ex.Message + "  ----  " + DateTime.Now.ToLongDateString() + "  ----  " + DateTime.Now.ToLongTimeString() + Environment.NewLine);
-                  string exmessage = ex.Message;
                   if (con.State == ConnectionState.Open)
                   { con.Close(); }
                 return null;
@@ -88,8 +87,6 @@ namespace NorteRel.Classes
             catch (Exception ex)
             {
                 File.AppendAllText(Application.StartupPath + "/error.txt", ex.Message + "  ----  " + DateTime.Now.ToLongDateString() + "  ----  " + DateTime.Now.ToLongTimeString() + Environment.NewLine);
-            
-                string exmessage = ex.Message;
 
                 if (con.State == ConnectionState.Open)
                 { con.Close(); }
@@ -116,18 +113,14 @@ namespace NorteRel.Classes
                 con.Close();
                 return _dsPassed;
             }
-            catch (SqlException ex)
+            catch (SqlException)
             {
-                string exmessage = ex.Message;
-
                 if (con.State == ConnectionState.Open)
                 { con.Close(); }
                 return null;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exmessage = ex.Message;
-
                 if (con.State == ConnectionState.Open)
                 { con.Close(); }
                 return null;

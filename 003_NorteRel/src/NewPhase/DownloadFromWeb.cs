@@ -559,9 +559,8 @@ namespace NorteRel.NewPhase
                                                                     percentage.ToString() + "%";
                 }));
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                var er = exception.Message;
                 webClient.CancelAsync();
             }
             // Switching to the saved colour excludes this row from later selections and downloads.

@@ -80,10 +80,9 @@ namespace NorteRel.NewPhase
 
                 progressBar1.Invoke(new MethodInvoker(() => { progressBar1.Value = prog; }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
-                string m = ex.Message;
                 _webClient.CancelAsync();
 
             }
@@ -101,9 +100,8 @@ namespace NorteRel.NewPhase
                 {
                     File.Delete(String.Format("{0}\\flip\\{1}.exe", Application.StartupPath, _bookName));
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string m = ex.Message;
                 }
                 return;
             }
@@ -135,9 +133,8 @@ namespace NorteRel.NewPhase
                     progressBar1.Value = 0;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
             }
 
         }
