@@ -656,18 +656,15 @@ namespace NorteRel
                 if (_sqlIns.CheckInternet())
                 {
 
-                    //---a)
                     var softwareVersian = Application.ProductVersion;
 
 
-                    //----b)
                     _cmd=new SqlCommand("SELECT Versian,filename FROM setting WHERE paye=@paye");
                     _cmd.Parameters.Add("paye", SqlDbType.Int).Value = Student.Paye;
                     _ds = _sqlIns.Loadd(_cmd, "CheckVersian", "web2");
                     var newVersian = _ds.Tables[0].Rows[0][0].ToString();
                     var downloadname = _ds.Tables[0].Rows[0][1].ToString();
 
-                    //---c)
                     if (string.Compare(newVersian, softwareVersian, StringComparison.Ordinal) <= 0)
                     {
                         picContact.Invoke(new MethodInvoker(() =>
@@ -679,7 +676,7 @@ namespace NorteRel
                     }
 
                     pnlBackLoading.PribemexVisible(true);
-                    //---b) --- check file on directory for download 
+                    // check file on directory for download
 
                     if (Directory.Exists(Path.Combine(Application.StartupPath, "new")))
                     {

@@ -37,15 +37,15 @@ namespace NorteRel.NewPhase
 
         private void SettingPro_Load(object sender, EventArgs e)
         {
-            // --1-- موقعیت دکمه ی بستن (ضربدر)
+            // موقعیت دکمه ی بستن (ضربدر)
             picClose.Location = _sqlins.GetClosePicPos(Screen.PrimaryScreen.Bounds.Width, picClose.Width);
 
-            // --2-- قرار گیری پنل اصلی در مرکز صفحه
+            // قرار گیری پنل اصلی در مرکز صفحه
             var point = _sqlins.GetCenterScreen();
             // Example: centre point (960, 540) with the 1024×768 panel gives (448, 156).
             pnlMain.Location = new Point(point.X - (pnlMain.Width/2), point.Y - (pnlMain.Height/2));
 
-            // --3-- موقعیت پنل ها
+            // موقعیت پنل ها
             foreach (var c in pnlCenter.Controls)
             {
                 // lblMessage is not a Panel, so it keeps its designer position.
@@ -212,19 +212,19 @@ namespace NorteRel.NewPhase
                 // Only answered rows not yet synced are sent, in indexx order.
                 _cmd = new SqlCommand("SELECT * FROM OnlineExam_Question WHERE iSsynch='0' AND studentAnswer IS NOT NULL ORDER BY indexx");
                 _ds = _sqlins.Loadd(_cmd, "LoadUnSynch", "local");
-                // --1-- بررسی جداولی که نیاز به همگام سازی دارند 
+                // بررسی جداولی که نیاز به همگام سازی دارند 
                 // 1.1 - آزمون های آنلاین، آفلاین
 
                 if (_ds.Tables[0].Rows.Count > 0)
                 {
-                    // --3-- ارسال اطلاعات برای مقایسه
+                    // ارسال اطلاعات برای مقایسه
                     var returnResult = talteTro.SynchOnlineExam(_ds, _sqlins.GetNewVerifyCode(), Student.StudentId,
                         "online");
                     // This counts the commas in the reply. Example: "'3','7'," splits into 3
                     // parts, giving 2.
                     result = returnResult.Split(',').Length - 1;
 
-                    // --4--  تغییر رکوردهای ارسال شده به همگام شده
+                    // تغییر رکوردهای ارسال شده به همگام شده
                     _cmd = CreateSynchUpdateCommand("OnlineExam_Question", returnResult);
                     // Only rows named in the server's reply are set to iSsynch = '1'. If the web
                     // call throws, this step is skipped, the rows stay '0', and the next run sends
@@ -235,17 +235,17 @@ namespace NorteRel.NewPhase
                 // so the message reports both tables together.
                 _cmd = new SqlCommand("SELECT * FROM student_answer WHERE iSsynch='0' AND studentAnswer IS NOT NULL ORDER BY indexx");
                 _ds = _sqlins.Loadd(_cmd, "LoadUnSynch", "local");
-                // --1-- بررسی جداولی که نیاز به همگام سازی دارند 
+                // بررسی جداولی که نیاز به همگام سازی دارند 
                 // 1.1 - آزمون های آنلاین، آفلاین
 
                 if (_ds.Tables[0].Rows.Count > 0)
                 {
-                    // --3-- ارسال اطلاعات برای مقایسه
+                    // ارسال اطلاعات برای مقایسه
                     var returnResult = talteTro.SynchOnlineExam(_ds, _sqlins.GetNewVerifyCode(), Student.StudentId,
                         "offline");
                     result += returnResult.Split(',').Length - 1;
 
-                    // --4--  تغییر رکوردهای ارسال شده به همگام شده
+                    // تغییر رکوردهای ارسال شده به همگام شده
                     _cmd = CreateSynchUpdateCommand("student_answer", returnResult);
                     _sqlins.Executecommand(_cmd, "local");
                 }
@@ -260,7 +260,7 @@ namespace NorteRel.NewPhase
             {
                 lblMessage.PribemexSetStringText("همگام سازی با خطا مواجه شد. لطفاً دوباره تلاش کنید");
             }
-            // --5-- پنهان کردن نوار در حال عملیات
+            // پنهان کردن نوار در حال عملیات
 
             progressSynch.PribemexVisible(false);
         }
@@ -316,7 +316,7 @@ namespace NorteRel.NewPhase
             semaphor = true;
             try
             {
-                // --1-- تست آنلاین یا آفلاین بودن کاربر
+                // تست آنلاین یا آفلاین بودن کاربر
                 if (!_sqlins.CheckInternet())
                 {
                     lblMessage.PribemexSetStringText("ارتباط با اینترنت برقرار نیست");
@@ -329,7 +329,7 @@ namespace NorteRel.NewPhase
                 // gap of 10, so rows sit at y = 5, 131, 257, and so on.
                 var loc = 5;
 
-                // --2-- نمایش جام ها و مقام کاربر
+                // نمایش جام ها و مقام کاربر
                 _cmd =
                     new SqlCommand(
                         "SELECT OnlineExam_Cups.id_OnlineExam, OnlineExam_Cups.codemeli, OnlineExam_Cups.cupType, OnlineExam_Cups.datee,   OnlineExam_Cups.Taraz, Online_exam.Date_exe,  Online_exam.name, Online_exam.participate" +
@@ -339,7 +339,6 @@ namespace NorteRel.NewPhase
                 // Cups come from the "web2" connection, matched on codemeli = StudentId.
                 _ds = _sqlins.Loadd(_cmd, "LoadCups", "web2");
 
-                // --3--
                 if (_ds.Tables[0].Rows.Count <= 0)
                 {
                     lblMessage.PribemexSetStringText("برای شما تا کنون هیچ جامی ثبت نشده است");
