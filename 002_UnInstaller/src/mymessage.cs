@@ -73,10 +73,9 @@ public class mymessage
         { Title = Application.ProductName; }
         CallBack_WinProc MyCallBack = new CallBack_WinProc(WinProc);
         ThreadId = GetCurrentThreadId();
-        // Installs a thread-local CBT hook before the box is shown. HCBT_ACTIVATE and WH_CBT are
-        // both 5, so this is the CBT hook id, and a module handle of 0 is enough for a hook on the
-        // current thread.
-        hHook = SetWindowsHookEx(HCBT_ACTIVATE, MyCallBack, hInst, ThreadId);
+        // Installs a thread-local CBT hook before the box is shown. A module handle of 0 is enough
+        // for a hook on the current thread.
+        hHook = SetWindowsHookEx(WH_CBT, MyCallBack, hInst, ThreadId);
         DialogResult result = MessageBox.Show(Prompt, Title, buttons, icon, DefaultButton, options, displayhelpbutton);
         GC.KeepAlive(MyCallBack);
         return result;
