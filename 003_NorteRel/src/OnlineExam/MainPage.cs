@@ -117,22 +117,22 @@ namespace NorteRel.OnlineExam
                     
                     // Loading total time of exam 
                     string hour = (int.Parse(timeEachHardness) / 60 / 60).ToString();
-                    // For example, 3725 gives hour 1, then second = (3725 − 3600) / 60 = 2 whole
-                    // minutes, and min = 3725 − 3600 − 120 = 5 seconds left over.
-                    string second = ((((int.Parse(timeEachHardness) - int.Parse(hour) * 60 * 60) / 60 )).ToString());
-                    string min = (((int.Parse(timeEachHardness) -( int.Parse(hour) * 60 *60) - (( int.Parse(second) * 60 ))))).ToString(); 
+                    // For example, 3725 gives hour 1, then minute = (3725 − 3600) / 60 = 2 whole
+                    // minutes, and second = 3725 − 3600 − 120 = 5 seconds left over.
+                    string minute = ((((int.Parse(timeEachHardness) - int.Parse(hour) * 60 * 60) / 60 )).ToString());
+                    string second = (((int.Parse(timeEachHardness) -( int.Parse(hour) * 60 *60) - (( int.Parse(minute) * 60 ))))).ToString(); 
                     string strTime = string.Empty ;
                     if (hour != "0")
                     {
                         strTime += string.Format(" {0} ساعت و ", hour);
                     }
+                    if (minute != "0")
+                    {
+                        strTime += string.Format(" {0} دقیقه و " ,minute);
+                    }
                     if (second != "0")
                     {
-                        strTime += string.Format(" {0} دقیقه و " ,second);
-                    }
-                    if (min != "0")
-                    {
-                        strTime += string.Format(" {0} ثانیه و " , min);
+                        strTime += string.Format(" {0} ثانیه و " , second);
                     }
                     if (strTime.Length > 0)
                     {
