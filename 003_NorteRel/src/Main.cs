@@ -712,9 +712,7 @@ namespace NorteRel
 
         private void ss_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            var bytesIn = e.BytesReceived;
             var percentComplete = e.ProgressPercentage;
-            var totalBytes = e.TotalBytesToReceive;
             if (picLoading.InvokeRequired)
             {
                 picLoading.Invoke(new MethodInvoker(() =>
