@@ -166,13 +166,13 @@ class Server
             if (procedure.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
                 string sql = Convert.ToString(parameters[0].value);
-                Execute(w, sql, parameters.Skip(2).ToDictionary(p => "@" + p.name, p => p.value), inProcedure: true);
+                Execute(w, sql, ByName(parameters.Skip(2)), inProcedure: true);
             }
             else
             {
                 string body = Program.ProcedureBody(_db, procedure)
                     ?? throw new SqlError(2812, $"Could not find stored procedure '{procedure}'.");
-                Execute(w, body, parameters.ToDictionary(p => "@" + p.name, p => p.value), inProcedure: true);
+                Execute(w, body, ByName(parameters), inProcedure: true);
             }
         }
         catch (Exception error) when (error is SqlError || error is NotSupportedException)
@@ -186,6 +186,19 @@ class Server
         w.Int(0);
         w.Done(0xFE, 0, 0, 0);
         return w.ToArray();
+    }
+
+    /// <summary>The parameters by name; a name given twice is refused, as SQL Server does.</summary>
+    static Dictionary<string, object> ByName(IEnumerable<(string name, object value)> parameters)
+    {
+        var byName = new Dictionary<string, object>();
+        foreach (var (name, value) in parameters)
+        {
+            if (byName.ContainsKey("@" + name))
+                throw new SqlError(134, $"The variable name '@{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+            byName["@" + name] = value;
+        }
+        return byName;
     }
 
     /// <summary>Runs each statement of a batch and writes its result; stops at the first error.</summary>
