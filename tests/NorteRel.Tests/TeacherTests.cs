@@ -235,7 +235,9 @@ namespace NorteRel.Tests
                     grid.CurrentCell = grid.Rows[0].Cells[1];
                     Click(Field<Button>(mine, "btnOpen"));
                 })
-                .Then("the answer form", () => Script.Open<Exercise.StudentAnswer>() != null, () =>
+                // Saved once the form's loading, which shares its connection and command, is over.
+                .Then("the answer form", () => Script.Open<Exercise.StudentAnswer>() is Form loading
+                    && Field<System.Threading.Thread>(loading, "_tLoadExercise") is System.Threading.Thread load && !load.IsAlive, () =>
                 {
                     var form = Script.Open<Exercise.StudentAnswer>();
                     Field<TextBox>(form, "txtAnswer").Text = "پاسخ من";
