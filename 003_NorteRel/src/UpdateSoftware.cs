@@ -155,7 +155,7 @@ namespace NorteRel
                         }
                         _sqlins.Executecommand(_cmd, "local");
                         if (_ds.Tables[0].Rows[i]["hasImage"].ToString().Length > 0 &&
-                            IsInsideAppFolder(_ds.Tables[0].Rows[i]["hasImage"].ToString()))
+                            NewPhase.DownloadFromWeb.IsInsideFolder(Application.StartupPath + @"\" + _ds.Tables[0].Rows[i]["hasImage"], Application.StartupPath))
                         {
                             var img = string.Format("http://www.files.example/{0}", _ds.Tables[0].Rows[i]["hasImage"]);
                             var img2 = string.Format(Application.StartupPath + @"\{0}",
@@ -231,13 +231,6 @@ namespace NorteRel
             {
                 ExtensionpribeMexMethod.PribemexSetStringText(lblMessage, ex.Message);
             }
-        }
-
-        private static bool IsInsideAppFolder(string relative)
-        {
-            var root = Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            var full = Path.GetFullPath(Application.StartupPath + @"\" + relative);
-            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         bool CheckForOldFile(string filepath,long bytesTotal)

@@ -424,7 +424,7 @@ namespace NorteRel.NewPhase
         /// sibling with the same prefix from matching: base C:\App becomes C:\App\, so C:\AppData\x
         /// is rejected. The comparison ignores case, as Windows paths do.
         /// </summary>
-        private static bool IsInsideFolder(string path, string baseFolder)
+        internal static bool IsInsideFolder(string path, string baseFolder)
         {
             var fullBase = Path.GetFullPath(baseFolder)
                 .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
