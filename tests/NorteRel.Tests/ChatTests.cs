@@ -78,12 +78,17 @@ namespace NorteRel.Tests
         {
             Machine.Install();
             var chat = OpenChat(Machine.AddUser(), out var room);
+            // Fifty newer messages, the newest of another sender: the room shows its newest fifty.
+            for (int i = 0; i < 50; i++)
+                Machine.Execute("INSERT INTO chat_message (id_message, id_room, sender, message, senderName) VALUES (@id, @room, @sender, N'پیام', N'علی')", "local",
+                    ("id", "140301011000001" + (i + 10)), ("room", room), ("sender", i == 49 ? "late" : "friend"));
             new Script()
                 .Then("the rooms", () => RoomLabel(chat) != null, () =>
                 {
                     Assert.Equal("گروه ریاضی", RoomLabel(chat).Text);
                     Click(RoomLabel(chat));
                     Assert.Equal(room, Field<string>(chat, "_idRoomActivate"));
+                    Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "tempdir", "late.png")));
                 })
                 .Start().Wait();
         }
@@ -96,11 +101,19 @@ namespace NorteRel.Tests
             var friend = Machine.AddServerUser("علی");
             var chat = OpenChat(me, out var room);
             var arrived = DateTime.Now;
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
             new Script()
                 .Then("the rooms", () => RoomLabel(chat) != null, () =>
                 {
                     Click(RoomLabel(chat));
                     Field<TextBox>(chat, "txtMessage").Text = "پیام تازه";
+                    // Without the network the message stays in its box and the input comes back.
+                    System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
+                    Click(Field<PictureBox>(chat, "picSend"));
+                })
+                .Then("the input back", () => chat.Text == "Cannot access to the network" && Field<TextBox>(chat, "txtMessage").Enabled, () =>
+                {
+                    System.Net.WebRequest.DefaultWebProxy = proxy;
                     Click(Field<PictureBox>(chat, "picSend"));
                 })
                 .Then("the message stored", () => Machine.Query("SELECT * FROM chat_message WHERE message=@m", "local", ("m", new Sqlcls().RepairString("پیام تازه"))).Rows.Count == 1, () =>

@@ -88,9 +88,10 @@ namespace NorteRel.Chat
                 // count shown in the tooltip is the number of such rows.
                 SqlCommand cmd = new SqlCommand("SELECT reciever FROM chat_request WHERE reciever=@reciever AND status='p'");
                 cmd.Parameters.Add("reciever", SqlDbType.VarChar).Value = Student.StudentId;
-                _ds = _sqlins.Loadd(cmd, "LoadRequest", new DataSet());
-                // The icon and tooltip belong to the UI thread, so they are changed through
-                // Invoke.
+                // This local _ds hides the field, so the background query does not replace the
+                // DataSet the UI thread is using. The icon and tooltip belong to the UI thread, so
+                // they are changed through Invoke.
+                DataSet _ds = _sqlins.Loadd(cmd, "LoadRequest", new DataSet());
                 if (_ds != null)
                     picInvited.Invoke(new MethodInvoker(() =>
                      {
@@ -151,20 +152,24 @@ namespace NorteRel.Chat
                 DataSet _ds = _sqlins.Loadd(cmd, "CheckGroup", "web2");
                 if (_ds.Tables[0].Rows.Count <= 0)
                 {
-                    foreach (Control item in pnlRight.Controls)
+                    // The panel, the browser and the message box belong to the UI thread.
+                    Invoke(new MethodInvoker(() =>
                     {
-                        if (item is LabelX)
+                        foreach (Control item in pnlRight.Controls)
                         {
-                            LabelX label = (LabelX)item;
-                            if (label.AccessibleName == _idGroupSelected)
+                            if (item is LabelX)
                             {
-                                label.PribemexSetStringText(" گروه حذف شده");
-                                break;
+                                LabelX label = (LabelX)item;
+                                if (label.AccessibleName == _idGroupSelected)
+                                {
+                                    label.PribemexSetStringText(" گروه حذف شده");
+                                    break;
+                                }
                             }
                         }
-                    }
-                    // When the room is missing on the server, the group is also deleted locally.
-                    DeleteGroup(_idGroupSelected);
+                        // When the room is missing on the server, the group is also deleted locally.
+                        DeleteGroup(_idGroupSelected);
+                    }));
                 }
 
             }
@@ -243,21 +248,21 @@ namespace NorteRel.Chat
         }
 
         /// <summary>
-        /// TOP with ascending id order takes the messageCount lowest ids of the room. messageCount
-        /// is an int, so splicing it into the SQL cannot add other text.
+        /// TOP with descending id order takes the messageCount newest messages of the room, shown
+        /// oldest first. messageCount is an int, so splicing it into the SQL cannot add other text.
         /// </summary>
         void LoadMessages(int messageCount)
         {
             try
             {
                 _lastTop = 6;
-                _cmd = new SqlCommand("SELECT TOP " + messageCount.ToString() + " * FROM chat_message WHERE id_room=@id_room ORDER BY id_message");
+                _cmd = new SqlCommand("SELECT TOP " + messageCount.ToString() + " * FROM chat_message WHERE id_room=@id_room ORDER BY id_message DESC");
                 _cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
                 _ds = _sqlins.Loadd(_cmd, "LoadMessages", "local");
 
                 string moreDiv = string.Empty;
 
-                for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)
+                for (int i = _ds.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow dr = _ds.Tables[0].Rows[i];
                     // Messages sent by this student are drawn on the right; everyone else's are
@@ -334,12 +339,15 @@ namespace NorteRel.Chat
                 if (_semaphorRead)
                     return;
                 _semaphorRead = true;
+                // The room is read once a pass, so a room opened meanwhile does not get this
+                // pass's messages or sync point.
+                string idRoom = _idRoomActivate;
                 try
                 {
-                    if (_idRoomActivate.Length > 0)
+                    if (idRoom.Length > 0)
                     {
                         SqlCommand cmd = new SqlCommand("SELECT lastidsync FROM chat_lastmessage WHERE id_room=@id_room");
-                        cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
+                        cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = idRoom;
                         DataSet _dsThread = _sqlins.Loadd(cmd, "LoadLastid", "local");
                         #region get last id from database
                         // Each room keeps its own sync point locally. A room seen for the first
@@ -348,7 +356,7 @@ namespace NorteRel.Chat
                         if (_dsThread.Tables[0].Rows.Count <= 0)
                         {
                             cmd = new SqlCommand("INSERT INTO chat_lastmessage (id_room, lastidsync) VALUES (@id_room, @lastidsync)");
-                            cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
+                            cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = idRoom;
                             cmd.Parameters.Add("lastidsync", SqlDbType.VarChar).Value = idstart;
                             _sqlins.Executecommand(cmd, "local");
                         }
@@ -361,7 +369,7 @@ namespace NorteRel.Chat
                         // student's own messages are left out because SaveMessage already stored
                         // them locally.
                         cmd = new SqlCommand("SELECT TOP 10 chat_message.*, picturename FROM chat_message INNER JOIN users ON chat_message.sender = users.id WHERE id_room=@id_room AND id_message >@id_message AND sender <>@sender ORDER BY id_message ");
-                        cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
+                        cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = idRoom;
                         cmd.Parameters.Add("id_message", SqlDbType.VarChar).Value = idstart;
                         cmd.Parameters.Add("sender", SqlDbType.VarChar).Value = _StudentId;
                         _dsThread = _sqlins.Loadd(cmd, "LoadMessages", "web2");
@@ -371,7 +379,7 @@ namespace NorteRel.Chat
                             for (int i = 0; i < _dsThread.Tables[0].Rows.Count; i++)
                             {
                                 cmd = new SqlCommand("INSERT INTO chat_message (id_room, sender, datee, timee, message, id_message, imageName, senderName) VALUES (@id_room, @sender, @datee, @timee, @message, @id_message, @imageName, @senderName)");
-                                cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
+                                cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = idRoom;
                                 cmd.Parameters.Add("sender", SqlDbType.VarChar).Value = _dsThread.Tables[0].Rows[i]["sender"];
                                 cmd.Parameters.Add("datee", SqlDbType.Char).Value = _dsThread.Tables[0].Rows[i]["datee"];
                                 cmd.Parameters.Add("timee", SqlDbType.Char).Value = _dsThread.Tables[0].Rows[i]["timee"];
@@ -385,6 +393,8 @@ namespace NorteRel.Chat
                                 // points at the row just inserted.
                                 webBrowser1.Invoke(new MethodInvoker(()=>
                                 {
+                                    if (idRoom != _idRoomActivate)
+                                        return;
                                     DataRow dr = _dsThread.Tables[0].Rows[i];
                                     webBrowser1.DocumentText += CreateMessage(dr["message"].ToString(), "left", dr["sender"].ToString(), dr["picturename"].ToString(), dr["senderName"].ToString(), dr["id_message"].ToString());
                                 }));
@@ -395,7 +405,7 @@ namespace NorteRel.Chat
                             }
                             cmd = new SqlCommand("UPDATE chat_lastmessage SET lastidsync=@lastidsync WHERE id_room=@id_room");
                             cmd.Parameters.Add("lastidsync", SqlDbType.VarChar).Value = idstart;
-                            cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = _idRoomActivate;
+                            cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = idRoom;
                             _sqlins.Executecommand(cmd, "local");
 
                         }
@@ -421,6 +431,8 @@ namespace NorteRel.Chat
             if (!_sqlins.CheckInternet())
             {
                 this.PribemexSetStringText("Cannot access to the network");
+                picSend.PribemexEnable(true);
+                txtMessage.PribemexEnable(true);
                 return;
             }
             string[] dataToServer = new string[5];
@@ -429,10 +441,18 @@ namespace NorteRel.Chat
             dataToServer[2] = _sqlins.RepairString(txtMessage.PribemexGetStringText());
             dataToServer[3] = persianName;
             dataToServer[4] = _imageProfileName;
-            string res = _mkService.SaveMessage(dataToServer, _sqlins.GetNewVerifyCode());
+            string res;
+            try
+            {
+                res = _mkService.SaveMessage(dataToServer, _sqlins.GetNewVerifyCode());
+            }
+            catch (Exception ex)
+            {
+                res = ex.Message;
+            }
 
             // A 17-character result starting with "1" (a Persian year) is taken as the new message id. Any other
-            // result is shown in the title as error text.
+            // result, or the failed call's message, is shown in the title as error text.
             if (res.Length == 17 && res.StartsWith("1"))
             {
                 // The id's first 8 characters give the date and the next 4 the time. For example,
