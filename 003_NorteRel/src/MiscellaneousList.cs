@@ -55,6 +55,7 @@ namespace NorteRel
         /// </summary>
         private string idClicked;
         private PictureBox picRedownloadExit;
+        private PictureBox _picShown;
         private System.Windows.Forms.Timer timer2;
 
         public MiscellaneousList()
@@ -217,21 +218,27 @@ namespace NorteRel
                     int Width = Screen.PrimaryScreen.Bounds.Width;
                     int Height = Screen.PrimaryScreen.Bounds.Height;
 
-                    var pic = new PictureBox();
+                    // The picture shown before goes, with the file it holds open.
+                    if (_picShown != null)
+                    {
+                        _picShown.Image.Dispose();
+                        _picShown.Dispose();
+                    }
+                    var pic = _picShown = new PictureBox();
                     pic.Image = img;
-                    double Div = (double)pic.Width / (double)pic.Height;
+                    double Div = (double)img.Width / (double)img.Height;
                     if (img.Width > Width || img.Height > Height)
                     {
                         // Leaves 100 px in total, 50 px each side once the image is centred below.
                         pic.Width = Width - 100;
-                        pic.Height = int.Parse(Math.Round(img.Height / Div).ToString());
+                        pic.Height = int.Parse(Math.Round(pic.Width / Div).ToString());
                     }
                     pic.SizeMode = PictureBoxSizeMode.StretchImage;
                     // On a 1920 px wide screen with width 1820, Left = 960 - 910 = 50.
                     pic.Left = Width / 2 - pic.Width / 2;
                     pic.Top = Height / 2 - pic.Height / 2;
                     Controls.Add(pic);
-                    // Behind the form's own controls, in front of the pictures shown before it.
+                    // Behind the form's own controls.
                     Controls.SetChildIndex(pic, Controls.GetChildIndex(picClose) + 1);
                 }
                 pnlReDownload.Show();

@@ -147,13 +147,15 @@ namespace NorteRel.Tests
             Hosted("www.content.example", "misc/m1.mp4", "misc video");
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "misc"));
             using (var image = new System.Drawing.Bitmap(8, 8)) image.Save(Path.Combine(Application.StartupPath, "misc", "m2.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-            using (var image = new System.Drawing.Bitmap(6, 6)) image.Save(Path.Combine(Application.StartupPath, "misc", "m3.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            // The second picture is wider than the screen.
+            int wide = Screen.PrimaryScreen.Bounds.Width + 100;
+            using (var image = new System.Drawing.Bitmap(wide, 100)) image.Save(Path.Combine(Application.StartupPath, "misc", "m3.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             new Dialogs();
             var main = new Main();
             MiscellaneousList list = null;
             PictureBox Thumb(string id) => Field<Panel>(list, "pnlBar").Controls.OfType<PictureBox>().Single(p => p.AccessibleName == id);
-            // The frontmost of the miscellany's pictures (8 and 6 pixels wide).
-            PictureBox Picture() => list.Controls.OfType<PictureBox>().First(p => p.Image != null && p.Image.Width <= 8);
+            // The miscellany's picture: one at a time.
+            PictureBox Picture() => list.Controls.OfType<PictureBox>().Single(p => p.Image != null && (p.Image.Width == 8 || p.Image.Width == wide));
             AxWindowsMediaPlayer Player() => Field<AxWindowsMediaPlayer>(list, "moviePlayer");
             bool InFront(Control control, Control other) => list.Controls.GetChildIndex(control) < list.Controls.GetChildIndex(other);
             var script = new Script()
@@ -163,8 +165,11 @@ namespace NorteRel.Tests
                     Assert.Equal("شگفتی های ریاضی", list.Text);
                     Click(Thumb("m2"));
                     Click(Thumb("m3"));
-                    // The second picture shows in front of the first, behind the list's own controls.
-                    Assert.Equal(6, Picture().Image.Width);
+                    // The second picture takes the first one's place, behind the list's own controls, as
+                    // wide as the screen less 100 pixels and as high as its proportions give.
+                    Assert.Equal(wide, Picture().Image.Width);
+                    int width = Screen.PrimaryScreen.Bounds.Width - 100;
+                    Assert.Equal(new System.Drawing.Size(width, (int)Math.Round(width * 100.0 / wide)), Picture().Size);
                     Assert.True(InFront(Field<Panel>(list, "pnlBar"), Picture()));
                     Click(Thumb("m1"));
                     Assert.Equal(" فایل یافت نشد", Dialogs.All.Last());
