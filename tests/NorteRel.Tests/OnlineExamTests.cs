@@ -240,6 +240,11 @@ namespace NorteRel.Tests
             foreach (var (id, i) in ids.Concat(new[] { Student.StudentId }).Select((id, i) => (id, i)))
                 Machine.Execute("INSERT INTO Online_exam_Result (id_exam, id_student, idBook, nomrekham, TarazKol) VALUES (@e, @s, 'b1', 50, @t)", "web2",
                     ("e", exam), ("s", id), ("t", score - i * 3));
+            // An exam that is not active counts in neither table.
+            Machine.Execute("INSERT INTO Online_exam (id_online_Exam, name, type, paye, date_exe, time_exe, time_end, status) VALUES (@id, N'آزمون لغو شده', 'p', '3', @date, '00:00', '00:01', '0')",
+                "web2", ("id", "i" + run), ("date", today));
+            Machine.Execute("INSERT INTO Online_exam_Result (id_exam, id_student, idBook, nomrekham, TarazKol) VALUES (@e, @s, 'b1', 50, @t)", "web2",
+                ("e", "i" + run), ("s", Machine.AddServerUser("لغو" + run)), ("t", score + 100));
             new Dialogs();
             var ranking = new Ranking();
             LeaguePage league = null;
@@ -265,7 +270,12 @@ namespace NorteRel.Tests
                     Assert.Equal(new object[] { 1, 2, 3, 4 }, rows.Take(4).Select(r => r.Cells[6].Value));
                     Click(Field<Button>(league, "btnMyScor"));
                 })
-                .Then("my place in the league", () => Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[5].Value, Student.StudentId)), () => league.Close())
+                .Then("my place in the league", () => Field<DataGridView>(league, "dataGridView1").Columns.Count == 7
+                    && Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[5].Value, Student.StudentId)), () =>
+                {
+                    Assert.Equal(4, Field<DataGridView>(league, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[5].Value, Student.StudentId)).Cells[6].Value);
+                    league.Close();
+                })
                 .Start();
             ranking.Show();
             script.Wait();

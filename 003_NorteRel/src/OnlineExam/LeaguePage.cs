@@ -139,7 +139,7 @@ namespace NorteRel.OnlineExam
                 }
                 else if (type == "myrank")
                 {
-                    _cmd = new SqlCommand("SELECT SUM(JameKol) FROM (SELECT SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol FROM Online_exam INNER JOIN Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam WHERE Online_exam_Result.id_student=@id_student AND Online_exam.type = 'p' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague GROUP BY Online_exam_Result.id_exam) b");
+                    _cmd = new SqlCommand("SELECT SUM(JameKol) FROM (SELECT SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol FROM Online_exam INNER JOIN Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam WHERE Online_exam_Result.id_student=@id_student AND Online_exam.type = 'p' AND Online_exam.status ='1' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague GROUP BY Online_exam_Result.id_exam) b");
                     _cmd.Parameters.Add("id_student", SqlDbType.VarChar).Value = Student.StudentId;
                     _cmd.Parameters.Add("paye", SqlDbType.VarChar).Value = Student.Paye;
                     _cmd.Parameters.Add("startLeague", SqlDbType.VarChar).Value = startLeague;
@@ -155,7 +155,7 @@ namespace NorteRel.OnlineExam
                             var dc =
                            "with a as ( SELECT        Users.name + ' ' + Users.lname AS fullname, users.id, SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol, AVG(Online_exam_Result.TarazKol) AS miyangin, ";
                             dc += "  COUNT(DISTINCT Online_exam_Result.id_exam) AS hozoor, " + ExamCount + " - COUNT(DISTINCT Online_exam_Result.id_exam) AS Gheybat, COUNT(*) AS koleAzmoon, Online_exam_Result.id_exam, Online_exam.name FROM            Online_exam INNER JOIN";
-                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) ";
+                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND Online_exam.status ='1' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) ";
                             // Rows at or above the student's total, taken in ascending order. The
                             // TOP 5 are therefore the closest ones above, plus the student's own
                             // row.
@@ -173,7 +173,7 @@ namespace NorteRel.OnlineExam
                             dc =
                            "with a as ( SELECT        Users.name + ' ' + Users.lname AS fullname, users.id, SUM(Online_exam_Result.TarazKol) / COUNT(*) AS JameKol, AVG(Online_exam_Result.TarazKol) AS miyangin, ";
                             dc += "  COUNT(DISTINCT Online_exam_Result.id_exam) AS hozoor, " + ExamCount + " - COUNT(DISTINCT Online_exam_Result.id_exam) AS Gheybat, COUNT(*) AS koleAzmoon, Online_exam_Result.id_exam, Online_exam.name FROM            Online_exam INNER JOIN";
-                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) ";
+                            dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id WHERE (Online_exam.type = 'p' AND Online_exam.status ='1' AND online_exam.paye=@paye AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) ";
                             // Rows strictly below the student's total, in descending order, so
                             // these are the five closest below.
                             dc += " GROUP BY users.id, Users.name, Users.lname, Online_exam_Result.id_exam, Online_exam.name )  select TOP 5 fullname , sum(hozoor) as hozoor , " + ExamCount + "-sum(hozoor) as gheybat , sum(jameKol)/ sum(hozoor) as miyangin, sum(jameKol) as jameKol, id  from a group by id, fullname  Having sum(jameKol) < @tarazKol  ORDER BY jamekol DESc, fullname  ";
@@ -287,7 +287,7 @@ namespace NorteRel.OnlineExam
                         dc += "  COUNT(DISTINCT Online_exam_Result.id_exam) AS hozoor, " + ExamCount + " - COUNT(DISTINCT Online_exam_Result.id_exam) AS Gheybat, COUNT(*) AS koleAzmoon, Online_exam_Result.id_exam, Online_exam.name, ";
                         dc += "  Online_exam.id_online_Exam FROM Online_exam INNER JOIN";
                         dc += " Online_exam_Result ON Online_exam.id_online_Exam = Online_exam_Result.id_exam RIGHT OUTER JOIN Users ON Online_exam_Result.id_student = users.id";
-                        dc += " WHERE (Online_exam.type = 'p' AND online_exam.paye=@paye  AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) GROUP BY users.id, Users.name, Users.lname, Online_exam_Result.id_exam, Online_exam.name, Online_exam.id_online_Exam)  select   sum(jameKol) as jameKol, id  from a group by id, fullname order by jamekol desc, fullname  ";
+                        dc += " WHERE (Online_exam.type = 'p' AND Online_exam.status ='1' AND online_exam.paye=@paye  AND Online_exam.date_exe BETWEEN @startLeague AND @endLeague) GROUP BY users.id, Users.name, Users.lname, Online_exam_Result.id_exam, Online_exam.name, Online_exam.id_online_Exam)  select   sum(jameKol) as jameKol, id  from a group by id, fullname order by jamekol desc, fullname  ";
 
 
                         _cmd = new SqlCommand(dc);
