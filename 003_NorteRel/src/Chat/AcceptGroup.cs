@@ -266,8 +266,8 @@ namespace NorteRel.Chat
                 this._cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = this._idRoom;
                 this._cmd.Parameters.Add("reciever", SqlDbType.VarChar).Value = Student.StudentId;
                 this._cmd.Parameters.Add("statusResult", SqlDbType.VarChar).Value = this._statusResult;
-                this._sqlins.Executecommand(this._cmd, "web2");
-                if (this._statusResult == "a")
+                var result = this._sqlins.Executecommand(this._cmd, "web2");
+                if (result == "True" && this._statusResult == "a")
                 {
                     // ReSharper disable once LocalizableElement
                     this._sqlins.CreateGroup(this._sqlins.RepairString(this._groupName), 'm', this._senderCode, this._idRoom);
@@ -278,15 +278,21 @@ namespace NorteRel.Chat
                     this._cmd.Parameters.Add("id_room", SqlDbType.VarChar).Value = this._idRoom;
                     // The same membership insert runs against both "web2" and "local", so the
                     // student is added on the server and in the local copy.
-                    this._sqlins.Executecommand(this._cmd, "web2");
-                    this._sqlins.Executecommand(this._cmd, "local");
+                    result = this._sqlins.Executecommand(this._cmd, "web2");
+                    if (result == "True")
+                        result = this._sqlins.Executecommand(this._cmd, "local");
                 }
+
+                // A failed status update or membership insert is shown to the user.
+                if (result != "True")
+                    this._sqlins.MSG(result, '1');
 
                 this.picLoading.PribemexVisible(true);
                 this.LoadRequests();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this._sqlins.MSG(ex.Message, '1');
             }
 
             // This method runs on a worker thread, so hiding the loader is marshalled to the UI
