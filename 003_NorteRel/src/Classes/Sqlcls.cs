@@ -413,11 +413,10 @@ namespace NorteRel.Classes
             cmd.Parameters.Add("id_notification", SqlDbType.Int).Value = idPassed;
 
 
-            // Loadd returns null on failure, so a failed query surfaces here as an exception
-            // rather than true or false.
+            // Loadd returns null on failure; a failed query then counts as not existing.
             var ds = Loadd(cmd, "Check");
 
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             { return false; }
             else { return true; }
 
